@@ -1,0 +1,12 @@
+namespace GlobalReference.Enums
+{
+    /// <summary>
+    /// Other is last, so appending a new output type after it keeps existing values unchanged.
+    /// </summary>
+    public enum OutputType
+    {
+        LineOutput,
+        CurveOutput,
+        Other, 
+    }
+}

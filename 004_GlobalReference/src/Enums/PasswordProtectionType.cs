@@ -1,0 +1,12 @@
+namespace GlobalReference.Enums
+{
+    /// <summary>
+    /// Members are numbered 0 to 2 by declaration order; appending keeps stored values stable.
+    /// </summary>
+    public enum PasswordProtectionType
+    {
+        Monitoring,
+        Settings,
+        OpenFile
+    }
+}

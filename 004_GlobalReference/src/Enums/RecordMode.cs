@@ -1,0 +1,16 @@
+namespace GlobalReference.Enums
+{
+    /// <summary>
+    /// None is not first, so the default value is Recording rather than None.
+    /// </summary>
+    public enum RecordMode
+    {
+        Recording,
+        EndRecording,
+        Replay,
+        Stop,
+        Pause,
+        None,
+        Continue
+    }
+}

@@ -1,0 +1,11 @@
+namespace GlobalReference.Enums
+{
+    /// <summary>
+    /// OFF is 0, so a default value reads as OFF.
+    /// </summary>
+    public enum Status
+    {
+        OFF,
+        ON,
+    }
+}

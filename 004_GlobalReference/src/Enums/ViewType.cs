@@ -1,0 +1,9 @@
+namespace GlobalReference.Enums
+{
+    public enum ViewType
+    {
+        Wave,
+        Analyze,
+        None
+    }
+}
