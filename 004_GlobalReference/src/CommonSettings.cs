@@ -257,6 +257,28 @@ namespace GlobalReference
         /// Max Line count
         /// </summary>
         public const int MAXIMUM_NUMBER_OF_LINES = 3000;
+
+        // Bytes of each settings tab block in a .mrsf file (the reader skips to 100).
+        public const int DEFAULT_SETTINGS_TOTAL_DATA_SIZE_PER_TAB = 100;
+
+        // Item names sent between the pages; the values are those of ValueChangedItems and Mode.
+        public const string DETECTION_RESOLUTION = ValueChangedItems.DETECTION_RESOLUTION;
+        public const string INTERVAL_RANGE_CHANGED = ValueChangedItems.INTERVAL_RANGE_CHANGED;
+        public const string MEASURE_MODE = ValueChangedItems.MEASURE_MODE;
+        public const string PEAK_SEARCH_START_END = ValueChangedItems.PEAK_SEARCH_START_END;
+        public const string PREFILE = ValueChangedItems.PREFILE;
+        public const string PRESET_MODE = ValueChangedItems.PRESET_MODE;
+        public const string RECORD_CYCLE_TIME = ValueChangedItems.RECORD_CYCLE_TIME;
+        public const string RECORD_TIME = ValueChangedItems.RECORD_TIME;
+        public const string SIGNAL_STRENGTH_MIN_MAX_VALUE = ValueChangedItems.SIGNAL_STRENGTH_MIN_MAX_VALUE;
+        public const string UNIT_TYPE = ValueChangedItems.UNIT_TYPE;
+        public const string RECORD_MODE = Mode.RECORD_MODE;
+        public const string REFERSH_TAB_MODIFIED_IMAGE = Mode.REFERSH_TAB_MODIFIED_IMAGE;
+        public const string RESET_MODE = Mode.RESET_MODE;
+        public const string ModifyPeakSearchRangeStart = "ModifyPeakSearchRangeStart";
+        public const string ModifyPeakSearchRangeEnd = "ModifyPeakSearchRangeEnd";
+        public const string WAVE_INTERVAL = "WAVE_INTERVAL";
+        public const string WAVE_INTERVAL_VALUE = "WAVE_INTERVAL_VALUE";
         #endregion
     }
 }

@@ -67,7 +67,15 @@ namespace GlobalReference.Enums
         /// Display value 6 maps to machine code 255 in ActionModeMachineCode, so the two enums
         /// cannot be cast into each other for ErrorNotify.
         /// </summary>
-        ErrorNotify=6
+        ErrorNotify=6,
+        EXTERNAL_INPUT_AL_LO, EdgeSwitching, PeakValue, ValleyValue, NearSwitchingPoint, DirectionIndependentSensingFieldMode, DirectionRelatedSensingFieldMode, Function, LightON,
+        DISABLED = OFF, Off = OFF,
+        SINGLE = SinglePoint, SinglePointMode = SinglePoint, THRESHOLD = SinglePoint, Threshold = SinglePoint, MODE_A = SinglePoint, DISCRETE = SinglePoint, NO_WINDOW = SinglePoint, THRESHOLD_TO_NC = SinglePoint,
+        WINDOW = Window, WindowMode = Window, FO_WINDOW = Window, Out_Actions_Window = Window, InsideTheWindow = Window, TwoPointMode = Window, Hysteresis = Window, MODE_W = Window, THRESHOLD_TO_NO = Window,
+        STATIONARY_OBJECT = Stationary, StationaryObject = Stationary, TEACHING_WINDOW_TO_NC = Stationary, ObjectCounting = Stationary,
+        MOVING_OBJECT = Moving, MovingObject = Moving, TEACHING_WINDOW_TO_NO = Moving, PileUpDetection = Moving,
+        ObjectDetection = Object, TEACHING_WINDOW_OUTSIDE = Object,
+        ERROR_NOTIFY = ErrorNotify
     }
 
     /// <summary>
@@ -76,7 +84,8 @@ namespace GlobalReference.Enums
     public enum AnalogOutputType
     {
         Vol = 0,
-        mA = 1
+        mA = 1,
+        Use0To10V = Vol, VOLTAGE = Vol
     }
 
     /// <summary>
@@ -141,6 +150,8 @@ namespace GlobalReference.Enums
     {
         AnalogOutput = 0,
         CQOutput = 1,
+        ANALOG_OUTPUT = AnalogOutput, Disable = AnalogOutput, EN_SENSOR_EXT_TEACH_DISABLE = AnalogOutput,
+        Enable = CQOutput, AVERAGE_TEACHING = CQOutput
     }
 
     /// <summary>
@@ -175,13 +186,19 @@ namespace GlobalReference.Enums
     {
         S_1_0 = 0,
         S_2_0 = 1,
+        Normal = S_1_0, One = S_1_0, RESOLUTION_0_5CM = S_1_0,
+        RESOLUTION_1CM = S_2_0, Sixteen = S_2_0
     }
     public enum AverageMode
     {
         OFF = 0,
         WeightedAverage = 1,
         AverageCount = 2,
-        Both = 3
+        Both = 3,
+        Off = OFF,
+        IIR = WeightedAverage,
+        FixedNumber = AverageCount, RunningAvg = AverageCount,
+        ExponentialSumRuning = Both, AdaptiveMode = Both
     }
     
     
@@ -233,33 +250,47 @@ namespace GlobalReference.Enums
     public enum AnalogPolarity
     {
         HighToLow,
-        LowToHigh
+        LowToHigh,
+        Normal = LowToHigh, PositivePolarity = LowToHigh,
+        REVERSE = HighToLow
     }
     public enum CQOutputMode
     {
         NPN,
         PNP,
-        IO_Link
+        IO_Link,
+        DetectionSection2, ObjectDetectionAlarm,
+        Q2_CHANNEL = NPN,
+        COUNTER_OUTPUT = IO_Link, OiLINK = IO_Link, LOGIC_STATE = IO_Link, Normally = IO_Link,
+        HYSTERESIS = (int)SignalStrengthOutMode.HYSTERESIS
     }
     public enum DIOOutputMode
     {
         INPUT,
         NPN,
-        PNP
+        PNP,
+        NotUsed,
+        DI = INPUT, DIO = INPUT, EXTERNAL_INPUT = INPUT, External = INPUT
     }
     public enum ExternalInputActionMode
     {
         Teaching,
         OutputEnable,
         OutputDisable,
-        OFF
+        OFF,
+        ZERO_RESET, TRIGGERED_INTERNAL_MEASUREMENT_RESULT_AL_HI, TRIGGERED_INTERNAL_MEASUREMENT_RESULT_AL_LO, TRIGGERED_INTERNAL_MEASUREMENT_RESULT_PRESETS_TOGGLE,
+        TEACHING = Teaching, EXTERNAL_TEACHING = Teaching, ExternalTeachingInput = Teaching, TeachIn = Teaching, OUT2_RELAY = Teaching,
+        ENABLE = OutputEnable,
+        DISABLE = OutputDisable,
+        ResetAllCounter = ZERO_RESET
     }
     public enum DelayMode
     {
         OFF,
         ON_Delay,
         OFF_Delay,
-        One_Shot
+        One_Shot,
+        Disable = OFF, NONE = OFF
     }
     public enum CommandItem
     {
@@ -276,13 +307,19 @@ namespace GlobalReference.Enums
     {
         Locked,
         UnLocked,
-        DisConnected
+        DisConnected,
+        EDIT = Locked, HIDDEN = Locked, NONE = Locked, WRITE = Locked,
+        IDLE = UnLocked, UNLOCK = UnLocked, IsEditing = UnLocked, View = UnLocked,
+        LOCK = DisConnected, LOCK_AS_PASSWORD = DisConnected, MAX_MIN = DisConnected
     }
     public enum DisplayAnalogOutputMode
     {
         OFF,
         DISTANCE,
-        SIGNAL_STRENGTH
+        SIGNAL_STRENGTH,
+        Disable = OFF, None = OFF, Deactivated = OFF,
+        Distance = DISTANCE, DISPLAY_ANALOG_DISTANCE = DISTANCE, DistanceAmplitude = DISTANCE, Voltage = DISTANCE, VOLTAGE = DISTANCE, RISING = DISTANCE,
+        SignalStrengthAmplitude = SIGNAL_STRENGTH, Current = SIGNAL_STRENGTH, Area = SIGNAL_STRENGTH, WINDOW = SIGNAL_STRENGTH
     }
     public enum AutoLock
     {
@@ -292,7 +329,11 @@ namespace GlobalReference.Enums
         NO_LIMIT,
         FIVE_MINUTES,
         TEN_MINUTES,
-        THIRTY_MINUTES
+        THIRTY_MINUTES,
+        None = NO_LIMIT, Off = NO_LIMIT,
+        Seconds5 = FIVE_MINUTES,
+        Seconds10 = TEN_MINUTES,
+        Seconds30 = THIRTY_MINUTES
     }
     /// <summary>
     /// Ordered by rising severity, so values can be compared.
@@ -302,7 +343,9 @@ namespace GlobalReference.Enums
         NoError = 0,
         AlertGeneration = 1,
         WarningOccurrence = 2,
-        ErrorOccurred = 3
+        ErrorOccurred = 3,
+        Normal = NoError,
+        Error = ErrorOccurred
     }
 
     public enum ErrorType
@@ -317,7 +360,8 @@ namespace GlobalReference.Enums
         NoiseNormalization=0x08,
         BLE=0x10,
         DAC8760=0x20,
-        MAX12827A=0x40
+        MAX12827A=0x40,
+        NoError = None
     }
     public enum FirmType
     {
@@ -326,7 +370,9 @@ namespace GlobalReference.Enums
         /// </summary>
         Sensor=0x80,
         PCR=0x90,
-        BootDflash=0xC0
+        BootDflash=0xC0,
+        HMI = Sensor,
+        PCR_A = PCR
     }
     public enum FirmUpdateColumnIndex
     {
@@ -384,7 +430,8 @@ namespace GlobalReference.Enums
         OFF = 0,
         Teratarm = 1,
         PcApp = 2,
-        Text = 3   
+        Text = 3,
+        LowPassV2   
     };
     
     public enum GetSensorSettingsCommandParameter
@@ -424,6 +471,23 @@ namespace GlobalReference.Enums
         Slice_AvgPeakDistance,
         Slice_AvgDistanceBetweenPeaks,
         Slice_MaxDistanceBetweenFilter,
-        Slice_MinDistanceBetweenFilter
+        Slice_MinDistanceBetweenFilter,
+        Wave_Raw, Wave_Compare, Wave_Analyze_Raw, Wave_Analyze_Compare,
+        RAW_WAVE = Amplitude_Distance, DisplayWaveChart = Amplitude_Distance,
+        MAX_AMPLITUDE = Slice_MaxAmplitude,
+        MIN_AMPLITUDE = Slice_MinAmplitude,
+        MAX_AMPLITUDE_POSITION = Slice_MaxDistance,
+        MIN_AMPLITUDE_POSITION = Slice_MinDistance,
+        AVERAGE_DISTANCE = Slice_AverageDistance,
+        VAR_AVERAGE_DISTANCE = Slice_VarAverageDistance,
+        PEAK_COUNT = Slice_PeakCount,
+        MAX_PEAK_DISTANCE = Slice_PeakMaxDistance,
+        MIN_PEAK_DISTANCE = Slice_PeakMinDistance,
+        MAX_DISTANCE_BETWEEN_PEAKS = Slice_MaxDistanceBetweenPeaks,
+        MIN_DISTANCE_BETWEEN_PEAKS = Slice_MinDistanceBetweenPeaks,
+        AVG_PEAK_DISTANCE = Slice_AvgPeakDistance,
+        AVG_DISTANCE_BETWEEN_PEAKS = Slice_AvgDistanceBetweenPeaks,
+        MAX_AMPLITUDE_DISTANCE_BETWEEN_FILTER = Slice_MaxDistanceBetweenFilter,
+        MIN_AMPLITUDE_DISTANCE_BETWEEN_FILTER = Slice_MinDistanceBetweenFilter
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using GlobalReference;
 using GlobalReference.Enums;
 using System.IO;
@@ -71,6 +72,8 @@ namespace LogInfoManager.LogInfoHandler
                     // and 0002 present, the next file is 0003. A name whose suffix is not a number
                     // makes int.Parse throw.
                     var logFiles = Directory.GetFiles(Path.GetTempPath(), nameString + "*");
+                    // Directory order is not sorted on every file system.
+                    Array.Sort(logFiles);
 
                     int curFileNum = 1;
 

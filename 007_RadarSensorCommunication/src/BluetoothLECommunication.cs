@@ -1,9 +1,6 @@
 using GlobalReference;
-using GlobalReference.Entities.Command;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorCommunication.Command;
-using RadarSensorEntity.Command;
-using RadarSensorEntity.CommandInputOutput;
 using RadarSensorEntity.Entities.BT;
 using RadarSensorEntity.Entities.Signal;
 using System;
@@ -12,14 +9,9 @@ using System.Threading.Tasks;
 using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.Advertisement;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
-using GlobalReference.Entities.CommandStatus;
-using GlobalReference.Entities.Result;
-using GlobalReference.Entities.Parent;
 using System.Linq;
-using GlobalReference.Entities.CommandParameter.DisTrack;
 using System.Runtime.InteropServices.WindowsRuntime;
 using System.Threading;
-using RadarSensorEntity.Enums;
 using Windows.Devices.Enumeration;
 using Enums = GlobalReference.Enums;
 

@@ -9,6 +9,7 @@ namespace TabSensorDataEdit.Handler
     using LogInfoManager.LogInfoHandler;
     using RadarSensorEntity.Entities.Settings;
     using System.Windows.Forms;
+    using Enums = GlobalReference.Enums;
 
     public class TabSensorDetailSettingsHandler : CommonInterface
     {

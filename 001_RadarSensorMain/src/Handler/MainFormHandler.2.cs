@@ -14,6 +14,7 @@ using Plugin;
 using RadarSensorCommunication;
 using RadarSensorMain.WinForm;
 using RadarSensorMain.WinForm.CommonWinForm;
+using Enums = GlobalReference.Enums;
 
 namespace RadarSensorMain.Handler
 {

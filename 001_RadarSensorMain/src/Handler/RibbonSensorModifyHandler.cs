@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using UserControls;
 using InterfaceImplement.Implement;
+using Enums = GlobalReference.Enums;
 
 namespace RadarSensorMain.Handler
 {

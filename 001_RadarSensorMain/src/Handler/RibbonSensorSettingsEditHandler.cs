@@ -14,6 +14,7 @@ using RadarSensorCommunication.Command;
 using RadarSensorCommunication.Exceptions;
 using RadarSensorCommunication.Handler;
 using RadarSensorEntity.Entities.BT;
+using Enums = GlobalReference.Enums;
 
 namespace RadarSensorMain.Handler
 {

@@ -10,6 +10,11 @@ namespace GlobalReference.Enums
         SettingsInfoWindow,
         BluetoothListWindow,
         ChartVaveWindow,
-        CSVFileListWindow
+        CSVFileListWindow,
+        SensorInfo = SensorInfoWindow, SENSOR_INFO = SensorInfoWindow, SENSOR_INFO_WINDOW = SensorInfoWindow,
+        SettingsInfo = SettingsInfoWindow, SENSOR_SETTINGS_INFO = SettingsInfoWindow, SETTINGS_INFO_WINDOW = SettingsInfoWindow, FirmwareUpdate = SettingsInfoWindow,
+        BLEDeviceList = BluetoothListWindow, BLUETOOTH = BluetoothListWindow, BLE_DEVICE_LIST_WINDOW = BluetoothListWindow, BLUETOOTH_LE_DEVICES_LIST_WINDOW = BluetoothListWindow,
+        WAVE_CHART = ChartVaveWindow,
+        CSVFileList = CSVFileListWindow, CSV_FILE_LIST_WINDOW = CSVFileListWindow
     }
 }

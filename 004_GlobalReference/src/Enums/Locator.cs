@@ -9,5 +9,7 @@ namespace GlobalReference.Enums
         OFF,
         ON,
         Confirm,
+        Disable = OFF,
+        Enable = ON
     }
 }

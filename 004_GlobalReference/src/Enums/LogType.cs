@@ -7,5 +7,7 @@ namespace GlobalReference.Enums
     {
         Communication,
         Exception,
+        Debug = Communication, Normal = Communication,
+        APPLICATION = Exception, ERR = Exception, ERROR = Exception, EXCEPTION = Exception, Error = Exception, FileLog = Exception, GUILog = Exception, LOG_EXCEPTION = Exception, LogTypeCheck = Exception, LogTypeError = Exception, SYSTEM_ERROR = Exception, WARNING = Exception, Warning = Exception
     }
 }

@@ -4,6 +4,8 @@ namespace GlobalReference.Enums
     {
         INACTIVE,
         ACTIVE,
+        Positive = INACTIVE,
+        Negative = ACTIVE
     }
 
     /// <summary>
@@ -15,5 +17,7 @@ namespace GlobalReference.Enums
         Hold,
         Min,
         Max,
+        MAX = Max,
+        MIN = Min
     }
 }

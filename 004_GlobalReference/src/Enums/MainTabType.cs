@@ -7,5 +7,7 @@ namespace GlobalReference.Enums
     {
         Wave = 0,
         Analyze = 1,
+        UNSELECTED = Wave, RecorderTab = Wave,
+        ANALYZE_SELECTED = Analyze, SENSOR_ANALYSIS_TAB = Analyze
     }
 }

@@ -8,5 +8,7 @@ namespace GlobalReference.Enums
     {
         ConstantCycleMode = 0,
         ImmediateMode = 1,
+        CONSTANT = ConstantCycleMode, CONTINUOUS = ConstantCycleMode,
+        SINGLE = ImmediateMode
     }
 }

@@ -7,6 +7,9 @@ namespace GlobalReference.Enums
     {
         LineOutput,
         CurveOutput,
-        Other, 
+        Other,
+        LINE = LineOutput, Line = LineOutput, AmplitudeLine = LineOutput, OUT1 = LineOutput,
+        CURVE = CurveOutput, AmplitudeCurve = CurveOutput, BOTH = CurveOutput,
+        OUT2 = Other 
     }
 }

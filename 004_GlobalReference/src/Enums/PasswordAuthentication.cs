@@ -7,5 +7,7 @@ namespace GlobalReference.Enums
     {
         NO,
         YES,
+        NONE = NO, Disable = NO, UNPROTECTED = NO,
+        Enable = YES, ENABLE = YES, ON = YES, On = YES, PASSWORD = YES, PROTECTED = YES, AUTHENTICATION_CODE = YES
     }
 }

@@ -7,6 +7,9 @@ namespace GlobalReference.Enums
     {
         Monitoring,
         Settings,
-        OpenFile
+        OpenFile,
+        SHOWSIGNAL = Monitoring, ClearMemory = Monitoring,
+        ACCESS_CONTROL = Settings, SENSOR = Settings, SaveConfigData = Settings,
+        MrsfFile = OpenFile
     }
 }

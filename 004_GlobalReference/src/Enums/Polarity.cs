@@ -8,5 +8,7 @@ namespace GlobalReference.Enums
         // Don't change the position of the items, the index of the are same with the data bytes seq.
         ON,
         OFF,
+        Positive = ON, POS = ON,
+        Negative = OFF
     }
 }

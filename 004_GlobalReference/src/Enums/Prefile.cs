@@ -8,6 +8,8 @@ namespace GlobalReference.Enums
         Prefile1,
         Prefile2,
         Prefile3,
-        Prefile4
+        Prefile4,
+        PRO_FILE_01_VALUE = Prefile1,
+        PRO_FILE_02_VALUE = Prefile2
     }
 }

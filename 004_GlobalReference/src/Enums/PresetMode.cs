@@ -38,6 +38,14 @@ namespace GlobalReference.Enums
         /// <summary>
         /// Object detection mode
         /// </summary>
-        ObjectDetectionMode
+        ObjectDetectionMode,
+        UserMode, ObjectDetectionSparse, Custom, Menu,
+        CLOSE_RANGE = HighDetectionCloseRangeMode, HighDetectionModeCloseRange = HighDetectionCloseRangeMode, Hard = HighDetectionCloseRangeMode,
+        LONG_DISTANCE = HighDetectionLongDistanceMode, HighDetectionModeLongDistance = HighDetectionLongDistanceMode, High = HighDetectionLongDistanceMode,
+        FAST = FastDetectionMode,
+        STANDARD = StandardDetectionMode, Standard = StandardDetectionMode,
+        WIDE_RANGE = WideRangeDetectionMode,
+        SPARSE = SparseDetectionMode, Sparse = SparseDetectionMode,
+        OBJECT_DETECTION = ObjectDetectionMode, ObjectDetection = ObjectDetectionMode
     }
 }

@@ -8,6 +8,9 @@ namespace GlobalReference.Enums
         Strong,
         Medium,
         Weak,
-        Other
+        Other,
+        StrongSignal = Strong,
+        MediumSignal = Medium,
+        WeakSignal = Weak
     }
 }

@@ -11,6 +11,12 @@ namespace GlobalReference.Enums
         Stop,
         Pause,
         None,
-        Continue
+        Continue,
+        Analyze = Recording, Start = Recording,
+        Record = EndRecording, Save = EndRecording, Log = EndRecording,
+        RePlay = Replay,
+        STOP = Stop,
+        PausePlay = Pause,
+        Undifined = None
     }
 }

@@ -7,5 +7,7 @@ namespace GlobalReference.Enums
     {
         OFF,
         ON,
+        DISABLE = OFF, Disable = OFF, Off = OFF, Idle = OFF,
+        On = ON, Detection = ON
     }
 }

@@ -9,5 +9,7 @@ namespace GlobalReference.Enums
         OnePoint,
         Forward,
         None,
+        Normal = TwoPoints, Window = TwoPoints, TeachingSingleDistMid = TwoPoints,
+        AUTO = Forward, OffsetValue = Forward, DistanceOffset = Forward, TeachingWithOffset = Forward, TARGET_MODE = Forward
     }
 }

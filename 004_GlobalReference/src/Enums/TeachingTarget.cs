@@ -18,6 +18,8 @@ namespace GlobalReference.Enums
         /// <summary>
         /// Teach the analog output
         /// </summary>
-        Analog
+        Analog,
+        OUT1 = DIO,
+        OUT2 = CQ
     }
 }

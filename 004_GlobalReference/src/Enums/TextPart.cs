@@ -9,5 +9,6 @@ namespace GlobalReference.Enums
         CURSORNAME_TEXT,
         DATA_TEXT,
         TOOLTIP_TEXT,
+        ToolTip = TOOLTIP_TEXT
     }
 }

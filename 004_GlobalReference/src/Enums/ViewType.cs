@@ -4,6 +4,7 @@ namespace GlobalReference.Enums
     {
         Wave,
         Analyze,
-        None
+        None,
+        Main = Wave, MixView = Wave, SERVICE = Wave, ViewDevice = Wave
     }
 }

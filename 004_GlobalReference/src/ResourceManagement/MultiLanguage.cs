@@ -2,7 +2,6 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.Tree;
 
 namespace GlobalReference.ResourceManagement
 {

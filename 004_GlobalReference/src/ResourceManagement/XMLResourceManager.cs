@@ -22,9 +22,9 @@ namespace GlobalReference.ResourceManagement
         private Hashtable resourceHashTable;
         /// <summary>
         /// Joined by plain concatenation with ApplicationPath, which has no trailing separator, so
-        /// the leading and trailing backslashes are both needed.
+        /// the leading and trailing separators are both needed.
         /// </summary>
-        private string configurationPath = @"\configurationData\";
+        private string configurationPath = Path.DirectorySeparatorChar + "ConfigurationData" + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// Private constructor to prevent the instantiation of this class

@@ -1,4 +1,4 @@
-using GlobalReference.Communication;
+using GlobalReference;
 using GlobalReference.ResourceManagement;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorCommunication.WinForm;

@@ -11,6 +11,7 @@ using GlobalReference.ResourceManagement;
 using RadarSensorEntity.Entities.Settings;
 using System.Linq; 
 using TabControl = DevComponents.DotNetBar.TabControl;
+using Enums = GlobalReference.Enums;
 #endregion
 
 namespace TabSensorPresetSettings.Handler

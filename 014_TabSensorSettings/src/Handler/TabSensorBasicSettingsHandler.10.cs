@@ -24,6 +24,7 @@ using TabSensorSettings.Interface;
 using Microsoft.Win32;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Out;
+using Enums = GlobalReference.Enums;
 
 namespace TabSensorSettings.Handler
 {

@@ -16,6 +16,7 @@ using RadarSensorCommunication;
 using UserControls;
 using static TabSensorSettings.Controls.TabSensorBasicSettingsControl;
 using static RadarSensorCommunication.MacroConstant;
+using Enums = GlobalReference.Enums;
 
 namespace TabSensorSettings.Handler
 {

@@ -2,6 +2,7 @@ using GlobalReference;
 using System;
 using System.Windows.Forms;
 using TabSensorSettings.Controls;
+using Enums = GlobalReference.Enums;
 
 namespace TabSensorSettings.Handler
 {

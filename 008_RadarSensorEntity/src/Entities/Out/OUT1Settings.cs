@@ -4,6 +4,7 @@ namespace RadarSensorEntity.Entities.Out
     using RadarSensorEntity.Entities.HMI;
     using RadarSensorEntity.Entities.Settings;
     using System.Drawing;
+    using Enums = GlobalReference.Enums;
 
     /// <summary>
     /// Settings of the first output. In DI mode it works as an external input instead of a

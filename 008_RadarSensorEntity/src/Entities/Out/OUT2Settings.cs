@@ -4,6 +4,7 @@ namespace RadarSensorEntity.Entities.Out
     using RadarSensorEntity.Entities.HMI;
     using RadarSensorEntity.Entities.Settings;
     using System.Drawing;
+    using Enums = GlobalReference.Enums;
 
     /// <summary>
     /// Settings of the second output. In counter output mode it stops acting as a switching output,

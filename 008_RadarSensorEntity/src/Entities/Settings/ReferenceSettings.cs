@@ -1,6 +1,7 @@
 namespace RadarSensorEntity.Entities.Settings
 {
     using GlobalReference;
+    using Enums = GlobalReference.Enums;
 
     /// <summary>
     /// Reference-mode settings of the signal-strength output: a reflector and a shield amplitude

@@ -19,6 +19,7 @@ namespace RadarSensorEntity.Entities.Signal
         public double AmplitudeMax { get => amplitude; set => amplitude = value; }
         public double Distance { get => distance; set => distance = value; }
         public double Amplitude { get => amplitude; set => amplitude = value; }
+        public double AverageAmplitude { get; set; }
         public bool IsDisplay { get => isDisplay; set => isDisplay = value; }
         public int ColumnIndex { get => columnIndex; set => columnIndex = value; }
         public double MonitoringDistance { get => monitoringDistance; set => monitoringDistance = value; }

@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace GlobalReference.ResourceManagement
+{
+    public sealed partial class MultiLanguage
+    {
+        /// <summary>
+        /// Sets the control's text from the display-text part of its Tag, and the texts of the
+        /// items a ribbon bar or tool strip holds from theirs. An empty Tag keeps the text.
+        /// </summary>
+        public void UpdateDevControlsText(Control ctrl)
+        {
+            RibbonBar ribbonBar = ctrl as RibbonBar;
+            ToolStrip toolStrip = ctrl as ToolStrip;
+            if (ribbonBar != null)
+            {
+                UpdateRibbonBar(ribbonBar);
+                return;
+            }
+
+            if (toolStrip != null)
+            {
+                foreach (ToolStripItem item in toolStrip.Items)
+                {
+                    UpdateBaseItemsForToolStrip(item);
+                }
+            }
+
+            if (ctrl.Tag != null)
+            {
+                string text = Helper.GetTextPart(ctrl.Tag.ToString(), Enums.TextPart.DISPLAY_TEXT);
+                if (!string.IsNullOrEmpty(text))
+                {
+                    ctrl.Text = xmlResourceManager.GetMLString(text);
+                }
+            }
+        }
+    }
+}
