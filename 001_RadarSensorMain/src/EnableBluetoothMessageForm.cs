@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using LogInfo;
 using GlobalReference;
 
 namespace RadarSensorMain

@@ -3,8 +3,8 @@ using System;
 namespace FilesOperatorPlugin
 {
     /// <summary>
-    /// Read and Write exchange a whole SensorEntity per file; progress receives int values while
-    /// writing.
+    /// Read and Write exchange a whole SensorEntity per file; progress, when given, receives int
+    /// values while writing.
     /// </summary>
     public interface IFileOperatorPlugin
     {
@@ -15,6 +15,6 @@ namespace FilesOperatorPlugin
 
         RadarSensorEntity.SensorEntity Read(string filePath, bool isForCsvAnalysis = false);
 
-        void Write(string filePath, RadarSensorEntity.SensorEntity sensorEntity, Action<int> progress);
+        void Write(string filePath, RadarSensorEntity.SensorEntity sensorEntity, Action<int> progress = null);
     }
 }

@@ -225,7 +225,10 @@ namespace GlobalReference.Enums
         AvgDistanceBetweenPeaks,
         MinPeakAmplitude,
         AvgAmplitudeOfPeak,
-        PeakWidth
+        PeakWidth,
+        DistanceOfMaxAmp = DistanceOf1, MaxDistanceOfPeaks = MaxPeakDistance, MinDistanceOfPeaks = MinPeakDistance,
+        AvgDistanceOfPeaks = AvgPeakDistance, MinAmplitudeOfPeaks = MinPeakAmplitude, AvgAmplitudeOfPeaks = AvgAmplitudeOfPeak,
+        PeakWidthOfMax = PeakWidth
     }
     /// <summary>
     /// Advance row Index
@@ -239,7 +242,8 @@ namespace GlobalReference.Enums
         VarOfAmplitudeByDistance,
         MaxDistanceBetweenPeaks,
         MinDistanceBetweenPeaks,
-        AreaUnderTheCurve
+        AreaUnderTheCurve,
+        DistanceOfMinAmp = DistanceOf2, DiffBetweenMinMax = DiffBetween1And2
     }
     public enum AnalogActionIndex
     {

@@ -6,13 +6,10 @@ using RadarSensorCommunication;
 using System.Drawing.Drawing2D;
 using GlobalReference.Enums;
 using System.Diagnostics;
-using LogInfoManager.MLMessageHandler;
 using System.Security.AccessControl;
-using UserControls.RadarSensorPropertiesControl;
 using InterfaceImplement.Implement;
 using System.Windows.Forms.DataVisualization.Charting;
 using GlobalReference;
-using TabSensorDataView.View.Ribbon;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace TabSensorDataView.Handler
@@ -753,7 +750,7 @@ namespace TabSensorDataView.Handler
                 // The lock keeps PostPaint calls from running at the same time. It uses the
                 // isPostPaintComplete field as its lock object, so that field has to hold a
                 // reference type that is never replaced.
-                lock (this.isPostPaintComplete)
+                lock (isPostPaintComplete)
                 {
                     this.PostPaint(e);
                 }

@@ -7,7 +7,6 @@ using GlobalReference.Enums;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorEntity.Entities;
 using RadarSensorEntity.Entities.Signal;
-using RadarSensorEntity.Entities.Signal.CreateSignal;
 
 namespace TabSensorDataView.Handler
 {
@@ -199,7 +198,7 @@ namespace TabSensorDataView.Handler
                 if (isWaveIntervalChecked)
                 {
                     var timeSpanOffset = new TimeSpan();
-                    var totalMilliseconds = waveIntervalMS;
+                    double totalMilliseconds = waveIntervalMS;
 
                     if (!isWaveStart)
                     {

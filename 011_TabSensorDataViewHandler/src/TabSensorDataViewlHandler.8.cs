@@ -3,19 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using InterfaceImplement.Implement;
-using RadarSensorCommunication.Model;
 using RadarSensorEntity.Entities;
-using RadarSensorEntity.Entities.Communication;
-using RadarSensorEntity.Entities.Help;
-using RadarSensorEntity.Entities.Log;
 using RadarSensorEntity.Entities.Out;
-using RadarSensorEntity.Entities.Service;
 using RadarSensorEntity.Entities.Signal;
 using GlobalReference;
 using GlobalReference.Enums;
 using TabSensorDataView.Controls;
-using CallBack = UserControls.Help.CallBack;
-using Page = UserControls.Page;
 
 namespace TabSensorDataView.Handler
 {

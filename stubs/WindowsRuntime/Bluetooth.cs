@@ -114,21 +114,17 @@ namespace Windows.Devices.Bluetooth.Advertisement
 {
     public enum BluetoothLEScanningMode { Passive = 0, Active = 1 }
 
-    public enum BluetoothLEAdvertisementWatcherStatus { Created = 0, Started = 1, Stopping = 2, Stopped = 3, Aborted = 4 }
-
     public sealed class BluetoothLEAdvertisementWatcher
     {
         private Timer timer;
 
         public BluetoothLEScanningMode ScanningMode { get; set; }
-        public BluetoothLEAdvertisementWatcherStatus Status { get; private set; }
 
         public event TypedEventHandler<BluetoothLEAdvertisementWatcher, BluetoothLEAdvertisementReceivedEventArgs> Received;
 
         /// <summary>Delivers each simulated sensor's advertisement, then its scan response, once a second.</summary>
         public void Start()
         {
-            Status = BluetoothLEAdvertisementWatcherStatus.Started;
             timer = new Timer(state =>
             {
                 foreach (SimulatedSensor sensor in SimulatedSensor.Sensors.Where(s => !s.IsLinkUp))
@@ -145,7 +141,6 @@ namespace Windows.Devices.Bluetooth.Advertisement
         public void Stop()
         {
             timer?.Dispose();
-            Status = BluetoothLEAdvertisementWatcherStatus.Stopped;
         }
     }
 
@@ -183,7 +178,7 @@ namespace Windows.Devices.Bluetooth.Advertisement
             return DataSections.Where(s => s.DataType == 0xFF && s.Data.Length >= 2)
                 .Select(s => s.Data.ToArray())
                 .Where(d => (d[0] | d[1] << 8) == companyId)
-                .Select(d => new BluetoothLEManufacturerData(companyId, d.Skip(2).ToArray().AsBuffer()))
+                .Select(d => new BluetoothLEManufacturerData())
                 .ToList();
         }
     }
@@ -196,21 +191,14 @@ namespace Windows.Devices.Bluetooth.Advertisement
             Data = data;
         }
 
-        public byte DataType { get; }
+        internal byte DataType { get; }
         /// <summary>The AD payload without its length and type bytes.</summary>
         public IBuffer Data { get; }
     }
 
+    /// <summary>The program only counts these.</summary>
     public sealed class BluetoothLEManufacturerData
     {
-        internal BluetoothLEManufacturerData(ushort companyId, IBuffer data)
-        {
-            CompanyId = companyId;
-            Data = data;
-        }
-
-        public ushort CompanyId { get; }
-        public IBuffer Data { get; }
     }
 }
 
@@ -311,7 +299,7 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
         {
             bool isReadable = Uuid == SimulatedSensor.ResponseUuid && sensor.IsLinkUp;
             byte[] value = isReadable ? sensor.ReadResponse() : new byte[1];
-            return Task.FromResult(new GattReadResult(isReadable ? GattCommunicationStatus.Success : GattCommunicationStatus.Unreachable, value.AsBuffer()));
+            return Task.FromResult(new GattReadResult(value.AsBuffer()));
         }
 
         internal void Notify(byte[] value)
@@ -322,13 +310,11 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
 
     public sealed class GattReadResult
     {
-        internal GattReadResult(GattCommunicationStatus status, IBuffer value)
+        internal GattReadResult(IBuffer value)
         {
-            Status = status;
             Value = value;
         }
 
-        public GattCommunicationStatus Status { get; }
         public IBuffer Value { get; }
     }
 
@@ -337,11 +323,9 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
         internal GattValueChangedEventArgs(IBuffer characteristicValue)
         {
             CharacteristicValue = characteristicValue;
-            Timestamp = DateTimeOffset.Now;
         }
 
         public IBuffer CharacteristicValue { get; }
-        public DateTimeOffset Timestamp { get; }
     }
 }
 
@@ -401,7 +385,7 @@ namespace Windows.Devices.Enumeration
             {
                 return new DevicePairingResult(DevicePairingResultStatus.Failed);
             }
-            var args = new DevicePairingRequestedEventArgs(pairingKindsSupported);
+            var args = new DevicePairingRequestedEventArgs();
             Task raised = Task.Run(() => handler(this, args));
             await Task.WhenAny(args.Accepted.Task, raised);
             if (!args.Accepted.Task.IsCompleted)
@@ -416,15 +400,6 @@ namespace Windows.Devices.Enumeration
     public sealed class DevicePairingRequestedEventArgs
     {
         internal readonly TaskCompletionSource<bool> Accepted = new TaskCompletionSource<bool>();
-
-        internal DevicePairingRequestedEventArgs(DevicePairingKinds pairingKind)
-        {
-            PairingKind = pairingKind;
-        }
-
-        public DevicePairingKinds PairingKind { get; }
-
-        public void Accept() => Accepted.TrySetResult(true);
 
         public void Accept(string pin) => Accepted.TrySetResult(true);
     }

@@ -28,7 +28,7 @@ namespace RadarSensorSimulation
         private const int NameRegister = 0x1800, PresetBlock = 0x4000, Out1Block = 0x4100, Out2Block = 0x4200,
             AnalogBlock = 0x4300, SignalStrengthBlock = 0x4500, SparseRegister = 0x4900, PasswordRegister = 0x6000;
         private const int SparsePoints = 40, WaveBins = 200;
-        private static readonly string[] CommandNames = { "CGS", "CSS", "CGP", "CBP", "CGV", "CGM", "CSM", "CBU", "CSY", "CSL", "CSN", "CSW", "CSR", "CGT", "CSFK", "CSFS", "CSFT", "CSFC" };
+        private static readonly string[] CommandNames = { "CGS", "CSS", "CGP", "CBP", "CGV", "CGM", "CSM", "CBU", "CSY", "CSL", "CSR", "CSFK", "CSFS", "CSFT", "CSFC" };
         private static List<SimulatedSensor> sensors;
 
         private readonly object sync = new object();
@@ -310,9 +310,6 @@ namespace RadarSensorSimulation
                         locator = Arg(0);
                     }
                     return Reply(name, locator);
-                case "CSN":
-                case "CSW":
-                    return Reply(name, Arg(0));
                 case "CSR":
                     ResetRegisters(Arg(0) != 3, Arg(0) == 0 || Arg(0) == 3);
                     isRebootPending = true;

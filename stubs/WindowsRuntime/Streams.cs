@@ -8,7 +8,6 @@ namespace Windows.Storage.Streams
 {
     public interface IBuffer
     {
-        uint Capacity { get; }
         uint Length { get; }
     }
 
@@ -16,7 +15,6 @@ namespace Windows.Storage.Streams
     {
         internal readonly byte[] Bytes;
         internal ByteBuffer(byte[] bytes) { Bytes = bytes ?? new byte[0]; }
-        public uint Capacity => (uint)Bytes.Length;
         public uint Length => (uint)Bytes.Length;
     }
 

@@ -1,23 +1,13 @@
-using DevComponents.Collections;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.PropertyGridEx;
 using GlobalReference;
-using GlobalReference.CallBackDelegate;
+using static GlobalReference.CallBackDelegate;
 using GlobalReference.Enums;
-using GlobalReference.Extensions;
 using GlobalReference.Interface;
 using GlobalReference.ResourceManagement;
 using InterfaceImplement.WinForm;
-using RadarSensorEntity.Communications;
-using RadarSensorEntity.Datas;
-using RadarSensorEntity.Datas.Services;
 using RadarSensorEntity.Entities.Settings;
-using RadarSensorEntity.Entities.Settings.ServiceDataDetail;
 using RadarSensorEntity.Entities.Signal;
-using RadarSensorEntity.Entities.Signal.DetectData;
-using RadarSensorEntity.Settings;
-using RadarSensorEntity.UserControlSensor;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -48,7 +38,7 @@ namespace InterfaceImplement.Implement
 
 
         private static bool isSavedBeforeTeaching = false;
-        public static object TabControl = null;
+        public static DevComponents.DotNetBar.TabControl TabControl = null;
 
         public Form OwnerForm
         {
@@ -357,6 +347,16 @@ namespace InterfaceImplement.Implement
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// An amplitude range; nested so that it wins over System.Range in the panels.
+        /// </summary>
+        public class Range
+        {
+            public double LowerLimit { get; set; }
+
+            public double UpperLimit { get; set; }
         }
 
         protected Range GetUpperAndLowerOfAmplitudeLower()

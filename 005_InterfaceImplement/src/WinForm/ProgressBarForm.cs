@@ -28,9 +28,9 @@ namespace InterfaceImplement.WinForm
             this.finishedText = finishedText;
         }
 
-        public void SetMax(int max)
+        public void SetMax(int maxValue)
         {
-            pbStep.Maximum = max;
+            pbStep.Maximum = maxValue;
             // The button stays disabled until a tick sees the bar full.
             btnActionInfo.Enabled = false;
         }

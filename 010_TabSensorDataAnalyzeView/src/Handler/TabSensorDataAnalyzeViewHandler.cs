@@ -1,6 +1,6 @@
 using DevComponents.DotNetBar.Controls;
 using GlobalReference;
-using GlobalReference.CallBackDelegate;
+using static GlobalReference.CallBackDelegate;
 using GlobalReference.Enums;
 using GlobalReference.ResourceManagement;
 using LogInfoManager.LogInfoHandler;
@@ -15,6 +15,8 @@ using System.Windows.Forms;
 using TabSensorDataAnalyzeView.Controls;
 using TabSensorDataAnalyzeView.WinForm;
 using TabSensorDataView.Handler;
+using AdvanceIndex = GlobalReference.Enums.AdvanceRowIndex;
+using BasicIndex = GlobalReference.Enums.BasicRowIndex;
 
 namespace TabSensorDataAnalyzeView.Handler
 {

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Enums = GlobalReference.Enums;
+using ResourceManagement = GlobalReference.ResourceManagement;
 
 namespace TabSensorPresetSettings.Controls
 {
