@@ -252,6 +252,14 @@ namespace RadarSensorMain
         }
 
         /// <summary>
+        /// Gets the average amplitude label.
+        /// </summary>
+        public Label AverageAmplitudeLabel
+        {
+            get { return lblAverageAmplitude; }
+        }
+
+        /// <summary>
         /// Gets the signal strength label.
         /// </summary>
         public Label SignalStrengthLabel
@@ -763,6 +771,7 @@ namespace RadarSensorMain
             this.lblOut1StableOutput = new System.Windows.Forms.Label();
             this.lblDisplayVolOrmAValue = new System.Windows.Forms.Label();
             this.lblAmplitude = new System.Windows.Forms.Label();
+            this.lblAverageAmplitude = new System.Windows.Forms.Label();
             this.lblDistance = new System.Windows.Forms.Label();
             this.txtOUT2Status = new System.Windows.Forms.TextBox();
             this.txtOUT1Status = new System.Windows.Forms.TextBox();
@@ -1376,6 +1385,7 @@ namespace RadarSensorMain
             this.pnlSensorInfo.Controls.Add(this.lblOut1StableOutput);
             this.pnlSensorInfo.Controls.Add(this.lblDisplayVolOrmAValue);
             this.pnlSensorInfo.Controls.Add(this.lblAmplitude);
+            this.pnlSensorInfo.Controls.Add(this.lblAverageAmplitude);
             this.pnlSensorInfo.Controls.Add(this.lblDistance);
             this.pnlSensorInfo.Controls.Add(this.txtOUT2Status);
             this.pnlSensorInfo.Controls.Add(this.txtOUT1Status);
@@ -1445,6 +1455,17 @@ namespace RadarSensorMain
             this.lblAmplitude.TabIndex = 365;
             this.lblAmplitude.Text = "0";
             this.lblAmplitude.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblAverageAmplitude
+            // 
+            this.lblAverageAmplitude.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblAverageAmplitude.Font = new System.Drawing.Font("Tahoma", 24F);
+            this.lblAverageAmplitude.Location = new System.Drawing.Point(240, 144);
+            this.lblAverageAmplitude.Name = "lblAverageAmplitude";
+            this.lblAverageAmplitude.Size = new System.Drawing.Size(196, 46);
+            this.lblAverageAmplitude.TabIndex = 365;
+            this.lblAverageAmplitude.Text = "0";
+            this.lblAverageAmplitude.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblDistance
             // 
@@ -2311,6 +2332,7 @@ namespace RadarSensorMain
         private TextBox txtOUT2Status;
         private Label lblDisplayVolOrmAValue;
         private Label lblAmplitude;
+        private Label lblAverageAmplitude;
         private Label lblDistance;        
         private ButtonItem contextbtnMultiAnalysis;
 

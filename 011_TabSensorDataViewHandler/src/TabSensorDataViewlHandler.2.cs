@@ -741,7 +741,7 @@ namespace TabSensorDataView.Handler
             {
                 asixXTitle = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage(GlobalReference.Constants.SENSOR_DATA_VIEW_DISTANCE_CM));
             }
-            else if (modifiedSensorSettings.DisplayUnitTypeIndex == UnitTypeIndex.Meter)
+            else if (modifiedSensorSettings.DisplayUnitTypeIndex == UnitTypeIndex.M)
             {
                 asixXTitle = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage(GlobalReference.Constants.SENSOR_DATA_VIEW_DISTANCE_M));
             }

@@ -13,7 +13,6 @@ using LogInfoManager.LogInfoHandler;
 using Plugin;
 using RadarSensorCommunication;
 using RadarSensorMain.WinForm;
-using RadarSensorMain.WinForm.CommonWinForm;
 using Enums = GlobalReference.Enums;
 
 namespace RadarSensorMain.Handler

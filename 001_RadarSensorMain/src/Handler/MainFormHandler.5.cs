@@ -13,7 +13,6 @@ using InterfaceImplement.WinForm;
 using LogInfoManager.LogInfoHandler;
 using Plugin;
 using RadarSensorCommunication.Command;
-using RadarSensorCommunication.Communication;
 using RadarSensorEntity;
 using RadarSensorEntity.Entities.BT;
 using RadarSensorEntity.Entities.Settings;

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using Entites;
 using FilesOperatorPlugin;
 using GlobalReference;
 using GlobalReference.Enums;
@@ -19,14 +18,12 @@ using LogInfoManager.LogInfoHandler;
 using Plugin;
 using RadarSensorCommunication;
 using RadarSensorEntity;
-using RadarSensorEntity.Config;
 using RadarSensorEntity.Entities;
 using RadarSensorEntity.Entities.Out;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Signal;
 using RadarSensorMain.Properties;
 using System.Web;
-using UILocker;
 
 namespace RadarSensorMain.Handler
 {

@@ -13,15 +13,12 @@ using RadarSensorCommunication;
 using RadarSensorCommunication.Command;
 using RadarSensorEntity.Entities.Signal;
 using RadarSensorEntity.Entities.Settings;
-using RadarSensorCommunication.Extended;
 using RadarSensorEntity.Entities;
-using RadarSensorEntity.Entities.System;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorCommunication.Exceptions;
 using RadarSensorEntity.Entities.BT;
 using RadarSensorCommunication.Handler;
 using RadarSensorEntity.Entities.Out;
-using RadarSensorEntity.Entities.Security;
 using InterfaceImplement.Implement;
 
 namespace RadarSensorMain.Handler

@@ -5,35 +5,24 @@ using System.IO.Compression;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using GlobalUtility;
 
 using FilesOperatorPlugin;
 
 using GlobalReference;
 using GlobalReference.Enums;
-using GlobalReference.GlobalStringLibrary;
 
 using InterfaceImplement.Implement;
-using InterfaceImplement.InterfaceLibrary;
 
 using LogInfoManager;
 
 using RadarSensorCommunication;
 
-using RadarSensorEntity.Entities.ApplicationSetting;
-using RadarSensorEntity.Entities.Connectivity;
-using RadarSensorEntity.Entities.Firmware;
 using RadarSensorEntity.Entities.Out;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Signal;
 
-using RadarSensorMain.Development;
-using RadarSensorMain.Development.Controls;
-using RadarSensorMain.Feature;
 using RadarSensorMain.Properties;
 
-using UserControls.CustomDialogs;
-using UserControls.Enums;
 
 namespace RadarSensorMain.Handler
 {

@@ -8,20 +8,15 @@ using System.Threading;
 
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.TabStrip;
 using GlobalReference;
 using GlobalReference.Enums;
 using GlobalReference.Interface;
-using GlobalReference.Messages;
 using GlobalReference.ResourceManagement;
 using InterfaceImplement.Implement;
 using RadarSensorEntity;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.BT;
 using RadarSensorMain.WinForm;
-using DevComponents.DotNetBar.Charts;
-using RadarSensorMain.Control;
-using DevComponents.DotNetBar.Rendering;
 
 namespace RadarSensorMain.Handler
 {

@@ -238,7 +238,7 @@ namespace RadarSensorMain.Handler
 
                 if (isAnyError.Equals(true))
                 {
-                    radarSensorDataReader = Plugin.PluginInfo.Instance.GetFileOperatorPluginInstance(GlobalReference.Enums.SupportedFileType.CSV.ToString());
+                    radarSensorDataReader = Plugin.PluginInfo.Instance.GetFileOperatorPluginInstance(GlobalReference.FileType.CSV.ToString());
 
                     analyzeSensorEntity = null;
 
@@ -318,7 +318,7 @@ namespace RadarSensorMain.Handler
 
             try
             {
-                IFileOperatorPlugin radarSensorDataReader = Plugin.PluginInfo.Instance.GetFileOperatorPluginInstance(GlobalReference.Enums.SupportedFileType.CSV.ToString());
+                IFileOperatorPlugin radarSensorDataReader = Plugin.PluginInfo.Instance.GetFileOperatorPluginInstance(GlobalReference.FileType.CSV.ToString());
 
                 if (analysisFileList != null && analysisFileList.Count > 0)
                 {

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using GlobalReference;
-using GlobalReference.Entities;
 using RadarSensorCommunication;
 using RadarSensorCommunication.Command;
 using System;

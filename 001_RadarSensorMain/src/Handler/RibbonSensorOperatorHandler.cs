@@ -1,7 +1,7 @@
 using DevComponents.DotNetBar;
 using GlobalReference;
 using GlobalReference.Enums;
-using GlobalReference.GlobalDelegate;
+using static GlobalReference.GlobalDelegate;
 using GlobalReference.ResourceManagement;
 using InterfaceImplement.Handler;
 using InterfaceImplement.Implement;

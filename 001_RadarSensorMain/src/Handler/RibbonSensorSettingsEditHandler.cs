@@ -5,7 +5,6 @@ using InterfaceImplement.WinForm;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorCommunication;
 using RadarSensorMain.Controls.Ribbons;
-using RadarSensorMain.Handler.Element;
 using RadarSensorEntity.Entities.Settings;
 using System;
 using System.Threading;
@@ -71,7 +70,7 @@ namespace RadarSensorMain.Handler
 			}
 			catch (Exception ex)
 			{
-				LogInfoHandler.Instance.AddLogInfo(new LogInfoHandler.LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
+				LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
 			}
 		}
 
@@ -144,7 +143,7 @@ namespace RadarSensorMain.Handler
 			}
 			catch (Exception ex)
 			{
-				LogInfoHandler.Instance.AddLogInfo(new LogInfoHandler.LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
+				LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
 			}
 		}
 
@@ -177,7 +176,7 @@ namespace RadarSensorMain.Handler
 
 			catch (Exception ex)
 			{
-				LogInfoHandler.Instance.AddLogInfo(new LogInfoHandler.LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
+				LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
 			}
 		}
 
@@ -272,11 +271,11 @@ namespace RadarSensorMain.Handler
 			catch (CommunicationErrorException ex)
 			{
 				CommunicationErrorHandler.Instance.ShowCommunicationErrorDialog(ex.ErrorType, ex.ErrorCode, false, false);
-				LogInfoHandler.Instance.AddLogInfo(new LogInfoHandler.LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Warning));
+				LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Warning));
 			}
 			catch (Exception ex)
 			{
-				LogInfoHandler.Instance.AddLogInfo(new LogInfoHandler.LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
+				LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, Enums.LogType.Error));
 			}
 			finally
 			{

@@ -4,18 +4,11 @@ namespace RadarSensorMain.Handler
     using GlobalReference;
     using GlobalReference.Enums;
     using GlobalReference.ResourceManagement;
-    using GlobalReference.Utilities;
-    using InterfaceImplement.Controls;
     using InterfaceImplement.Implement;
     using LogInfoManager.LogInfoHandler;
     using RadarSensorCommunication;
-    using RadarSensorCommunication.Service;
     using RadarSensorEntity.Entities;
     using RadarSensorEntity.Entities.BT;
-    using RadarSensorEntity.Entities.General;
-    using RadarSensorEntity.Entities.Report;
-    using RadarSensorEntity.Entities.Setting;
-    using RadarSensorEntity.Exceptions;
     using RadarSensorMain;
     using RadarSensorMain.Handler;
     using System;

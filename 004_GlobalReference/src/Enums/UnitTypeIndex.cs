@@ -11,6 +11,8 @@ namespace GlobalReference.Enums
         DM = 3,
         Millimeter = MM, mm = MM, UnitMM = MM, Default = MM, MillimeterOrCm = MM, Milliseconds = MM,
         CENTIMETER = CM, CENTIMETER_UNIT_INDEX = CM, Centimeter = CM, cm = CM,
-        Meter = M, meter = M, UnitM = M, UnitType_M = M, SI_METER = M, Metric = M, Distance = M
+        // The unit the sensor's distances are stored in (mm), whatever the name: they convert
+        // stored set points, intervals and peak distances, and round like mm (Helper.Round).
+        Meter = MM, meter = MM, UnitM = MM, UnitType_M = MM, SI_METER = MM, Metric = MM, Distance = MM
     }
 }

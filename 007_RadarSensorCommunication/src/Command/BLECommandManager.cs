@@ -157,10 +157,15 @@ namespace RadarSensorCommunication.Command
             }
         }
 
-        private async Task<BluetoothLECommand> ReadAsync(byte address, byte size = STRING_SIZE, byte subAddress = 0)
+        /// <summary>The reply in a command object of its own, for its parsers, whatever is sent next.</summary>
+        private async Task<BluetoothLECommand> ReplyOfAsync(ICommand command)
         {
-            await SendAsync(new GetSensorSettingsCommand(new byte[] { 0, address, subAddress, size }));
-            return BluetoothLECommunication.Instance.BluetoothLECommand;
+            return new BluetoothLECommand { CommunicationData = await SendAsync(command) };
+        }
+
+        private Task<BluetoothLECommand> ReadAsync(byte address, byte size = STRING_SIZE)
+        {
+            return ReplyOfAsync(new GetSensorSettingsCommand(new byte[] { 0, address, 0, size }));
         }
 
         private async Task<byte[]> ReadBlockAsync(byte address, byte size)
@@ -204,16 +209,14 @@ namespace RadarSensorCommunication.Command
 
             if (SensorSettings.FirmwareSupportedProperties.IsSupportLocator())
             {
-                await SendAsync(new CSLCommand(Locator.Confirm));
-                sensorSettings.IOLinkSettings.Locator = (Locator)BluetoothLECommunication.Instance.BluetoothLECommand.GetSettingResponseLocator();
+                sensorSettings.IOLinkSettings.Locator = (Locator)(await ReplyOfAsync(new CSLCommand(Locator.Confirm))).GetSettingResponseLocator();
             }
             return true;
         }
 
         private async Task<string> ReadVersionAsync(VersionType versionType)
         {
-            await SendAsync(new CGVCommand((byte)versionType));
-            return BluetoothLECommunication.Instance.BluetoothLECommand.GetSettingResponseVersionString();
+            return (await ReplyOfAsync(new CGVCommand((byte)versionType))).GetSettingResponseVersionString();
         }
 
         private async Task ReadSparseAsync(SensorSettings sensorSettings)
@@ -244,7 +247,6 @@ namespace RadarSensorCommunication.Command
                     }
                     progressExecute?.Invoke();
                 }
-                await ReadSparseAsync(commitSensorSettings);
                 return true;
             }
             catch (Exception ex)

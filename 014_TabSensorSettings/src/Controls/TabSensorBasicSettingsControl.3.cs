@@ -3,8 +3,6 @@ using DevComponents.DotNetBar.Controls;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using UserCustomizeSplashScreen.UserControls;
-using static _4._Component.clsGlobal;
 
 namespace TabSensorSettings.Controls
 {

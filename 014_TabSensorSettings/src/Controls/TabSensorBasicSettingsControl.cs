@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using UserControls.Controls;
-using RadarSensorCommunication.Hart;
 using GlobalReference;
-using UserControls.Enums;
 
 namespace TabSensorSettings.Controls
 {

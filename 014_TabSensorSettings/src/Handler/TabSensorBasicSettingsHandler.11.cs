@@ -1,7 +1,4 @@
 using LogInfoManager.LogInfoHandler;
-using RadarSensorCommunication.Communication;
-using RadarSensorCommunication.ControlCMD;
-using RadarSensorEntity.SensorSettings;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
@@ -10,7 +7,6 @@ using GlobalReference;
 using GlobalReference.Enums;
 using InterfaceImplement.Implement;
 using TabSensorSettings.Controls;
-using UserControls.Converter;
 
 namespace TabSensorSettings.Handler
 {

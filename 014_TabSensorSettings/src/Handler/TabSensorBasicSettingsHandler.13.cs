@@ -1,15 +1,12 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using GlobalReference;
-using InterfaceImplement.Control;
 using InterfaceImplement.Implement;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using RadarSensorEntity.Entities.IOLink;
-using Communicator;
-using UserControls.Common;
 using System.Windows.Forms;
 using TabSensorSettings.Controls;
 using RadarSensorCommunication;

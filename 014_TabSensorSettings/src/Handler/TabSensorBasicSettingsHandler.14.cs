@@ -7,13 +7,10 @@ using RadarSensorEntity.Entities.Settings;
 using GlobalReference.Enums;
 using InterfaceImplement.Implement;
 using GlobalReference;
-using GlobalReference.CallBackDelegate;
-using RadarSensorEntity.Entities.DX;
+using static GlobalReference.CallBackDelegate;
 using RadarSensorEntity.Entities.Out;
 using System.Windows.Forms;
-using LogInfoManager.Entities.LogInfo;
 using LogInfoManager;
-using RadarSensorEntity.Entities.UI;
 using DevComponents.DotNetBar;
 using TabSensorSettings.Controls;
 

@@ -17,10 +17,8 @@ namespace TabSensorSettings.Handler
     using RadarSensorCommunication;
     using System.Linq;
     using GlobalReference;
-    using static GlobalReference.Enums;
+    using GlobalReference.Enums;
     using static GlobalReference.Helper;
-    using static RadarSensorEntity.Entities.ViewDataSetting;
-    using TabSensorSettings.UserControls;
 
     #endregion Using Directives...
 

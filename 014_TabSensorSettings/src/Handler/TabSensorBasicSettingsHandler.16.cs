@@ -4,24 +4,12 @@ using DevComponents.DotNetBar;
 using GlobalReference;
 using InterfaceImplement.Implement;
 using LogInfoManager.LogInfoHandler;
-using RadarSensorCommunication.ClientManager;
-using RadarSensorCommunication.Managers;
-using RadarSensorCommunication.Managers.Instances;
 using RadarSensorEntity.Entities;
-using RadarSensorEntity.Entities.Encoder;
-using RadarSensorEntity.Entities.Common;
 using TabSensorSettings.Controls;
 using UserControls.Controls;
-using RadarSensorCommunication.Managers.Struct;
 using RadarSensorEntity.Entities.Out;
-using static TabSensorSettings.Handler.TabSensorMeasuringSettingsHandler;
 using GlobalReference.Enums;
-using TabSensorSettings.Resource;
-using RadarSensorEntity.Entities.Inputs;
-using GlobalReference.Constants;
-using static GlobalReference.Enums.SignalSubstitution;
 using System.Timers;
-using RadarSensorCommunication.Managers.Instances.SensorManagers;
 
 namespace TabSensorSettings.Handler
 {

@@ -9,7 +9,6 @@ using RadarSensorEntity;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Out;
 using GlobalReference.ResourceManagement;
-using RadarSensorEntity.Entities.Sensor;
 using TabSensorSettings.Controls;
 using LogInfoManager.LogInfoHandler;
 

@@ -4,7 +4,6 @@ using GlobalReference.Enums;
 using InterfaceImplement.Implement;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorEntity;
-using RadarSensorEntity.Entities.Can;
 using RadarSensorEntity.Entities.Out;
 using System;
 using System.Windows.Forms;

@@ -1,13 +1,10 @@
 using DevComponents.DotNetBar.Controls;
 using GlobalReference;
 using GlobalReference.Enums;
-using InterfaceImplement.Administractor;
 using InterfaceImplement.Handler;
 using InterfaceImplement.Implement;
-using InterfaceImplement.InterfaceManager;
 using LogInfoManager.LogInfoHandler;
 using RadarSensorEntity.Entities;
-using RadarSensorEntity.Entities.BLESettings;
 using RadarSensorEntity.Entities.Out;
 using System;
 using System.Windows.Forms;

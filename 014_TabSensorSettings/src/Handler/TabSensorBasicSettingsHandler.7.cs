@@ -1,12 +1,7 @@
 using DevComponents.DotNetBar;
 using GlobalReference;
-using GlobalReference.Entities.BasicModule;
-using GlobalReference.Entities.ServiceModule;
-using GlobalReference.Entities.Sensor;
 using GlobalReference.Enums;
 using LogInfoManager.LogInfoHandler;
-using RadarSensorCommunication.Handler.Communication;
-using RadarSensorCommunication.Handler.SensorSettingsManager;
 using RadarSensorEntity.Entities.Out;
 using System;
 using System.Linq;

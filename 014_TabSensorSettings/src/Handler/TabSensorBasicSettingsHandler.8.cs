@@ -4,7 +4,6 @@ namespace TabSensorSettings.Handler
     using GlobalReference;
     using GlobalReference.Enums;
     using LogInfoManager.LogInfoHandler;
-    using RadarSensorCommunication.Entity;
     using RadarSensorEntity.Entities.Settings;
     using RadarSensorMain;
     using RadarSensorMain.Handler;

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TabSensorSettings.Controls;
-using UserControls.Others;
 
 namespace TabSensorSettings.Handler
 {

@@ -1,12 +1,7 @@
 //=====[Imports]===============================================================
 using System.Windows.Forms;
 
-using RadarSensor = RadarSensorEntity.RadarSensor;
 
-using LogInfoManager = LogInfoManager.LogInfoManager;
-using LogIfCategory = LogInfoManager.LogIfCategory;
-using LogKind = LogInfoManager.LogKind;
-using LogText = LogInfoManager.LogText;
 
 //=====[Declaration]===========================================================
 namespace RadarSensorMain.Controls.Ribbon

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Validator;
 using System.Windows.Forms;
 
 namespace RadarSensorMain.Controls.Ribbons

@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using GlobalReference;
-using GlobalReference.CallBackDelegate;
+using static GlobalReference.CallBackDelegate;
 using GlobalReference.Enums;
 using GlobalReference.ResourceManagement;
 using InterfaceImplement.Implement;
