@@ -41,7 +41,8 @@ namespace DevComponents.DotNetBar
         private void FitGroups()
         {
             int width = Math.Max(ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 8, 0);
-            foreach (Control group in list.Controls) group.MinimumSize = new Size(width, 0);
+            foreach (Control group in list.Controls)
+                foreach (Control part in group.Controls) part.MinimumSize = new Size(width, part.MinimumSize.Height);
         }
 
         public void BeginInit() { }

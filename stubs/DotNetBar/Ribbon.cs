@@ -189,9 +189,14 @@ namespace DevComponents.DotNetBar
         /// <summary>Makes the ribbon as high as the strip plus the tallest content of its panels.</summary>
         internal void FitHeight()
         {
-            int content = Controls.OfType<RibbonPanel>().SelectMany(p => p.Controls.Cast<Control>()).Select(c => c.Height).DefaultIfEmpty(0).Max();
-            int height = StripHeight + Math.Max(content, 60) + 6;
+            int height = GetPreferredSize(Size.Empty).Height;
             if (Height != height) Height = height;
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int content = Controls.OfType<RibbonPanel>().SelectMany(p => p.Controls.Cast<Control>()).Select(c => c.Height).DefaultIfEmpty(0).Max();
+            return new Size(Width, StripHeight + Math.Max(content, 60) + 6);
         }
     }
 }

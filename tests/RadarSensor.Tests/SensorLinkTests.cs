@@ -17,6 +17,9 @@ namespace RadarSensor.Tests
     /// <summary>One simulated sensor, connected once through the program's own connect sequence.</summary>
     public class SimulatedSensorLink
     {
+        /// <summary>The tests that share the one link and GlobalDelegate's signal delegates run one after another.</summary>
+        public const string CollectionName = "Simulated sensor";
+
         public SimulatedSensorLink()
         {
             Environment.SetEnvironmentVariable(SimulatedSensor.EnvironmentVariable, "C0FFEE000001;1A1M");
@@ -40,6 +43,7 @@ namespace RadarSensor.Tests
     }
 
     /// <summary>The sensor jobs through BLECommandManager, against the simulated sensor behind the WinRT stand-in.</summary>
+    [Collection(SimulatedSensorLink.CollectionName)]
     public class SensorLinkTests : IClassFixture<SimulatedSensorLink>
     {
         private readonly SimulatedSensorLink link;

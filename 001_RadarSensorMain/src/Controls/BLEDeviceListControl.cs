@@ -22,14 +22,17 @@ namespace RadarSensorMain.Controls
         /// </summary>
         public BLEDeviceListControl()
         {
-            // Must run first, since the grid field is null until it does. The table must then be
-            // bound before FillBLEDeviceList, which indexes the grid columns generated from it.
+            // Must run first, since the grid field is null until it does. FillBLEDeviceList then
+            // makes the grid columns from the bound table.
             InitializeComponent();
 
             // データテーブルの生成
             dtBLE = CreateBLEDataTable();
 
             //データテーブルとデータグリッドビューの連携
+            // Generated columns would be made again, without the settings below, when the grid
+            // is shown, so the bound columns are made by FillBLEDeviceList instead.
+            dgvBluetoothLE.AutoGenerateColumns = false;
             dgvBluetoothLE.DataSource = dtBLE;
 
             //スキャンしたデバイスの，リストデータの初期化
@@ -43,11 +46,16 @@ namespace RadarSensorMain.Controls
         /// </summary>
         private void FillBLEDeviceList()
         {
+            foreach (DataColumn dataColumn in dtBLE.Columns)
+            {
+                dgvBluetoothLE.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = dataColumn.ColumnName, HeaderText = dataColumn.ColumnName });
+            }
+
             //各カラムの表示設定
             //センサー名
             dgvBluetoothLE.Columns[0].Tag = "TXT=SENSOR_SPLASH_SENSOR_LIST_COLUMN_SENSOR_NAME";
-            // Columns 0 to 2 exist only because the grid generates them from the bound
-            // three-column table, in the order CreateBLEDataTable adds them.
+            // Columns 0 to 2 are the bound three-column table's, in the order CreateBLEDataTable
+            // adds them.
             dgvBluetoothLE.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             //電波強度
             dgvBluetoothLE.Columns[1].Tag = "TXT=SENSOR_SPLASH_SENSOR_LIST_COLUMN_SENSOR_STRENGTH";
@@ -57,11 +65,11 @@ namespace RadarSensorMain.Controls
 
             //選択ボタンのみ手動で作成する。
             DataGridViewButtonColumn btnAdvInfo = new DataGridViewButtonColumn();
-            // Appended after the three bound columns, so it lands at index 3; adding a table
-            // column would shift it.
-            dgvBluetoothLE.Columns.Add(btnAdvInfo);
-            dgvBluetoothLE.Columns[3].Tag = "TXT=SENSOR_SPLASH_SENSOR_LIST_COLUMN_SENSOR_SELECT";
-            dgvBluetoothLE.Columns[3].Width = 100;
+            // Inserted before the three bound columns, so the grid reads select button 0, name 1,
+            // signal strength 2 and address 3, the indices SplashFormHanlder uses.
+            dgvBluetoothLE.Columns.Insert(0, btnAdvInfo);
+            dgvBluetoothLE.Columns[0].Tag = "TXT=SENSOR_SPLASH_SENSOR_LIST_COLUMN_SENSOR_SELECT";
+            dgvBluetoothLE.Columns[0].Width = 100;
         }
         #endregion
 
@@ -72,7 +80,7 @@ namespace RadarSensorMain.Controls
         private DataTable CreateBLEDataTable()
         {
             // Column order matters: AddBLEDeviceInfo writes cells by index (0 name, 1 signal
-            // strength, 2 address), and the grid hides index 2.
+            // strength, 2 address), and the grid hides the address.
             DataTable wkTbl = new DataTable();
 
             DataColumn wkCol_001 = new DataColumn();

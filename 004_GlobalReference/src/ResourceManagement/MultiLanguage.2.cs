@@ -27,6 +27,19 @@ namespace GlobalReference.ResourceManagement
                 }
             }
 
+            // A grid's column headers take their text from the column Tags.
+            if (ctrl is DataGridView dataGridView)
+            {
+                foreach (DataGridViewColumn column in dataGridView.Columns)
+                {
+                    string headerText = column.Tag == null ? null : Helper.GetTextPart(column.Tag.ToString(), Enums.TextPart.DISPLAY_TEXT);
+                    if (!string.IsNullOrEmpty(headerText))
+                    {
+                        column.HeaderText = xmlResourceManager.GetMLString(headerText);
+                    }
+                }
+            }
+
             if (ctrl.Tag != null)
             {
                 string text = Helper.GetTextPart(ctrl.Tag.ToString(), Enums.TextPart.DISPLAY_TEXT);

@@ -31,10 +31,10 @@ namespace TabSensorSettings.Handler
                 // The decimal places are set before Value, so the rounded converted value fits the
                 // control's precision for that unit.
                 Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown.Value = Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                 Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Value = Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
             }
             else
             {
@@ -46,8 +46,8 @@ namespace TabSensorSettings.Handler
                 tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Increment = decimal.One;
                 tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.DecimalPlaces = 0;
 
-                tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown.Value = modifiedSensorSettings.AnalogSettings.SetPoint1;
-                tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Value = modifiedSensorSettings.AnalogSettings.SetPoint2;
+                tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown.Value = (decimal)modifiedSensorSettings.AnalogSettings.SetPoint1;
+                tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Value = (decimal)modifiedSensorSettings.AnalogSettings.SetPoint2;
             }
         }
 

@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms.DataVisualization.Charting;
+using GlobalReference;
+using GlobalReference.Interface;
+using RadarSensorEntity.Entities.Settings;
+using RadarSensorEntity.Entities.Signal;
+using TabSensorDataView;
+using TabSensorDataView.Handler;
+using Xunit;
+
+namespace RadarSensor.Tests
+{
+    /// <summary>The live chart (011), fed by the simulated sensor's notifications as the host joins it.</summary>
+    [Collection(SimulatedSensorLink.CollectionName)]
+    public class LiveChartTests : IClassFixture<SimulatedSensorLink>
+    {
+        private readonly SimulatedSensorLink link;
+
+        public LiveChartTests(SimulatedSensorLink link)
+        {
+            this.link = link;
+        }
+
+        [Fact]
+        public void Notification_DrawsTheSensorWaveInTheSignalSeries()
+        {
+            // What MainFormHandler does: settings read from the sensor, the chart plugin's handler, Initialize.
+            SensorSettings original = link.Read();
+            original.IsShowSignal = true;
+            original.IsInitialized = true;
+            ICommonInterface handler = new TabSensorDataViewPlugin().GetUserControlHandler();
+            handler.CallBack((name, value) => { });
+            handler.Initialize(original, original.Clone());
+            Chart chart = ((TabSensorDataViewlHandler)handler).SensorWaveChart;
+
+            var drawn = new TaskCompletionSource<Tuple<WaveformEntity, DataPoint[]>>();
+            GlobalDelegate.DelegateNewSignalDataFromSensor draw = GlobalDelegate.Instance.NewSignalDataFromSensor;
+            GlobalDelegate.Instance.NewSignalDataFromSensor = entity =>
+            {
+                draw(entity);
+                var frame = (WaveformEntity)entity;
+                if (Math.Abs(frame.PeakInfo0.Distance - 1500) <= 24)
+                {
+                    drawn.TrySetResult(Tuple.Create(frame, chart.Series["Signal"].Points.ToArray()));
+                }
+            };
+            link.Sensor.TargetDistance = 1500;
+            try
+            {
+                Assert.True(drawn.Task.Wait(5000));
+                WaveformEntity wave = drawn.Task.Result.Item1;
+                DataPoint[] points = drawn.Task.Result.Item2;
+
+                // One point a bin over IntervalMin..IntervalMax, scaled so the strongest bin is the peak amplitude.
+                Assert.Equal(wave.WaveData.Length, points.Length);
+                Assert.Equal(200, points[0].XValue);
+                DataPoint top = points.OrderByDescending(p => p.YValues[0]).First();
+                Assert.Equal((short)wave.PeakInfo0.Amplitude, top.YValues[0]);
+                Assert.InRange(top.XValue, 1500 - 48, 1500 + 48);
+                Assert.True(chart.Series["Signal"].Enabled);
+                Assert.Equal(200, chart.ChartAreas["ChartArea1"].AxisX.Minimum);
+                Assert.Equal(5000, chart.ChartAreas["ChartArea1"].AxisX.Maximum);
+            }
+            finally
+            {
+                GlobalDelegate.Instance.NewSignalDataFromSensor = draw;
+                link.Sensor.TargetDistance = null;
+            }
+        }
+    }
+}
