@@ -72,9 +72,10 @@ namespace RadarSensorMain
                     MainFormHandler.Instance.CreateSensorDataMonitor();
                     MainFormHandler.Instance.CreateChartView();
 
-                    // The form is maximised before Show, so it first appears at full size.
-                    this.WindowState = FormWindowState.Maximized;
+                    // The form is maximised after Show: Mono's Show never returns for a form
+                    // maximised while its Load runs.
                     this.Show();
+                    this.WindowState = FormWindowState.Maximized;
                 }
             }
             catch (Exception ex)

@@ -186,8 +186,9 @@ namespace GlobalReference.Enums
     {
         S_1_0 = 0,
         S_2_0 = 1,
-        Normal = S_1_0, One = S_1_0, RESOLUTION_0_5CM = S_1_0,
-        RESOLUTION_1CM = S_2_0, Sixteen = S_2_0
+        One = S_1_0, RESOLUTION_0_5CM = S_1_0,
+        // Normal: the factor the fast, wide-range and standard presets lock the detail tab on (its last item).
+        Normal = S_2_0, RESOLUTION_1CM = S_2_0, Sixteen = S_2_0
     }
     public enum AverageMode
     {

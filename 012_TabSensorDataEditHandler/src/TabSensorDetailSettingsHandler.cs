@@ -713,6 +713,17 @@ namespace TabSensorDataEdit.Handler
         }
 
         /// <summary>
+        /// The connect, LED-off and key-lock flags that GetSettingsBytes writes after MUR follow the
+        /// sensor's global state, which the host and the ribbon keep in the original settings.
+        /// </summary>
+        private void UpdateBackup()
+        {
+            this.modifiedSensorSettings.BLESettings.IsConnectEnable = this.originalSensorSettings.BLESettings.IsConnectEnable;
+            this.modifiedSensorSettings.ActionSettings.LedOFFMode = this.originalSensorSettings.ActionSettings.LedOFFMode;
+            this.modifiedSensorSettings.ActionSettings.KeyLockMode = this.originalSensorSettings.ActionSettings.KeyLockMode;
+        }
+
+        /// <summary>
         /// Update this control's data to backup settings
         /// </summary>
         public override void MergeData()

@@ -17,8 +17,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private int initCount;
         private bool painting;
-        private bool changedWhilePainting;
-        private bool repaintQueued;
 
         public Chart()
         {
@@ -51,20 +49,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         /// <summary>
         /// Called when data, an axis or a series changes: repaints the chart. A change made while
-        /// painting (e.g. by a PostPaint handler) is shown by one more paint, never by a loop.
+        /// painting (e.g. by a PostPaint handler, which runs on every paint, also when a transparent
+        /// child paints its background) asks for no paint, which would otherwise never end.
         /// </summary>
         internal void Changed()
         {
             Version++;
-            if (initCount > 0 || !IsHandleCreated || IsDisposed)
+            if (initCount > 0 || !IsHandleCreated || IsDisposed || painting)
             {
                 return;
             }
-            if (painting)
-            {
-                changedWhilePainting = true;
-            }
-            else if (InvokeRequired)
+            if (InvokeRequired)
             {
                 BeginInvoke(new Action(Invalidate));
             }
@@ -90,7 +85,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             base.OnPaint(e);
             painting = true;
-            changedWhilePainting = false;
             try
             {
                 Graphics g = e.Graphics;
@@ -103,15 +97,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             finally
             {
                 painting = false;
-            }
-            if (changedWhilePainting && !repaintQueued)
-            {
-                repaintQueued = true;
-                BeginInvoke(new Action(Invalidate));
-            }
-            else
-            {
-                repaintQueued = false;
             }
         }
 

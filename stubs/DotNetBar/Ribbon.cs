@@ -161,6 +161,12 @@ namespace DevComponents.DotNetBar
             header.SendToBack();
         }
 
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            ShowItems();
+        }
+
         private void ShowItems()
         {
             strip.Controls.Clear();

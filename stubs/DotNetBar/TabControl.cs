@@ -46,7 +46,7 @@ namespace DevComponents.DotNetBar
         public TabControlPanel AttachedControl { get; set; }
         public string Text { get => text; set { text = value; Header.Text = value; } }
         public Image Image { get => image; set { image = value; Header.Image = value; Header.TextImageRelation = TextImageRelation.ImageBeforeText; } }
-        public bool Visible { get => visible; set { visible = value; Header.Visible = value; } }
+        public bool Visible { get => visible; set { visible = value; Header.Visible = value; Owner?.RecalcLayout(); } }
     }
 
     /// <summary>Tab page.</summary>
@@ -93,8 +93,8 @@ namespace DevComponents.DotNetBar
                 if (value == selectedTab) return;
                 TabItem old = selectedTab;
                 selectedTab = value;
-                RecalcLayout();
                 SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, value));
+                RecalcLayout();
             }
         }
 
@@ -113,6 +113,14 @@ namespace DevComponents.DotNetBar
             if (selectedTab == null) SelectedTab = tab; else RecalcLayout();
         }
 
+        /// <summary>Moves the selection off a hidden tab, to the first visible one.</summary>
+        private void SelectVisibleTab()
+        {
+            if (selectedTab != null && selectedTab.Visible) return;
+            foreach (TabItem tab in Tabs)
+                if (tab.Visible) { SelectedTab = tab; return; }
+        }
+
         internal void Detach(TabItem tab)
         {
             strip.Controls.Remove(tab.Header);
@@ -123,6 +131,7 @@ namespace DevComponents.DotNetBar
         /// <summary>Shows the selected tab's page only and marks its header.</summary>
         public void RecalcLayout()
         {
+            SelectVisibleTab();
             foreach (TabItem tab in Tabs)
             {
                 bool selected = tab == selectedTab;

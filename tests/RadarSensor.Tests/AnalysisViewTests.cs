@@ -1,37 +1,57 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using FileOperator.CSV;
-using FilesOperatorPlugin;
 using GlobalReference.Enums;
-using GlobalReference.Interface;
 using RadarSensorEntity;
 using RadarSensorEntity.Entities.Signal;
-using TabSensorDataAnalyzeView;
+using SensorDataMonitor.Controls;
 using TabSensorDataAnalyzeView.Controls;
 using Xunit;
 
 namespace RadarSensor.Tests
 {
-    /// <summary>The analysis view (010) on a recording read by the CSV plugin, as the host opens it.</summary>
+    /// <summary>The analysis view (010) and the monitor panel's replay (009) on a recording read by the CSV plugin.</summary>
     [Collection(SimulatedSensorLink.CollectionName)]
-    public class AnalysisViewTests
+    public class AnalysisViewTests : IDisposable
     {
-        // Distances 1000..1980 mm in 50 bins: a base of 100 with peaks of 900 at bin 12 and 600 at
-        // bin 32, and the lowest amplitude, 50, at bin 45.
+        private readonly PluginHost host = PluginHost.Instance;
+        private readonly string path = Path.Combine(Path.GetTempPath(), "AnalysisViewTests" + Path.GetRandomFileName() + ".CSV");
+        private readonly System.Windows.Forms.Timer user = PluginHost.CloseProgressDialogsWhenDone();
+
+        public AnalysisViewTests()
+        {
+            new RadarSensorDataOperator().Write(path, Recording(), null);
+        }
+
+        public void Dispose()
+        {
+            user.Dispose();
+            File.Delete(path);
+        }
+
+        // Three records over 1000..1980 mm in 50 bins: a base of 100 with peaks at bins 12 and 32
+        // (900 + 100 * record and 600), and the lowest amplitude, 50, at bin 45.
         private static SensorEntity Recording()
         {
             var recording = new SensorEntity { CSVVersion = "1.3.0", StepLength = 20, RecordCycleTime = RecordCycleTime.Record_1s };
             recording.RawDataChartXList = new List<string> { "index" };
-            var amplitudes = new List<string> { "0000000", "20240102030405.000" };
             for (int bin = 0; bin < 50; bin++)
             {
                 recording.RawDataChartXList.Add((1000 + 20 * bin).ToString());
-                int amplitude = bin == 45 ? 50 : 100 + System.Math.Max(0, 800 - 200 * System.Math.Abs(bin - 12)) + System.Math.Max(0, 500 - 200 * System.Math.Abs(bin - 32));
-                amplitudes.Add(amplitude.ToString());
             }
-            recording.RawDataChartYList.Add(amplitudes);
-            recording.DicRealPeakList.Add(0, new List<PeakInfo> { new PeakInfo { Distance = 1240, Amplitude = 900 }, new PeakInfo { Distance = 1640, Amplitude = 600 } });
+            for (int record = 0; record < 3; record++)
+            {
+                var amplitudes = new List<string> { (record * 10).ToString("0000000"), "20240102030405." + record + "00" };
+                for (int bin = 0; bin < 50; bin++)
+                {
+                    int amplitude = bin == 45 ? 50 : 100 + Math.Max(0, 800 + 100 * record - 200 * Math.Abs(bin - 12)) + Math.Max(0, 500 - 200 * Math.Abs(bin - 32));
+                    amplitudes.Add(amplitude.ToString());
+                }
+                recording.RawDataChartYList.Add(amplitudes);
+                recording.DicRealPeakList.Add(record, new List<PeakInfo> { new PeakInfo { Distance = 1240, Amplitude = 900 + 100 * record }, new PeakInfo { Distance = 1640, Amplitude = 600 } });
+            }
             recording.SensorSettings.ServiceSettings.IntervalMin = 1000;
             recording.SensorSettings.ServiceSettings.IntervalMax = 1980;
             recording.SensorSettings.ServiceSettings.PeakSearchStart = 1000;
@@ -39,33 +59,40 @@ namespace RadarSensor.Tests
             return recording;
         }
 
+        private DataTable Basic => (DataTable)((TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl()).BasicGridView.DataSource;
+
+        private DataTable Advance => (DataTable)((TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl()).AdvanceGridView.DataSource;
+
         [Fact]
         public void OpenedRecording_FillsTheStatisticsWithItsMaximumMinimumAndPeaks()
         {
-            string path = Path.Combine(Path.GetTempPath(), "AnalysisViewTests" + Path.GetRandomFileName() + ".CSV");
-            IFileOperatorPlugin csv = new RadarSensorDataOperator();
-            csv.Write(path, Recording(), null);
-            try
-            {
-                // MainFormHandler: the analysis tab gets the conditions, the replay the file read by the CSV plugin.
-                ICommonInterface handler = new TabSensorDataAnalyzeViewPlugin().GetUserControlHandler();
-                handler.CallBack((name, value) => { });
-                handler.Initialize(null, new AnalyzeParameters { MaxAmplitude = true, NumberOfPeaks = true, MinAmplitude = true, DistanceOfMaxAmp = true });
-                handler.Initialize(csv.Read(path, false), null);
-                handler.SetItemsValue("CURRENT_ITEM_INDEX", 0);
+            // The analysis tab is given the conditions, then the file is opened from the log tree.
+            host.AnalyzeView.Initialize(null, new AnalyzeParameters { MaxAmplitude = true, DistanceOfMaxAmp = true, NumberOfPeaks = true, MinAmplitude = true });
+            host.OpenAnalysisFile(path);
 
-                var control = (TabSensorDataAnalyzeViewControl)handler.GetControl();
-                DataTable basic = (DataTable)control.BasicGridView.DataSource;
-                DataTable advance = (DataTable)control.AdvanceGridView.DataSource;
-                Assert.Equal("900.000", basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
-                Assert.Equal("1240.000", basic.Rows[(int)BasicRowIndex.DistanceOf1][3]);
-                Assert.Equal("2", basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]);
-                Assert.Equal("50.000", advance.Rows[(int)AdvanceRowIndex.MinAmplitude][3]);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            Assert.Equal("900.000", Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
+            Assert.Equal("1240.000", Basic.Rows[(int)BasicRowIndex.DistanceOf1][3]);
+            Assert.Equal("2", Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]);
+            Assert.Equal("50.000", Advance.Rows[(int)AdvanceRowIndex.MinAmplitude][3]);
+        }
+
+        [Fact]
+        public void Replay_StepsThroughTheRecordsPausesAndFollowsTheSlider()
+        {
+            host.AnalyzeView.Initialize(null, new AnalyzeParameters { MaxAmplitude = true });
+            host.OpenAnalysisFile(path);
+            var monitor = (SensorDataMonitorControl)host.Monitor.GetControl();
+            Func<object> maximum = () => Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3];
+            Assert.Equal("900.000", maximum());
+
+            monitor.ReplayButton.PerformClick();
+            Assert.True(PluginHost.WaitFor(() => "1100.000".Equals(maximum()), 5000));
+            Assert.Equal(2, monitor.RecordSlider.Value);
+
+            monitor.ReplayButton.PerformClick();
+            Assert.False(monitor.ReplayTimer.Enabled);
+            monitor.RecordSlider.Value = 1;
+            Assert.Equal("1000.000", maximum());
         }
     }
 }

@@ -3,10 +3,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms.DataVisualization.Charting;
 using GlobalReference;
-using GlobalReference.Interface;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Signal;
-using TabSensorDataView;
 using TabSensorDataView.Handler;
 using Xunit;
 
@@ -26,14 +24,12 @@ namespace RadarSensor.Tests
         [Fact]
         public void Notification_DrawsTheSensorWaveInTheSignalSeries()
         {
-            // What MainFormHandler does: settings read from the sensor, the chart plugin's handler, Initialize.
+            PluginHost host = PluginHost.Instance;
             SensorSettings original = link.Read();
             original.IsShowSignal = true;
-            original.IsInitialized = true;
-            ICommonInterface handler = new TabSensorDataViewPlugin().GetUserControlHandler();
-            handler.CallBack((name, value) => { });
-            handler.Initialize(original, original.Clone());
-            Chart chart = ((TabSensorDataViewlHandler)handler).SensorWaveChart;
+            host.ConnectChartToSensor();
+            host.InitControlHandler(original);
+            Chart chart = ((TabSensorDataViewlHandler)host.Chart).SensorWaveChart;
 
             var drawn = new TaskCompletionSource<Tuple<WaveformEntity, DataPoint[]>>();
             GlobalDelegate.DelegateNewSignalDataFromSensor draw = GlobalDelegate.Instance.NewSignalDataFromSensor;

@@ -13,7 +13,7 @@ namespace GlobalReference.Enums
         None,
         Continue,
         Analyze = Recording, Start = Recording,
-        Record = EndRecording, Save = EndRecording, Log = EndRecording,
+        Record = EndRecording, Save = EndRecording, Log = Continue,
         RePlay = Replay,
         STOP = Stop,
         PausePlay = Pause,

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using FileOperator.CSV;
+using FilesOperatorPlugin;
+using GlobalReference;
+using GlobalReference.Interface;
+using InterfaceImplement.Implement;
+using RadarSensorEntity;
+using RadarSensorEntity.Entities.Settings;
+using TabSensorDataAnalyzeView;
+using TabSensorDataAnalyzeView.WinForm;
+using TabSensorDetail;
+using TabSensorDataView;
+
+namespace RadarSensor.Tests
+{
+    /// <summary>
+    /// The joins MainFormHandler makes between the monitor panel (009), the analysis view (010)
+    /// and the live chart (011): created in MainForm_Load's order, each callback handled as
+    /// ChartViewCallBack, SensorDataMonitorCallBack and ChartAnalyzeViewCallBack do, and the other
+    /// keys passed on as NotifyAllControlPlugin does. The handlers are the plugins' shared ones.
+    /// </summary>
+    internal sealed class PluginHost
+    {
+        public static readonly PluginHost Instance = new PluginHost();
+
+        private readonly List<ControlPlugin> plugins;
+        private readonly GlobalDelegate.DelegateNewSignalDataFromSensor chartSignal;
+        private readonly IFileOperatorPlugin csv = new RadarSensorDataOperator();
+        private SensorSettings originalSensorSettings = new SensorSettings();
+
+        private PluginHost()
+        {
+            plugins = new List<ControlPlugin> { new TabSensorDataAnalyzeViewPlugin(), new SensorDataMonitorPlugin(), new TabSensorDataViewPlugin() };
+            foreach (ControlPlugin plugin in plugins)
+            {
+                ControlPlugin source = plugin;
+                plugin.GetUserControlHandler().CallBack((name, value) => CallBack(source.PluginName, name, value));
+            }
+            // The live chart, created last, is the handler the sensor's notifications go to.
+            chartSignal = GlobalDelegate.Instance.NewSignalDataFromSensor;
+            RecordFolder = Path.Combine(Path.GetTempPath(), "PluginHost" + Path.GetRandomFileName());
+            Directory.CreateDirectory(RecordFolder);
+
+            // The main form's chart and monitor panels.
+            var chartView = (Control)Chart.GetControl();
+            var monitorPanel = (Control)Monitor.GetControl();
+            chartView.Dock = DockStyle.Fill;
+            monitorPanel.Dock = DockStyle.Bottom;
+            MainForm = new Form { Size = new System.Drawing.Size(1200, 800) };
+            MainForm.Controls.Add(chartView);
+            MainForm.Controls.Add(monitorPanel);
+            MainForm.Show();
+        }
+
+        public Form MainForm { get; }
+
+        public ICommonInterface AnalyzeView => Handler(SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
+
+        public ICommonInterface Monitor => Handler(SystemControlsName.SENSOR_DATA_MONITOR_CONTROL);
+
+        public ICommonInterface Chart => Handler(SystemControlsName.SENSOR_CHART_VIEW_CONTROL);
+
+        /// <summary>Where SaveRecordDataMode writes the recordings, Recorder_0.CSV, Recorder_1.CSV…</summary>
+        public string RecordFolder { get; }
+
+        /// <summary>Gives the live chart the notifications again (another test class clears the delegate).</summary>
+        public void ConnectChartToSensor()
+        {
+            GlobalDelegate.Instance.NewSignalDataFromSensor = chartSignal;
+        }
+
+        /// <summary>MainFormHandler.InitControlHandler for the live chart, with the settings read from the sensor.</summary>
+        public void InitControlHandler(SensorSettings original)
+        {
+            originalSensorSettings = original;
+            original.IsInitialized = true;
+            Chart.Initialize(original, original.Clone());
+        }
+
+        /// <summary>MainFormHandler.OpenAnalyzsisFile: the file becomes the selected one and every plugin is told to replay.</summary>
+        public void OpenAnalysisFile(string path)
+        {
+            ((CommonInterface)AnalyzeView).SelectedFilePath = path;
+            Notify("FORCE_TO_REPLAY_MODE", "", "");
+        }
+
+        private ICommonInterface Handler(string name)
+        {
+            return plugins.Single(plugin => plugin.PluginName == name).GetUserControlHandler();
+        }
+
+        private void Notify(object name, object value, string skippedPlugin)
+        {
+            foreach (ControlPlugin plugin in plugins.Where(plugin => plugin.PluginName != skippedPlugin))
+            {
+                plugin.GetUserControlHandler().SetItemsValue(name, value);
+            }
+        }
+
+        private void CallBack(string source, object name, object value)
+        {
+            switch (name.ToString())
+            {
+                case "SaveRecordDataMode":
+                    ((SensorEntity)value).SensorSettings = originalSensorSettings;
+                    ((SensorEntity)value).CSVVersion = "1.3.0";
+                    ((SensorEntity)value).RecordCycleTime = GlobalReference.Enums.RecordCycleTime.Record_100ms;
+                    csv.Write(Path.Combine(RecordFolder, "Recorder_" + Directory.GetFiles(RecordFolder).Length + ".CSV"), (SensorEntity)value, null);
+                    return;
+                case "CreateRecordMode":
+                    Monitor.SetItemsValue(name, value);
+                    return;
+                case "NEW_WAVE_FORM_OUT_PUT":
+                case "PEAK_INFO":
+                case "ERROR_OCCURED":
+                    // Shown in the main form's sensor information panel.
+                    return;
+                case "ReplayMode":
+                    Notify(name, value, source);
+                    string path = ((CommonInterface)AnalyzeView).SelectedFilePath;
+                    ((CommonInterface)AnalyzeView).OpenedFilePath = path;
+                    AnalyzeView.Initialize(csv.Read(path, false), null);
+                    return;
+                case "FORCE_TO_ANALYZE_MODE":
+                    SensorEntity reread = csv.Read(((CommonInterface)AnalyzeView).OpenedFilePath, false);
+                    reread.DicRealPeakList = null;
+                    AnalyzeView.RefreshData(reread);
+                    Notify(name, value, source);
+                    return;
+                default:
+                    Notify(name, value, source);
+                    return;
+            }
+        }
+
+        /// <summary>Runs the message loop (the monitor's timers tick in it) until the condition holds or the time is up.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The analysis shows a modal progress dialog that the user closes with its button once it
+        /// is enabled; this timer ticks inside that dialog's message loop and does the click.
+        /// </summary>
+        public static System.Windows.Forms.Timer CloseProgressDialogsWhenDone()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (ProgressBarForm form in Application.OpenForms.OfType<ProgressBarForm>().ToList())
+                {
+                    form.Controls[0].Controls.OfType<Button>().FirstOrDefault(button => button.Enabled)?.PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}

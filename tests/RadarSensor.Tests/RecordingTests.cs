@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using FileOperator.CSV;
+using RadarSensorEntity;
+using SensorDataMonitor.Controls;
+using TabSensorDataView.Handler;
+using Xunit;
+
+namespace RadarSensor.Tests
+{
+    /// <summary>Recording the simulated sensor's live signal from the monitor panel (009) through the live chart (011).</summary>
+    [Collection(SimulatedSensorLink.CollectionName)]
+    public class RecordingTests : IClassFixture<SimulatedSensorLink>
+    {
+        private readonly SimulatedSensorLink link;
+        private readonly PluginHost host = PluginHost.Instance;
+
+        public RecordingTests(SimulatedSensorLink link)
+        {
+            this.link = link;
+        }
+
+        [Fact]
+        public void StoppedRecording_IsWrittenWithTheSensorsWaveAndPeaks()
+        {
+            host.ConnectChartToSensor();
+            host.InitControlHandler(link.Read());
+            var chart = (TabSensorDataViewlHandler)host.Chart;
+            var monitor = (SensorDataMonitorControl)host.Monitor.GetControl();
+            link.Sensor.TargetDistance = 1500;
+            try
+            {
+                Assert.True(PluginHost.WaitFor(() => chart.OriginalSensorEntity != null, 5000));
+                int written = Directory.GetFiles(host.RecordFolder).Length;
+
+                monitor.RecordButton.PerformClick();
+                Assert.True(monitor.RecordTimer.Enabled);
+                PluginHost.WaitFor(() => false, 2500);
+                monitor.RecordButton.PerformClick();
+                Assert.False(monitor.RecordTimer.Enabled);
+
+                Assert.True(PluginHost.WaitFor(() => Directory.GetFiles(host.RecordFolder).Length > written, 5000));
+                string path = Directory.GetFiles(host.RecordFolder).OrderBy(File.GetLastWriteTime).Last();
+                SensorEntity recording = new RadarSensorDataOperator().Read(path);
+
+                Assert.NotNull(recording);
+                Assert.Equal(201, recording.RawDataChartXList.Count);
+                Assert.Equal(200, double.Parse(recording.RawDataChartXList[1]));
+                Assert.InRange(recording.RawDataChartYList.Count, 1, 30);
+                Assert.All(recording.RawDataChartYList, row => Assert.Equal(201, row.Count));
+                Assert.Equal(recording.RawDataChartYList.Count, recording.DicRealPeakList.Count);
+                Assert.All(recording.DicRealPeakList.Values, peaks => Assert.Contains(peaks, peak => Math.Abs(peak.Distance - 1500) <= 24));
+            }
+            finally
+            {
+                link.Sensor.TargetDistance = null;
+            }
+        }
+    }
+}
