@@ -41,11 +41,8 @@ namespace DevComponents.AdvTree
 
     public class TreeNodeMouseEventArgs : EventArgs
     {
-        public TreeNodeMouseEventArgs(Node node, MouseEventArgs mouse) { Node = node; Button = mouse.Button; X = mouse.X; Y = mouse.Y; }
+        public TreeNodeMouseEventArgs(Node node) { Node = node; }
         public Node Node { get; }
-        public MouseButtons Button { get; }
-        public int X { get; }
-        public int Y { get; }
     }
 
     public delegate void TreeNodeMouseEventHandler(object sender, TreeNodeMouseEventArgs e);
@@ -61,7 +58,6 @@ namespace DevComponents.AdvTree
         public void AddRange(Node[] range) => nodes.AddRange(range);
         public void Insert(int index, Node node) => nodes.Insert(index, node);
         public void Clear() => nodes.Clear();
-        public void Remove(Node node) => nodes.Remove(node);
         public void Remove(Node node, eTreeAction action) => nodes.Remove(node);
         public Node[] Find(string name, bool searchAllChildren) => nodes.Find(name, searchAllChildren).Cast<Node>().ToArray();
         public IEnumerator<Node> GetEnumerator() => nodes.Cast<Node>().GetEnumerator();
@@ -150,7 +146,7 @@ namespace DevComponents.AdvTree
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
-            if (GetNodeAt(e.X, e.Y) is Node node) NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(node, e));
+            if (GetNodeAt(e.X, e.Y) is Node node) NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(node));
         }
 
         protected override void OnAfterExpand(TreeViewEventArgs e) { (e.Node as Node)?.ShowImage(); base.OnAfterExpand(e); }

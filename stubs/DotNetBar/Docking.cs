@@ -173,7 +173,7 @@ namespace DevComponents.DotNetBar
         {
             if (selected != null && (!selected.Visible || !Items.Contains(selected))) selected = null;
             if (selected == null) selected = DockItems.FirstOrDefault(i => i.Visible);
-            tabs.Controls.Clear();
+            foreach (Control tab in tabs.Controls.Cast<Control>().ToList()) tab.Dispose();
             foreach (DockContainerItem item in DockItems)
             {
                 item.Bar = this;

@@ -120,9 +120,6 @@ namespace DevComponents.DotNetBar
     {
         private Image image;
         private eImagePosition imagePosition;
-        public ButtonItem() { }
-        public ButtonItem(string name, string text) { Name = name; Text = text; }
-
         public string AlternateShortCutText { get; set; }
         public bool AutoExpandOnClick { get; set; }
         public eButtonStyle ButtonStyle { get; set; }
@@ -148,7 +145,14 @@ namespace DevComponents.DotNetBar
             {
                 button.Image = Image;
                 button.TextImageRelation = ImagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
-                if (!FixedSize.IsEmpty) { button.AutoSize = false; button.Size = FixedSize; }
+                // The designers fix the width of the big ribbon buttons and give a height of 0 or 1:
+                // a fixed size never makes the button smaller than its image and text.
+                if (!FixedSize.IsEmpty)
+                {
+                    button.AutoSize = false;
+                    int height = TextRenderer.MeasureText(button.Text, button.Font, new Size(FixedSize.Width, 0), TextFormatFlags.WordBreak).Height + (Image?.Height ?? 0) + 8;
+                    button.Size = new Size(FixedSize.Width, Math.Max(FixedSize.Height, height));
+                }
             }
         }
     }

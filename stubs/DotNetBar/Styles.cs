@@ -91,8 +91,6 @@ namespace DevComponents.DotNetBar
     {
         public int Left { get; set; }
         public int Right { get; set; }
-        public int Top { get; set; }
-        public int Bottom { get; set; }
     }
 
     /// <summary>Application-wide style; keeps its values.</summary>

@@ -367,11 +367,11 @@ namespace RadarSensorSimulation
                     registers[0x1000 + (i << 8)] = Encoding.UTF8.GetBytes(identity[i]);
                 }
                 Block(PresetBlock, 3, 200, 5000);
-                Block(Out1Block, 2, 1, 0, 0, 0, 2000, 0, 3000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
-                Block(Out2Block, 1, 2, 1000, 0, 3000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+                Block(Out1Block, 2, 1, 0, 0, 0, 2000, 110, 3000, 110, 0, 0, 200, 0, 0, 110, 0, 0, 0, 0, 0);
+                Block(Out2Block, 1, 2, 1000, 110, 3000, 110, 0, 0, 200, 0, 0, 110, 0, 0, 0, 0, 0);
                 Block(AnalogBlock, 1, 0, 0, 500, 4500, 1);
-                Block(0x4400, 0, 0, 0, 0, 0, 0, 200, 5000, 0, 0, 0);
-                Block(SignalStrengthBlock, 0, 0, 0, 100, 2000, 0, 0, 0, 0, 0, 0, 0, 0, 0, 200, 0, 0, 200, 0);
+                Block(0x4400, 0, 0, 1, 0, 0, 0, 200, 5000, 0, 0, 0);
+                Block(SignalStrengthBlock, 0, 0, 0, 100, 2000, 110, 0, 0, 110, 0, 110, 0, 0, 110, 200, 0, 0, 200, 0);
                 Block(0x4600, 0, 0, 1, 0, 0, 0, 1, 0, 0, 0);
                 Block(SparseRegister, 0, 0);
                 registers[0x5100] = new byte[] { 0 };
