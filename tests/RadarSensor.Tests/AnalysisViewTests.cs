@@ -18,7 +18,6 @@ namespace RadarSensor.Tests
     {
         private readonly PluginHost host = PluginHost.Instance;
         private readonly string path = Path.Combine(Path.GetTempPath(), "AnalysisViewTests" + Path.GetRandomFileName() + ".CSV");
-        private readonly System.Windows.Forms.Timer user = PluginHost.CloseProgressDialogsWhenDone();
 
         public AnalysisViewTests()
         {
@@ -27,7 +26,6 @@ namespace RadarSensor.Tests
 
         public void Dispose()
         {
-            user.Dispose();
             File.Delete(path);
         }
 
@@ -85,13 +83,13 @@ namespace RadarSensor.Tests
             Func<object> maximum = () => Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3];
             Assert.Equal("900.000", maximum());
 
-            monitor.ReplayButton.PerformClick();
+            host.OnScreen(() => monitor.ReplayButton.PerformClick());
             Assert.True(PluginHost.WaitFor(() => "1100.000".Equals(maximum()), 5000));
             Assert.Equal(2, monitor.RecordSlider.Value);
 
-            monitor.ReplayButton.PerformClick();
+            host.OnScreen(() => monitor.ReplayButton.PerformClick());
             Assert.False(monitor.ReplayTimer.Enabled);
-            monitor.RecordSlider.Value = 1;
+            host.OnScreen(() => monitor.RecordSlider.Value = 1);
             Assert.Equal("1000.000", maximum());
         }
     }

@@ -45,7 +45,7 @@ namespace RadarSensor.Tests
             link.Sensor.TargetDistance = 1500;
             try
             {
-                Assert.True(PluginHost.WaitFor(() => drawn.Task.IsCompleted, 5000));
+                Assert.True(drawn.Task.Wait(5000));
                 WaveformEntity wave = drawn.Task.Result.Item1;
                 DataPoint[] points = drawn.Task.Result.Item2;
 

@@ -13,51 +13,44 @@ using RadarSensorEntity;
 using RadarSensorEntity.Entities.Settings;
 using TabSensorDataAnalyzeView;
 using TabSensorDataAnalyzeView.WinForm;
-using TabSensorDetail;
 using TabSensorDataView;
+using TabSensorDetail;
 
 namespace RadarSensor.Tests
 {
     /// <summary>
     /// The joins MainFormHandler makes between the monitor panel (009), the analysis view (010)
-    /// and the live chart (011): created in MainForm_Load's order, each callback handled as
-    /// ChartViewCallBack, SensorDataMonitorCallBack and ChartAnalyzeViewCallBack do, and the other
-    /// keys passed on as NotifyAllControlPlugin does. The handlers are the plugins' shared ones.
+    /// and the live chart (011): created in MainForm_Load's order on a UI thread of their own,
+    /// each callback handled as ChartViewCallBack, SensorDataMonitorCallBack and
+    /// ChartAnalyzeViewCallBack do, the other keys passed on on the UI thread as
+    /// NotifyAllControlPlugin does. The handlers are the plugins' shared ones.
     /// </summary>
     internal sealed class PluginHost
     {
         public static readonly PluginHost Instance = new PluginHost();
 
-        private readonly List<ControlPlugin> plugins;
-        private readonly GlobalDelegate.DelegateNewSignalDataFromSensor chartSignal;
+        private readonly List<ControlPlugin> plugins = new List<ControlPlugin>();
         private readonly IFileOperatorPlugin csv = new RadarSensorDataOperator();
+        private GlobalDelegate.DelegateNewSignalDataFromSensor chartSignal;
         private SensorSettings originalSensorSettings = new SensorSettings();
+        private Form mainForm;
 
         private PluginHost()
         {
-            plugins = new List<ControlPlugin> { new TabSensorDataAnalyzeViewPlugin(), new SensorDataMonitorPlugin(), new TabSensorDataViewPlugin() };
-            foreach (ControlPlugin plugin in plugins)
-            {
-                ControlPlugin source = plugin;
-                plugin.GetUserControlHandler().CallBack((name, value) => CallBack(source.PluginName, name, value));
-            }
-            // The live chart, created last, is the handler the sensor's notifications go to.
-            chartSignal = GlobalDelegate.Instance.NewSignalDataFromSensor;
             RecordFolder = Path.Combine(Path.GetTempPath(), "PluginHost" + Path.GetRandomFileName());
             Directory.CreateDirectory(RecordFolder);
-
-            // The main form's chart and monitor panels.
-            var chartView = (Control)Chart.GetControl();
-            var monitorPanel = (Control)Monitor.GetControl();
-            chartView.Dock = DockStyle.Fill;
-            monitorPanel.Dock = DockStyle.Bottom;
-            MainForm = new Form { Size = new System.Drawing.Size(1200, 800) };
-            MainForm.Controls.Add(chartView);
-            MainForm.Controls.Add(monitorPanel);
-            MainForm.Show();
+            var started = new ManualResetEventSlim();
+            var uiThread = new Thread(() =>
+            {
+                CreatePlugins();
+                mainForm.Shown += (sender, e) => started.Set();
+                Application.Run(mainForm);
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            started.Wait();
         }
-
-        public Form MainForm { get; }
 
         public ICommonInterface AnalyzeView => Handler(SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
 
@@ -67,6 +60,44 @@ namespace RadarSensor.Tests
 
         /// <summary>Where SaveRecordDataMode writes the recordings, Recorder_0.CSV, Recorder_1.CSV…</summary>
         public string RecordFolder { get; }
+
+        private void CreatePlugins()
+        {
+            plugins.AddRange(new ControlPlugin[] { new TabSensorDataAnalyzeViewPlugin(), new SensorDataMonitorPlugin(), new TabSensorDataViewPlugin() });
+            foreach (ControlPlugin plugin in plugins)
+            {
+                ControlPlugin source = plugin;
+                plugin.GetUserControlHandler().CallBack((name, value) => CallBack(source.PluginName, name, value));
+            }
+            // The live chart, created last, is the handler the sensor's notifications go to.
+            chartSignal = GlobalDelegate.Instance.NewSignalDataFromSensor;
+
+            // The main form's chart and monitor panels.
+            var chartView = (Control)Chart.GetControl();
+            var monitorPanel = (Control)Monitor.GetControl();
+            chartView.Dock = DockStyle.Fill;
+            monitorPanel.Dock = DockStyle.Bottom;
+            mainForm = new Form { Size = new System.Drawing.Size(1200, 800) };
+            mainForm.Controls.Add(chartView);
+            mainForm.Controls.Add(monitorPanel);
+
+            // The user, who closes the analysis progress dialog once its button says it is done.
+            var user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (ProgressBarForm form in Application.OpenForms.OfType<ProgressBarForm>().ToList())
+                {
+                    form.Controls[0].Controls.OfType<Button>().FirstOrDefault(button => button.Enabled)?.PerformClick();
+                }
+            };
+            user.Start();
+        }
+
+        /// <summary>Does what the user does on the screen, on the UI thread.</summary>
+        public void OnScreen(Action action)
+        {
+            mainForm.Invoke(action);
+        }
 
         /// <summary>Gives the live chart the notifications again (another test class clears the delegate).</summary>
         public void ConnectChartToSensor()
@@ -98,7 +129,8 @@ namespace RadarSensor.Tests
         {
             foreach (ControlPlugin plugin in plugins.Where(plugin => plugin.PluginName != skippedPlugin))
             {
-                plugin.GetUserControlHandler().SetItemsValue(name, value);
+                ICommonInterface handler = plugin.GetUserControlHandler();
+                OnScreen(() => handler.SetItemsValue(name, value));
             }
         }
 
@@ -107,10 +139,11 @@ namespace RadarSensor.Tests
             switch (name.ToString())
             {
                 case "SaveRecordDataMode":
-                    ((SensorEntity)value).SensorSettings = originalSensorSettings;
-                    ((SensorEntity)value).CSVVersion = "1.3.0";
-                    ((SensorEntity)value).RecordCycleTime = GlobalReference.Enums.RecordCycleTime.Record_100ms;
-                    csv.Write(Path.Combine(RecordFolder, "Recorder_" + Directory.GetFiles(RecordFolder).Length + ".CSV"), (SensorEntity)value, null);
+                    var recording = (SensorEntity)value;
+                    recording.SensorSettings = originalSensorSettings;
+                    recording.CSVVersion = "1.3.0";
+                    recording.RecordCycleTime = GlobalReference.Enums.RecordCycleTime.Record_100ms;
+                    csv.Write(Path.Combine(RecordFolder, "Recorder_" + Directory.GetFiles(RecordFolder).Length + ".CSV"), recording, null);
                     return;
                 case "CreateRecordMode":
                     Monitor.SetItemsValue(name, value);
@@ -138,7 +171,7 @@ namespace RadarSensor.Tests
             }
         }
 
-        /// <summary>Runs the message loop (the monitor's timers tick in it) until the condition holds or the time is up.</summary>
+        /// <summary>Waits until the condition holds or the time is up.</summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
@@ -148,28 +181,9 @@ namespace RadarSensor.Tests
                 {
                     return false;
                 }
-                Application.DoEvents();
-                Thread.Sleep(10);
+                Thread.Sleep(20);
             }
             return true;
-        }
-
-        /// <summary>
-        /// The analysis shows a modal progress dialog that the user closes with its button once it
-        /// is enabled; this timer ticks inside that dialog's message loop and does the click.
-        /// </summary>
-        public static System.Windows.Forms.Timer CloseProgressDialogsWhenDone()
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (ProgressBarForm form in Application.OpenForms.OfType<ProgressBarForm>().ToList())
-                {
-                    form.Controls[0].Controls.OfType<Button>().FirstOrDefault(button => button.Enabled)?.PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using FileOperator.CSV;
 using RadarSensorEntity;
 using SensorDataMonitor.Controls;
@@ -34,10 +35,10 @@ namespace RadarSensor.Tests
                 Assert.True(PluginHost.WaitFor(() => chart.OriginalSensorEntity != null, 5000));
                 int written = Directory.GetFiles(host.RecordFolder).Length;
 
-                monitor.RecordButton.PerformClick();
+                host.OnScreen(() => monitor.RecordButton.PerformClick());
                 Assert.True(monitor.RecordTimer.Enabled);
-                PluginHost.WaitFor(() => false, 2500);
-                monitor.RecordButton.PerformClick();
+                Thread.Sleep(2500);
+                host.OnScreen(() => monitor.RecordButton.PerformClick());
                 Assert.False(monitor.RecordTimer.Enabled);
 
                 Assert.True(PluginHost.WaitFor(() => Directory.GetFiles(host.RecordFolder).Length > written, 5000));

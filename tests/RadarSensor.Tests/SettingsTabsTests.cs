@@ -71,8 +71,13 @@ namespace RadarSensor.Tests
             }
         }
 
-        /// <summary>Runs IsValidData, closing (and counting) the message boxes the page shows.</summary>
         private bool IsValidData(ICommonInterface page)
+        {
+            return ClosingMessageBoxes(page.IsValidData);
+        }
+
+        /// <summary>Runs the job, closing (and counting) the message boxes the page shows.</summary>
+        private T ClosingMessageBoxes<T>(Func<T> job)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
@@ -86,7 +91,7 @@ namespace RadarSensor.Tests
             timer.Start();
             try
             {
-                return page.IsValidData();
+                return job();
             }
             finally
             {
@@ -131,8 +136,9 @@ namespace RadarSensor.Tests
             SensorSettings before = original.Clone();
             try
             {
-                DetailControl.TargetModeComboBox.SelectedIndex = (int)TargetMode.Nearest;
-                SignalStrengthControl.AmplitudeFilterNumericUpDown.Value = (decimal)original.SignalStrengthSettings.Filter.Amplitude + 10;
+                ClosingMessageBoxes(() => DetailControl.TargetModeComboBox.SelectedIndex = (int)TargetMode.Nearest);
+                ClosingMessageBoxes(() => SignalStrengthControl.AmplitudeFilterNumericUpDown.Value = (decimal)original.SignalStrengthSettings.Filter.Amplitude + 10);
+                Assert.Equal(0, messageBoxes);
 
                 Assert.True(detail.IsModified());
                 Assert.True(signalStrength.IsModified());
