@@ -27,7 +27,7 @@ namespace RadarSensor.Tests
     /// </summary>
     internal sealed class PluginHost
     {
-        public static readonly PluginHost Instance = new PluginHost();
+        private static readonly Lazy<PluginHost> instance = new Lazy<PluginHost>(() => new PluginHost());
 
         private readonly List<ControlPlugin> plugins = new List<ControlPlugin>();
         private readonly IFileOperatorPlugin csv = new RadarSensorDataOperator();
@@ -51,6 +51,8 @@ namespace RadarSensor.Tests
             uiThread.Start();
             started.Wait();
         }
+
+        public static PluginHost Instance => instance.Value;
 
         public ICommonInterface AnalyzeView => Handler(SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
 

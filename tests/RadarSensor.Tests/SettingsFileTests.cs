@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GlobalReference;
 using InterfaceImplement.Implement;
@@ -34,8 +35,9 @@ namespace RadarSensor.Tests
             string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
             handler.ReadINIFile(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"));
             handler.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
-            link.Connect();
-            Assert.True(BLECommandManager.Instance.ReadAllSensorSettings(handler.OriginalSensorSettings).Result);
+            // Off this thread, whose forms' synchronization context would wait for it.
+            Task.Run(() => link.Connect()).Wait();
+            Assert.True(Task.Run(() => BLECommandManager.Instance.ReadAllSensorSettings(handler.OriginalSensorSettings)).Result);
             handler.InitSensorDefaultSettings();
             if (mainForm == null)
             {
