@@ -33,12 +33,14 @@ namespace RadarSensor.Tests
             string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
             handler.ReadINIFile(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"));
             handler.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
+            // Mono puts a Windows Forms context on a thread that creates a control; the blocking
+            // calls of the sensor link must not wait for this thread's message loop.
+            SynchronizationContext.SetSynchronizationContext(null);
         }
 
         /// <summary>Runs an awaited job of the program inside a Windows Forms message loop on this thread.</summary>
         private static T RunOnMessageLoop<T>(Func<Task<T>> job)
         {
-            SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Task<T> task = null;
             var loop = new System.Windows.Forms.Timer { Interval = 50 };
@@ -61,7 +63,7 @@ namespace RadarSensor.Tests
             finally
             {
                 loop.Dispose();
-                SynchronizationContext.SetSynchronizationContext(previous);
+                SynchronizationContext.SetSynchronizationContext(null);
             }
         }
 
@@ -72,7 +74,6 @@ namespace RadarSensor.Tests
             DataGridView list = splash.BLEDeviceListControl.BLEDataGridView;
             string address = link.Sensor.Address.ToString();
             BluetoothLECommunication.Instance.CloseConnection(false);
-            SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var user = new System.Windows.Forms.Timer { Interval = 200 };
             DateTime end = DateTime.Now.AddSeconds(60);
@@ -82,7 +83,7 @@ namespace RadarSensor.Tests
                 if (list.RowCount > 0 && !splash.BLEDeviceListControl.BLEDeviceInfoList.Any(info => info.IsSelected))
                 {
                     splash.UpdateBLEDeviceInfo(address);
-                    splash.BLEDeviceListControl.GotoNextScreenButton.PerformClick();
+                    list.BeginInvoke(new Action(splash.BLEDeviceListControl.GotoNextScreenButton.PerformClick));
                 }
                 else if (DateTime.Now > end)
                 {
@@ -108,7 +109,7 @@ namespace RadarSensor.Tests
             finally
             {
                 user.Dispose();
-                SynchronizationContext.SetSynchronizationContext(previous);
+                SynchronizationContext.SetSynchronizationContext(null);
                 handler.DisableReconnection();
                 BluetoothLECommunication.Instance.CloseConnection(true);
                 link.Connect();
@@ -137,8 +138,10 @@ namespace RadarSensor.Tests
                 }
                 else if (forms.OfType<PasswordInputForm>().FirstOrDefault() is PasswordInputForm prompt && prompt.Enabled && refusals < typed.Length)
                 {
+                    // Clicked from the message loop, not inside this tick, so that the ticks go on
+                    // while the click's message box is open.
                     prompt.PasswordTextBox.Text = typed[refusals];
-                    prompt.OKButton.PerformClick();
+                    prompt.BeginInvoke(new Action(prompt.OKButton.PerformClick));
                 }
             };
             user.Start();

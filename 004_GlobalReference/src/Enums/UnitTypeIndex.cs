@@ -10,9 +10,10 @@ namespace GlobalReference.Enums
         M = 2,
         DM = 3,
         Millimeter = MM, mm = MM, UnitMM = MM, Default = MM, MillimeterOrCm = MM, Milliseconds = MM,
-        CENTIMETER = CM, CENTIMETER_UNIT_INDEX = CM, Centimeter = CM, cm = CM,
+        Centimeter = CM, cm = CM,
         // The unit the sensor's distances are stored in (mm), whatever the name: they convert
         // stored set points, intervals and peak distances, and round like mm (Helper.Round).
-        Meter = MM, meter = MM, UnitM = MM, UnitType_M = MM, SI_METER = MM, Metric = MM, Distance = MM
+        Meter = MM, meter = MM, UnitM = MM, UnitType_M = MM, SI_METER = MM, Metric = MM, Distance = MM,
+        CENTIMETER = MM, CENTIMETER_UNIT_INDEX = MM
     }
 }

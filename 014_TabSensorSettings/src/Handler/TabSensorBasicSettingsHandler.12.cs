@@ -58,12 +58,12 @@ namespace TabSensorSettings.Handler
                         break;
                     }
 
-                // Incoming set values are in centimeters and are converted to the display unit for
+                // Incoming set values are in the stored unit (mm) and are converted to the display unit for
                 // the control. The range and the modified colors are then refreshed, because the
                 // new value can change both.
                 case "ModifySetValue1":
                     {
-                        tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
+                        tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
 
                         UpdateDistanceRange();
                         UpdateModifiedControlsColor();
@@ -72,7 +72,7 @@ namespace TabSensorSettings.Handler
 
                 case "ModifySetValue1Down":
                     {
-                        tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
+                        tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
 
                         UpdateDistanceRange();
                         UpdateModifiedControlsColor();
@@ -81,7 +81,7 @@ namespace TabSensorSettings.Handler
 
                 case "ModifySetValue2":
                     {
-                        tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
+                        tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
 
                         UpdateDistanceRange();
                         UpdateModifiedControlsColor();
@@ -90,7 +90,7 @@ namespace TabSensorSettings.Handler
 
                 case "ModifySetValue2Down":
                     {
-                        tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
+                        tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, Convert.ToDouble(itemValue));
 
                         UpdateDistanceRange();
                         UpdateModifiedControlsColor();
@@ -120,9 +120,9 @@ namespace TabSensorSettings.Handler
                         // Decimal places are set before Value. This way the converted value is
                         // shown with the precision that fits the new unit.
                         Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                        tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                        tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
                         Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                        tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                        tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                         Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
 
@@ -192,8 +192,8 @@ namespace TabSensorSettings.Handler
 
         private void AdjustOUT1ToTheCorrectRange()
         {
-            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             if (!IsInPeakSearchDistanceRange(((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1))
                 ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1 = modifiedSensorSettings.ServiceSettings.PeakSearchStart;
@@ -203,8 +203,8 @@ namespace TabSensorSettings.Handler
             // Converted again from the stored set points, because the two checks above may have
             // replaced them with PeakSearchStart or PeakSearchEnd. The hysteresis limits below
             // must be based on the values after that clamping.
-            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // The limits come from the gaps around each set point. The lower limit of point 1 uses
             // its gap to PeakSearchStart, and its upper limit uses its gap to point 2. Point 2 is
@@ -230,8 +230,8 @@ namespace TabSensorSettings.Handler
 
         private void AdjustOUT2ToTheCorrectRange()
         {
-            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             if (!IsInPeakSearchDistanceRange(((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1))
                 ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1 = modifiedSensorSettings.ServiceSettings.PeakSearchStart;
@@ -240,8 +240,8 @@ namespace TabSensorSettings.Handler
 
             // Converted again after clamping, so the hysteresis limits are based on the corrected
             // set points.
-            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // Same limits as for OUT1. Point 1 is bounded by PeakSearchStart and by point 2, or by
             // PeakSearchEnd when the mode is not WINDOW.
@@ -285,14 +285,14 @@ namespace TabSensorSettings.Handler
         {
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // The upper bound is 12700 cm converted to the display unit and rounded. It is set
             // before Value, so the assignments further down do not exceed a maximum that is still
             // in the old unit.
-            tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
@@ -303,8 +303,8 @@ namespace TabSensorSettings.Handler
             {
                 tabSensorBasicSettingsControl.OUT1SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT1_SET_POINT1"));
                 tabSensorBasicSettingsControl.OUT1SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT1_SET_POINT2"));
-                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                 tabSensorBasicSettingsControl.OUT1SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis;
                 tabSensorBasicSettingsControl.OUT1SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint2Hysteresis;
@@ -315,8 +315,8 @@ namespace TabSensorSettings.Handler
                 // label, both show SetPoint1, and both show the point 1 hysteresis.
                 tabSensorBasicSettingsControl.OUT1SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
                 tabSensorBasicSettingsControl.OUT1SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
-                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                 tabSensorBasicSettingsControl.OUT1SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis;
                 tabSensorBasicSettingsControl.OUT1SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis;
@@ -331,13 +331,13 @@ namespace TabSensorSettings.Handler
         {
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // The same 12700 cm ceiling as OUT1, converted to the display unit before any Value is
             // assigned.
-            tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
@@ -346,8 +346,8 @@ namespace TabSensorSettings.Handler
             {
                 tabSensorBasicSettingsControl.OUT2SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT2_SET_POINT1"));
                 tabSensorBasicSettingsControl.OUT2SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT2_SET_POINT2"));
-                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                 tabSensorBasicSettingsControl.OUT2SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis;
                 tabSensorBasicSettingsControl.OUT2SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint2Hysteresis;
@@ -358,8 +358,8 @@ namespace TabSensorSettings.Handler
                 // and its hysteresis under the shared label.
                 tabSensorBasicSettingsControl.OUT2SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
                 tabSensorBasicSettingsControl.OUT2SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
-                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                 tabSensorBasicSettingsControl.OUT2SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis;
                 tabSensorBasicSettingsControl.OUT2SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis;
