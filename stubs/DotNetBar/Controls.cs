@@ -28,6 +28,23 @@ namespace DevComponents.DotNetBar
         public bool ThemeAware { get; set; }
         public Color TextColor { get => ForeColor; set => ForeColor = value; }
         public string Tooltip { get => tooltip; set { tooltip = value; Tips.Set(this, value); } }
+
+        /// <summary>
+        /// Mono's button leaves out a text line taller than its inside (the monitor panel's 18 pt
+        /// record and play symbols); the button draws such a text centred itself.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Size size = TextRenderer.MeasureText(Text, Font);
+            if (size.Height > ClientSize.Height - 8)
+            {
+                using (var brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+                {
+                    e.Graphics.DrawString(Text, Font, brush, (ClientSize.Width - size.Width) / 2, (ClientSize.Height - size.Height) / 2);
+                }
+            }
+        }
     }
 
     public class LabelX : Label

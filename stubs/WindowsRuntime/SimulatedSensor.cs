@@ -369,7 +369,7 @@ namespace RadarSensorSimulation
                 Block(PresetBlock, 3, 200, 5000);
                 Block(Out1Block, 2, 1, 0, 0, 0, 2000, 110, 3000, 110, 0, 0, 200, 0, 0, 110, 0, 0, 0, 0, 0);
                 Block(Out2Block, 1, 2, 1000, 110, 3000, 110, 0, 0, 200, 0, 0, 110, 0, 0, 0, 0, 0);
-                Block(AnalogBlock, 1, 0, 0, 50, 450, 1);
+                Block(AnalogBlock, 1, 0, 0, 500, 4500, 1);
                 Block(0x4400, 0, 0, 1, 0, 0, 0, 200, 5000, 0, 0, 0);
                 Block(SignalStrengthBlock, 0, 0, 0, 100, 2000, 110, 0, 0, 110, 0, 110, 0, 0, 110, 250, 0, 0, 250, 0);
                 Block(0x4600, 0, 0, 1, 0, 0, 0, 1, 0, 0, 0);
@@ -509,7 +509,7 @@ namespace RadarSensorSimulation
             return (byte)((mode == 1 || mode == 2) && isDetected != (Field(block, polarity) == 1) ? 1 : 0);
         }
 
-        /// <summary>0-10 V or 4-20 mA between the analog set points, in centimetres (polarity 0 reverses it); on signal loss hold, minimum or maximum.</summary>
+        /// <summary>0-10 V or 4-20 mA between the analog set points, in millimetres (polarity 0 reverses it); on signal loss hold, minimum or maximum.</summary>
         private float Analog(double? distance)
         {
             short mode = Field(AnalogBlock, 0), type = Field(AnalogBlock, 1), loss = Field(AnalogBlock, 2);
@@ -522,8 +522,8 @@ namespace RadarSensorSimulation
             {
                 return loss == 1 ? (float)low : loss == 2 ? (float)high : analogValue;
             }
-            double span = Math.Max(1, 10 * (Field(AnalogBlock, 4) - Field(AnalogBlock, 3)));
-            double ratio = Math.Min(1, Math.Max(0, (distance.Value - 10 * Field(AnalogBlock, 3)) / span));
+            double span = Math.Max(1, Field(AnalogBlock, 4) - Field(AnalogBlock, 3));
+            double ratio = Math.Min(1, Math.Max(0, (distance.Value - Field(AnalogBlock, 3)) / span));
             if (Field(AnalogBlock, 5) == 0)
             {
                 ratio = 1 - ratio;

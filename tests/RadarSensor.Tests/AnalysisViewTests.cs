@@ -64,8 +64,8 @@ namespace RadarSensor.Tests
         [Fact]
         public void OpenedRecording_FillsTheStatisticsWithItsMaximumMinimumAndPeaks()
         {
-            // The analysis tab is given the conditions, then the file is opened from the log tree.
-            host.AnalyzeView.Initialize(null, new AnalyzeParameters { MaxAmplitude = true, DistanceOfMaxAmp = true, NumberOfPeaks = true, MinAmplitude = true });
+            // The analysis tab is selected, then the file is opened from the log tree.
+            host.SelectTab(new AnalyzeParameters { MaxAmplitude = true, DistanceOfMaxAmp = true, NumberOfPeaks = true, MinAmplitude = true });
             host.OpenAnalysisFile(path);
 
             Assert.Equal("900.000", Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
@@ -77,7 +77,7 @@ namespace RadarSensor.Tests
         [Fact]
         public void Replay_StepsThroughTheRecordsPausesAndFollowsTheSlider()
         {
-            host.AnalyzeView.Initialize(null, new AnalyzeParameters { MaxAmplitude = true });
+            host.SelectTab(new AnalyzeParameters { MaxAmplitude = true });
             host.OpenAnalysisFile(path);
             var monitor = (SensorDataMonitorControl)host.Monitor.GetControl();
             Func<object> maximum = () => Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3];

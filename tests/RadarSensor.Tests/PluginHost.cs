@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using FileOperator.CSV;
 using FilesOperatorPlugin;
 using GlobalReference;
+using GlobalReference.Enums;
 using GlobalReference.Interface;
 using InterfaceImplement.Implement;
 using RadarSensorEntity;
@@ -115,6 +116,18 @@ namespace RadarSensor.Tests
             Chart.Initialize(original, original.Clone());
         }
 
+        /// <summary>MainFormHandler.SensorMainTabControl_SelectedTabChanged: the live wave tab, or the analysis tab with the conditions.</summary>
+        public void SelectTab(AnalyzeParameters analyzeConditions)
+        {
+            MainTabType tabType = MainTabType.UNSELECTED;
+            if (analyzeConditions != null)
+            {
+                tabType = MainTabType.ANALYZE_SELECTED;
+                AnalyzeView.Initialize(null, analyzeConditions);
+            }
+            Notify("MAIN_TAB_CONTROL_SELECTED_TAB", tabType, SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
+        }
+
         /// <summary>MainFormHandler.OpenAnalyzsisFile: the file becomes the selected one and every plugin is told to replay.</summary>
         public void OpenAnalysisFile(string path)
         {
@@ -144,7 +157,7 @@ namespace RadarSensor.Tests
                     var recording = (SensorEntity)value;
                     recording.SensorSettings = originalSensorSettings;
                     recording.CSVVersion = "1.3.0";
-                    recording.RecordCycleTime = GlobalReference.Enums.RecordCycleTime.Record_100ms;
+                    recording.RecordCycleTime = RecordCycleTime.Record_100ms;
                     csv.Write(Path.Combine(RecordFolder, "Recorder_" + Directory.GetFiles(RecordFolder).Length + ".CSV"), recording, null);
                     return;
                 case "CreateRecordMode":

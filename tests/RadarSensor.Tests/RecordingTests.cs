@@ -34,6 +34,7 @@ namespace RadarSensor.Tests
             {
                 Assert.True(PluginHost.WaitFor(() => chart.OriginalSensorEntity != null, 5000));
                 int written = Directory.GetFiles(host.RecordFolder).Length;
+                host.SelectTab(null);
 
                 host.OnScreen(() => monitor.RecordButton.PerformClick());
                 Assert.True(monitor.RecordTimer.Enabled);

@@ -69,7 +69,7 @@ namespace RadarSensor.Tests
             Assert.Equal(5000, settings.ServiceSettings.IntervalMax);
             Assert.Equal(2000, settings.OUT1Settings.SetPoint1);
             Assert.Equal(ActionMode.Window, settings.OUT2Settings.ActionMode);
-            Assert.Equal(450, settings.AnalogSettings.SetPoint2);
+            Assert.Equal(4500, settings.AnalogSettings.SetPoint2);
             Assert.Equal(250, settings.SignalStrengthSettings.Filter.Amplitude);
             Assert.Equal(1, settings.Can.NodeID);
             Assert.Equal(200, settings.Sparse.StartPoint);
@@ -221,7 +221,7 @@ namespace RadarSensor.Tests
                 Assert.True(frame.PeakInfo2.Distance > 0 && frame.PeakInfo2.Amplitude < frame.PeakInfo1.Amplitude);
                 Assert.Equal(Status.Detection, frame.Out1Output);
                 Assert.Equal(Status.Detection, frame.Out2Output);
-                // 0-10 V between the analog set points 50 and 450 cm.
+                // 0-10 V between the analog set points 500 and 4500 mm.
                 Assert.InRange(frame.AnalogOutputValue, 2.4f, 2.6f);
                 Assert.Equal(ErrorState.NoError, frame.ErrorState);
             }

@@ -92,7 +92,7 @@ namespace TabSensorDataEdit.Controls
             this.explorerBarDefault.Images = null;
             this.explorerBarDefault.Location = new System.Drawing.Point(0, 0);
             this.explorerBarDefault.Name = "explorerBarDefault";
-            this.explorerBarDefault.Size = new System.Drawing.Size(600, 420);
+            this.explorerBarDefault.Size = new System.Drawing.Size(440, 420);
             this.explorerBarDefault.StockStyle = DevComponents.DotNetBar.eExplorerBarStockStyle.Custom;
             this.explorerBarDefault.TabIndex = 0;
             this.explorerBarDefault.TabStop = false;
@@ -127,7 +127,7 @@ namespace TabSensorDataEdit.Controls
             this.pnlAction.Controls.Add(this.flpAction);
             this.pnlAction.Location = new System.Drawing.Point(10, 29);
             this.pnlAction.Name = "pnlAction";
-            this.pnlAction.Size = new System.Drawing.Size(573, 270);
+            this.pnlAction.Size = new System.Drawing.Size(428, 270);
             this.pnlAction.TabIndex = 1;
             // 
             // flpAction
@@ -146,7 +146,7 @@ namespace TabSensorDataEdit.Controls
             this.flpAction.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flpAction.Location = new System.Drawing.Point(0, 0);
             this.flpAction.Name = "flpAction";
-            this.flpAction.Size = new System.Drawing.Size(573, 0);
+            this.flpAction.Size = new System.Drawing.Size(428, 0);
             this.flpAction.TabIndex = 0;
             this.flpAction.WrapContents = false;
             // 
@@ -155,9 +155,9 @@ namespace TabSensorDataEdit.Controls
             this.pnlPrefile.Controls.Add(this.lblPrefile);
             this.pnlPrefile.Controls.Add(this.cmbPrefile);
             this.pnlPrefile.Controls.Add(this.lblPrefileRecommend);
-            this.pnlPrefile.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlPrefile.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlPrefile.Name = "pnlPrefile";
-            this.pnlPrefile.Size = new System.Drawing.Size(565, 24);
+            this.pnlPrefile.Size = new System.Drawing.Size(420, 24);
             this.pnlPrefile.TabIndex = 0;
             // 
             // lblPrefile
@@ -173,16 +173,16 @@ namespace TabSensorDataEdit.Controls
             // 
             this.cmbPrefile.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPrefile.FormattingEnabled = true;
-            this.cmbPrefile.Location = new System.Drawing.Point(160, 0);
+            this.cmbPrefile.Location = new System.Drawing.Point(150, 0);
             this.cmbPrefile.Name = "cmbPrefile";
-            this.cmbPrefile.Size = new System.Drawing.Size(180, 21);
+            this.cmbPrefile.Size = new System.Drawing.Size(140, 21);
             this.cmbPrefile.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbPrefile.TabIndex = 1;
             // 
             // lblPrefileRecommend
             // 
             this.lblPrefileRecommend.AutoSize = true;
-            this.lblPrefileRecommend.Location = new System.Drawing.Point(350, 4);
+            this.lblPrefileRecommend.Location = new System.Drawing.Point(295, 4);
             this.lblPrefileRecommend.Name = "lblPrefileRecommend";
             this.lblPrefileRecommend.TabIndex = 2;
             this.lblPrefileRecommend.Text = "";
@@ -191,9 +191,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.pnlTargetMode.Controls.Add(this.lblTargetMode);
             this.pnlTargetMode.Controls.Add(this.cmbTargetMode);
-            this.pnlTargetMode.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlTargetMode.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlTargetMode.Name = "pnlTargetMode";
-            this.pnlTargetMode.Size = new System.Drawing.Size(565, 24);
+            this.pnlTargetMode.Size = new System.Drawing.Size(420, 24);
             this.pnlTargetMode.TabIndex = 1;
             // 
             // lblTargetMode
@@ -209,9 +209,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.cmbTargetMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTargetMode.FormattingEnabled = true;
-            this.cmbTargetMode.Location = new System.Drawing.Point(160, 0);
+            this.cmbTargetMode.Location = new System.Drawing.Point(150, 0);
             this.cmbTargetMode.Name = "cmbTargetMode";
-            this.cmbTargetMode.Size = new System.Drawing.Size(180, 21);
+            this.cmbTargetMode.Size = new System.Drawing.Size(140, 21);
             this.cmbTargetMode.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbTargetMode.TabIndex = 1;
             // 
@@ -220,9 +220,9 @@ namespace TabSensorDataEdit.Controls
             this.pnlDownsamplingFactor.Controls.Add(this.lblDownsamplingFactor);
             this.pnlDownsamplingFactor.Controls.Add(this.cmbDownsamplingFactor);
             this.pnlDownsamplingFactor.Controls.Add(this.lblDownSamplingFactorRecommend);
-            this.pnlDownsamplingFactor.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlDownsamplingFactor.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlDownsamplingFactor.Name = "pnlDownsamplingFactor";
-            this.pnlDownsamplingFactor.Size = new System.Drawing.Size(565, 24);
+            this.pnlDownsamplingFactor.Size = new System.Drawing.Size(420, 24);
             this.pnlDownsamplingFactor.TabIndex = 2;
             // 
             // lblDownsamplingFactor
@@ -238,16 +238,16 @@ namespace TabSensorDataEdit.Controls
             // 
             this.cmbDownsamplingFactor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDownsamplingFactor.FormattingEnabled = true;
-            this.cmbDownsamplingFactor.Location = new System.Drawing.Point(160, 0);
+            this.cmbDownsamplingFactor.Location = new System.Drawing.Point(150, 0);
             this.cmbDownsamplingFactor.Name = "cmbDownsamplingFactor";
-            this.cmbDownsamplingFactor.Size = new System.Drawing.Size(180, 21);
+            this.cmbDownsamplingFactor.Size = new System.Drawing.Size(140, 21);
             this.cmbDownsamplingFactor.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbDownsamplingFactor.TabIndex = 1;
             // 
             // lblDownSamplingFactorRecommend
             // 
             this.lblDownSamplingFactorRecommend.AutoSize = true;
-            this.lblDownSamplingFactorRecommend.Location = new System.Drawing.Point(350, 4);
+            this.lblDownSamplingFactorRecommend.Location = new System.Drawing.Point(295, 4);
             this.lblDownSamplingFactorRecommend.Name = "lblDownSamplingFactorRecommend";
             this.lblDownSamplingFactorRecommend.TabIndex = 2;
             this.lblDownSamplingFactorRecommend.Text = "";
@@ -256,9 +256,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.pnlAverageMode.Controls.Add(this.lblAverageMode);
             this.pnlAverageMode.Controls.Add(this.cmbAverageMode);
-            this.pnlAverageMode.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlAverageMode.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlAverageMode.Name = "pnlAverageMode";
-            this.pnlAverageMode.Size = new System.Drawing.Size(565, 24);
+            this.pnlAverageMode.Size = new System.Drawing.Size(420, 24);
             this.pnlAverageMode.TabIndex = 3;
             // 
             // lblAverageMode
@@ -274,9 +274,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.cmbAverageMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbAverageMode.FormattingEnabled = true;
-            this.cmbAverageMode.Location = new System.Drawing.Point(160, 0);
+            this.cmbAverageMode.Location = new System.Drawing.Point(150, 0);
             this.cmbAverageMode.Name = "cmbAverageMode";
-            this.cmbAverageMode.Size = new System.Drawing.Size(180, 21);
+            this.cmbAverageMode.Size = new System.Drawing.Size(140, 21);
             this.cmbAverageMode.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbAverageMode.TabIndex = 1;
             // 
@@ -284,9 +284,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.pnlWeightedAverage.Controls.Add(this.lblWeightedAverage);
             this.pnlWeightedAverage.Controls.Add(this.nudWeightedAverage);
-            this.pnlWeightedAverage.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlWeightedAverage.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlWeightedAverage.Name = "pnlWeightedAverage";
-            this.pnlWeightedAverage.Size = new System.Drawing.Size(565, 24);
+            this.pnlWeightedAverage.Size = new System.Drawing.Size(420, 24);
             this.pnlWeightedAverage.TabIndex = 4;
             // 
             // lblWeightedAverage
@@ -300,24 +300,23 @@ namespace TabSensorDataEdit.Controls
             // 
             // nudWeightedAverage
             // 
-            this.nudWeightedAverage.Location = new System.Drawing.Point(160, 0);
+            this.nudWeightedAverage.Location = new System.Drawing.Point(150, 0);
             this.nudWeightedAverage.Maximum = new decimal(new int[] {
             100,
             0,
             0,
             0});
             this.nudWeightedAverage.Name = "nudWeightedAverage";
-            this.nudWeightedAverage.Size = new System.Drawing.Size(100, 21);
+            this.nudWeightedAverage.Size = new System.Drawing.Size(90, 21);
             this.nudWeightedAverage.TabIndex = 1;
-            this.nudWeightedAverage.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // pnlAverageCount
             // 
             this.pnlAverageCount.Controls.Add(this.lblAverageCount);
             this.pnlAverageCount.Controls.Add(this.nudAverageCount);
-            this.pnlAverageCount.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlAverageCount.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlAverageCount.Name = "pnlAverageCount";
-            this.pnlAverageCount.Size = new System.Drawing.Size(565, 24);
+            this.pnlAverageCount.Size = new System.Drawing.Size(420, 24);
             this.pnlAverageCount.TabIndex = 5;
             // 
             // lblAverageCount
@@ -331,22 +330,21 @@ namespace TabSensorDataEdit.Controls
             // 
             // nudAverageCount
             // 
-            this.nudAverageCount.Location = new System.Drawing.Point(160, 0);
+            this.nudAverageCount.Location = new System.Drawing.Point(150, 0);
             this.nudAverageCount.Maximum = new decimal(new int[] {
             100,
             0,
             0,
             0});
             this.nudAverageCount.Name = "nudAverageCount";
-            this.nudAverageCount.Size = new System.Drawing.Size(100, 21);
+            this.nudAverageCount.Size = new System.Drawing.Size(90, 21);
             this.nudAverageCount.TabIndex = 1;
-            this.nudAverageCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // pnlPeakSearch
             // 
-            this.pnlPeakSearch.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlPeakSearch.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlPeakSearch.Name = "pnlPeakSearch";
-            this.pnlPeakSearch.Size = new System.Drawing.Size(565, 24);
+            this.pnlPeakSearch.Size = new System.Drawing.Size(420, 24);
             this.pnlPeakSearch.TabIndex = 6;
             this.pnlPeakSearch.Visible = false;
             // 
@@ -354,9 +352,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.pnlNoiseAdjustment.Controls.Add(this.lblNoiseAdjustment);
             this.pnlNoiseAdjustment.Controls.Add(this.cmbNoiseAdjustment);
-            this.pnlNoiseAdjustment.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlNoiseAdjustment.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlNoiseAdjustment.Name = "pnlNoiseAdjustment";
-            this.pnlNoiseAdjustment.Size = new System.Drawing.Size(565, 24);
+            this.pnlNoiseAdjustment.Size = new System.Drawing.Size(420, 24);
             this.pnlNoiseAdjustment.TabIndex = 7;
             // 
             // lblNoiseAdjustment
@@ -372,9 +370,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.cmbNoiseAdjustment.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbNoiseAdjustment.FormattingEnabled = true;
-            this.cmbNoiseAdjustment.Location = new System.Drawing.Point(160, 0);
+            this.cmbNoiseAdjustment.Location = new System.Drawing.Point(150, 0);
             this.cmbNoiseAdjustment.Name = "cmbNoiseAdjustment";
-            this.cmbNoiseAdjustment.Size = new System.Drawing.Size(180, 21);
+            this.cmbNoiseAdjustment.Size = new System.Drawing.Size(140, 21);
             this.cmbNoiseAdjustment.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbNoiseAdjustment.TabIndex = 1;
             // 
@@ -382,9 +380,9 @@ namespace TabSensorDataEdit.Controls
             // 
             this.pnlTemperatureControl.Controls.Add(this.lblTemperatureControl);
             this.pnlTemperatureControl.Controls.Add(this.cmbTemperatureControl);
-            this.pnlTemperatureControl.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlTemperatureControl.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlTemperatureControl.Name = "pnlTemperatureControl";
-            this.pnlTemperatureControl.Size = new System.Drawing.Size(565, 24);
+            this.pnlTemperatureControl.Size = new System.Drawing.Size(420, 24);
             this.pnlTemperatureControl.TabIndex = 8;
             // 
             // lblTemperatureControl
@@ -400,23 +398,23 @@ namespace TabSensorDataEdit.Controls
             // 
             this.cmbTemperatureControl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTemperatureControl.FormattingEnabled = true;
-            this.cmbTemperatureControl.Location = new System.Drawing.Point(160, 0);
+            this.cmbTemperatureControl.Location = new System.Drawing.Point(150, 0);
             this.cmbTemperatureControl.Name = "cmbTemperatureControl";
-            this.cmbTemperatureControl.Size = new System.Drawing.Size(180, 21);
+            this.cmbTemperatureControl.Size = new System.Drawing.Size(140, 21);
             this.cmbTemperatureControl.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbTemperatureControl.TabIndex = 1;
             // 
             // pnlMUR
             // 
             this.pnlMUR.BackColor = System.Drawing.Color.Transparent;
-            this.pnlMUR.ComboboxLocation = new System.Drawing.Point(149, 0);
-            this.pnlMUR.ComboboxSize = new System.Drawing.Size(180, 21);
+            this.pnlMUR.ComboboxLocation = new System.Drawing.Point(139, 0);
+            this.pnlMUR.ComboboxSize = new System.Drawing.Size(140, 21);
             this.pnlMUR.ItemLabelTag = "TXT=SETTINGS_INFO_DOCITEM_TAB_DETAIL_MUR";
             this.pnlMUR.ItemNameLabel = "MUR:";
             this.pnlMUR.Margin = new System.Windows.Forms.Padding(11, 3, 3, 3);
-            this.pnlMUR.MaximumSize = new System.Drawing.Size(557, 24);
+            this.pnlMUR.MaximumSize = new System.Drawing.Size(412, 24);
             this.pnlMUR.Name = "pnlMUR";
-            this.pnlMUR.Size = new System.Drawing.Size(557, 24);
+            this.pnlMUR.Size = new System.Drawing.Size(412, 24);
             this.pnlMUR.TabIndex = 9;
             // 
             // tabSensorDetailSettingsControl
@@ -426,7 +424,7 @@ namespace TabSensorDataEdit.Controls
             this.Controls.Add(this.explorerBarDefault);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.Name = "tabSensorDetailSettingsControl";
-            this.Size = new System.Drawing.Size(600, 420);
+            this.Size = new System.Drawing.Size(440, 420);
             ((System.ComponentModel.ISupportInitialize)(this.explorerBarDefault)).EndInit();
             this.explorerBarDefault.ResumeLayout(false);
             this.pnlAction.ResumeLayout(false);

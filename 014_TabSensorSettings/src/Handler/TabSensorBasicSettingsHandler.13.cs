@@ -23,18 +23,18 @@ namespace TabSensorSettings.Handler
 
         private void UpdateDistanceOfAnalogSettings()
         {
-            // Voltage and current modes keep the set points in centimetres and show them in the
-            // chosen display unit. Any other mode shows the raw stored value as a whole number.
+            // Voltage and current modes keep the set points in the stored unit (mm) and show them
+            // in the chosen display unit. Any other mode shows the raw stored value as a whole number.
             if (modifiedSensorSettings.AnalogSettings.OutputMode == Enums.DisplayAnalogOutputMode.Voltage ||
                 modifiedSensorSettings.AnalogSettings.OutputMode == Enums.DisplayAnalogOutputMode.Current)
             {
                 // The decimal places are set before Value, so the rounded converted value fits the
                 // control's precision for that unit.
                 Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.AnalogSetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                 Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CM, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.AnalogSetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.AnalogSettings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
             }
             else
             {

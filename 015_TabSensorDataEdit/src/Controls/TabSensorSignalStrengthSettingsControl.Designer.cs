@@ -147,7 +147,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.explorerBarDefault.Images = null;
             this.explorerBarDefault.Location = new System.Drawing.Point(0, 0);
             this.explorerBarDefault.Name = "explorerBarDefault";
-            this.explorerBarDefault.Size = new System.Drawing.Size(600, 560);
+            this.explorerBarDefault.Size = new System.Drawing.Size(440, 560);
             this.explorerBarDefault.StockStyle = DevComponents.DotNetBar.eExplorerBarStockStyle.Custom;
             this.explorerBarDefault.TabIndex = 0;
             this.explorerBarDefault.TabStop = false;
@@ -182,7 +182,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlSignalStrength.Controls.Add(this.flpSignalStrength);
             this.pnlSignalStrength.Location = new System.Drawing.Point(10, 29);
             this.pnlSignalStrength.Name = "pnlSignalStrength";
-            this.pnlSignalStrength.Size = new System.Drawing.Size(573, 528);
+            this.pnlSignalStrength.Size = new System.Drawing.Size(428, 528);
             this.pnlSignalStrength.TabIndex = 1;
             // 
             // flpSignalStrength
@@ -208,7 +208,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.flpSignalStrength.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flpSignalStrength.Location = new System.Drawing.Point(0, 0);
             this.flpSignalStrength.Name = "flpSignalStrength";
-            this.flpSignalStrength.Size = new System.Drawing.Size(573, 0);
+            this.flpSignalStrength.Size = new System.Drawing.Size(428, 0);
             this.flpSignalStrength.TabIndex = 0;
             this.flpSignalStrength.WrapContents = false;
             // 
@@ -217,9 +217,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlOutputMode.Controls.Add(this.lblOutputMode);
             this.pnlOutputMode.Controls.Add(this.cmbOutputMode);
             this.pnlOutputMode.Controls.Add(this.btnHelp);
-            this.pnlOutputMode.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlOutputMode.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlOutputMode.Name = "pnlOutputMode";
-            this.pnlOutputMode.Size = new System.Drawing.Size(565, 24);
+            this.pnlOutputMode.Size = new System.Drawing.Size(420, 24);
             this.pnlOutputMode.TabIndex = 0;
             // 
             // lblOutputMode
@@ -235,9 +235,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.cmbOutputMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbOutputMode.FormattingEnabled = true;
-            this.cmbOutputMode.Location = new System.Drawing.Point(160, 0);
+            this.cmbOutputMode.Location = new System.Drawing.Point(150, 0);
             this.cmbOutputMode.Name = "cmbOutputMode";
-            this.cmbOutputMode.Size = new System.Drawing.Size(180, 21);
+            this.cmbOutputMode.Size = new System.Drawing.Size(140, 21);
             this.cmbOutputMode.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbOutputMode.TabIndex = 1;
             // 
@@ -245,7 +245,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.btnHelp.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnHelp.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnHelp.Location = new System.Drawing.Point(350, 0);
+            this.btnHelp.Location = new System.Drawing.Point(295, 0);
             this.btnHelp.Name = "btnHelp";
             this.btnHelp.Size = new System.Drawing.Size(75, 21);
             this.btnHelp.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -257,9 +257,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.pnlPolarity.Controls.Add(this.lblPolarity);
             this.pnlPolarity.Controls.Add(this.cmbPolarity);
-            this.pnlPolarity.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlPolarity.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlPolarity.Name = "pnlPolarity";
-            this.pnlPolarity.Size = new System.Drawing.Size(565, 24);
+            this.pnlPolarity.Size = new System.Drawing.Size(420, 24);
             this.pnlPolarity.TabIndex = 1;
             // 
             // lblPolarity
@@ -275,9 +275,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.cmbPolarity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPolarity.FormattingEnabled = true;
-            this.cmbPolarity.Location = new System.Drawing.Point(160, 0);
+            this.cmbPolarity.Location = new System.Drawing.Point(150, 0);
             this.cmbPolarity.Name = "cmbPolarity";
-            this.cmbPolarity.Size = new System.Drawing.Size(180, 21);
+            this.cmbPolarity.Size = new System.Drawing.Size(140, 21);
             this.cmbPolarity.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbPolarity.TabIndex = 1;
             // 
@@ -285,9 +285,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.pnlMifrePolarity.Controls.Add(this.lblMifrePolarity);
             this.pnlMifrePolarity.Controls.Add(this.cmbMifrePolarity);
-            this.pnlMifrePolarity.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlMifrePolarity.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlMifrePolarity.Name = "pnlMifrePolarity";
-            this.pnlMifrePolarity.Size = new System.Drawing.Size(565, 24);
+            this.pnlMifrePolarity.Size = new System.Drawing.Size(420, 24);
             this.pnlMifrePolarity.TabIndex = 2;
             // 
             // lblMifrePolarity
@@ -303,9 +303,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.cmbMifrePolarity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbMifrePolarity.FormattingEnabled = true;
-            this.cmbMifrePolarity.Location = new System.Drawing.Point(160, 0);
+            this.cmbMifrePolarity.Location = new System.Drawing.Point(150, 0);
             this.cmbMifrePolarity.Name = "cmbMifrePolarity";
-            this.cmbMifrePolarity.Size = new System.Drawing.Size(180, 21);
+            this.cmbMifrePolarity.Size = new System.Drawing.Size(140, 21);
             this.cmbMifrePolarity.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbMifrePolarity.TabIndex = 1;
             // 
@@ -313,9 +313,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.pnlOutputJudgmentMethod.Controls.Add(this.lblOutputJudgmentMethod);
             this.pnlOutputJudgmentMethod.Controls.Add(this.cmbOutputJudgmentMethod);
-            this.pnlOutputJudgmentMethod.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlOutputJudgmentMethod.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlOutputJudgmentMethod.Name = "pnlOutputJudgmentMethod";
-            this.pnlOutputJudgmentMethod.Size = new System.Drawing.Size(565, 24);
+            this.pnlOutputJudgmentMethod.Size = new System.Drawing.Size(420, 24);
             this.pnlOutputJudgmentMethod.TabIndex = 3;
             // 
             // lblOutputJudgmentMethod
@@ -331,9 +331,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.cmbOutputJudgmentMethod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbOutputJudgmentMethod.FormattingEnabled = true;
-            this.cmbOutputJudgmentMethod.Location = new System.Drawing.Point(160, 0);
+            this.cmbOutputJudgmentMethod.Location = new System.Drawing.Point(150, 0);
             this.cmbOutputJudgmentMethod.Name = "cmbOutputJudgmentMethod";
-            this.cmbOutputJudgmentMethod.Size = new System.Drawing.Size(180, 21);
+            this.cmbOutputJudgmentMethod.Size = new System.Drawing.Size(140, 21);
             this.cmbOutputJudgmentMethod.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbOutputJudgmentMethod.TabIndex = 1;
             // 
@@ -343,9 +343,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlRadarReflectorDistance.Controls.Add(this.nudReflectorDistance);
             this.pnlRadarReflectorDistance.Controls.Add(this.lblReflectorDistanceUnitType);
             this.pnlRadarReflectorDistance.Controls.Add(this.lblReflectorDistanceRange);
-            this.pnlRadarReflectorDistance.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlRadarReflectorDistance.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlRadarReflectorDistance.Name = "pnlRadarReflectorDistance";
-            this.pnlRadarReflectorDistance.Size = new System.Drawing.Size(565, 24);
+            this.pnlRadarReflectorDistance.Size = new System.Drawing.Size(420, 24);
             this.pnlRadarReflectorDistance.TabIndex = 4;
             // 
             // lblReflectorDistance
@@ -359,21 +359,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudReflectorDistance
             // 
-            this.nudReflectorDistance.Location = new System.Drawing.Point(160, 0);
+            this.nudReflectorDistance.Location = new System.Drawing.Point(150, 0);
             this.nudReflectorDistance.Maximum = new decimal(new int[] {
             12700,
             0,
             0,
             0});
             this.nudReflectorDistance.Name = "nudReflectorDistance";
-            this.nudReflectorDistance.Size = new System.Drawing.Size(100, 21);
+            this.nudReflectorDistance.Size = new System.Drawing.Size(90, 21);
             this.nudReflectorDistance.TabIndex = 1;
-            this.nudReflectorDistance.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblReflectorDistanceUnitType
             // 
             this.lblReflectorDistanceUnitType.AutoSize = true;
-            this.lblReflectorDistanceUnitType.Location = new System.Drawing.Point(265, 4);
+            this.lblReflectorDistanceUnitType.Location = new System.Drawing.Point(245, 4);
             this.lblReflectorDistanceUnitType.Name = "lblReflectorDistanceUnitType";
             this.lblReflectorDistanceUnitType.TabIndex = 2;
             this.lblReflectorDistanceUnitType.Text = "mm";
@@ -381,7 +380,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // lblReflectorDistanceRange
             // 
             this.lblReflectorDistanceRange.AutoSize = true;
-            this.lblReflectorDistanceRange.Location = new System.Drawing.Point(300, 4);
+            this.lblReflectorDistanceRange.Location = new System.Drawing.Point(275, 4);
             this.lblReflectorDistanceRange.Name = "lblReflectorDistanceRange";
             this.lblReflectorDistanceRange.TabIndex = 3;
             this.lblReflectorDistanceRange.Text = "";
@@ -391,9 +390,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlReflectorAmplitude.Controls.Add(this.lblReflectorAmplitude);
             this.pnlReflectorAmplitude.Controls.Add(this.nudReflectorAmplitude);
             this.pnlReflectorAmplitude.Controls.Add(this.lblReflectorAmplitudeRange);
-            this.pnlReflectorAmplitude.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlReflectorAmplitude.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlReflectorAmplitude.Name = "pnlReflectorAmplitude";
-            this.pnlReflectorAmplitude.Size = new System.Drawing.Size(565, 24);
+            this.pnlReflectorAmplitude.Size = new System.Drawing.Size(420, 24);
             this.pnlReflectorAmplitude.TabIndex = 5;
             // 
             // lblReflectorAmplitude
@@ -407,21 +406,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudReflectorAmplitude
             // 
-            this.nudReflectorAmplitude.Location = new System.Drawing.Point(160, 0);
+            this.nudReflectorAmplitude.Location = new System.Drawing.Point(150, 0);
             this.nudReflectorAmplitude.Maximum = new decimal(new int[] {
             32767,
             0,
             0,
             0});
             this.nudReflectorAmplitude.Name = "nudReflectorAmplitude";
-            this.nudReflectorAmplitude.Size = new System.Drawing.Size(100, 21);
+            this.nudReflectorAmplitude.Size = new System.Drawing.Size(90, 21);
             this.nudReflectorAmplitude.TabIndex = 1;
-            this.nudReflectorAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblReflectorAmplitudeRange
             // 
             this.lblReflectorAmplitudeRange.AutoSize = true;
-            this.lblReflectorAmplitudeRange.Location = new System.Drawing.Point(300, 4);
+            this.lblReflectorAmplitudeRange.Location = new System.Drawing.Point(275, 4);
             this.lblReflectorAmplitudeRange.Name = "lblReflectorAmplitudeRange";
             this.lblReflectorAmplitudeRange.TabIndex = 2;
             this.lblReflectorAmplitudeRange.Text = "";
@@ -432,9 +430,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlReflectorHysteresis.Controls.Add(this.nudReflectorHysteresis);
             this.pnlReflectorHysteresis.Controls.Add(this.lblReflectorHysteresisUnit);
             this.pnlReflectorHysteresis.Controls.Add(this.lblReflectorHysteresisRange);
-            this.pnlReflectorHysteresis.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlReflectorHysteresis.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlReflectorHysteresis.Name = "pnlReflectorHysteresis";
-            this.pnlReflectorHysteresis.Size = new System.Drawing.Size(565, 24);
+            this.pnlReflectorHysteresis.Size = new System.Drawing.Size(420, 24);
             this.pnlReflectorHysteresis.TabIndex = 6;
             // 
             // lblReflectorHysteresis
@@ -448,7 +446,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudReflectorHysteresis
             // 
-            this.nudReflectorHysteresis.Location = new System.Drawing.Point(160, 0);
+            this.nudReflectorHysteresis.Location = new System.Drawing.Point(150, 0);
             this.nudReflectorHysteresis.Maximum = new decimal(new int[] {
             99,
             0,
@@ -460,14 +458,13 @@ namespace TabSensorSignalStrengthSettings.Controls
             0,
             -2147483648});
             this.nudReflectorHysteresis.Name = "nudReflectorHysteresis";
-            this.nudReflectorHysteresis.Size = new System.Drawing.Size(100, 21);
+            this.nudReflectorHysteresis.Size = new System.Drawing.Size(90, 21);
             this.nudReflectorHysteresis.TabIndex = 1;
-            this.nudReflectorHysteresis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblReflectorHysteresisUnit
             // 
             this.lblReflectorHysteresisUnit.AutoSize = true;
-            this.lblReflectorHysteresisUnit.Location = new System.Drawing.Point(265, 4);
+            this.lblReflectorHysteresisUnit.Location = new System.Drawing.Point(245, 4);
             this.lblReflectorHysteresisUnit.Name = "lblReflectorHysteresisUnit";
             this.lblReflectorHysteresisUnit.TabIndex = 2;
             this.lblReflectorHysteresisUnit.Text = "%";
@@ -475,7 +472,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // lblReflectorHysteresisRange
             // 
             this.lblReflectorHysteresisRange.AutoSize = true;
-            this.lblReflectorHysteresisRange.Location = new System.Drawing.Point(300, 4);
+            this.lblReflectorHysteresisRange.Location = new System.Drawing.Point(275, 4);
             this.lblReflectorHysteresisRange.Name = "lblReflectorHysteresisRange";
             this.lblReflectorHysteresisRange.TabIndex = 3;
             this.lblReflectorHysteresisRange.Text = "";
@@ -485,9 +482,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlShieldStrength.Controls.Add(this.lblShieldAmplitude);
             this.pnlShieldStrength.Controls.Add(this.nudShieldAmplitude);
             this.pnlShieldStrength.Controls.Add(this.lblShieldAmplitudeRange);
-            this.pnlShieldStrength.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlShieldStrength.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlShieldStrength.Name = "pnlShieldStrength";
-            this.pnlShieldStrength.Size = new System.Drawing.Size(565, 24);
+            this.pnlShieldStrength.Size = new System.Drawing.Size(420, 24);
             this.pnlShieldStrength.TabIndex = 7;
             // 
             // lblShieldAmplitude
@@ -501,21 +498,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudShieldAmplitude
             // 
-            this.nudShieldAmplitude.Location = new System.Drawing.Point(160, 0);
+            this.nudShieldAmplitude.Location = new System.Drawing.Point(150, 0);
             this.nudShieldAmplitude.Maximum = new decimal(new int[] {
             32767,
             0,
             0,
             0});
             this.nudShieldAmplitude.Name = "nudShieldAmplitude";
-            this.nudShieldAmplitude.Size = new System.Drawing.Size(100, 21);
+            this.nudShieldAmplitude.Size = new System.Drawing.Size(90, 21);
             this.nudShieldAmplitude.TabIndex = 1;
-            this.nudShieldAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblShieldAmplitudeRange
             // 
             this.lblShieldAmplitudeRange.AutoSize = true;
-            this.lblShieldAmplitudeRange.Location = new System.Drawing.Point(300, 4);
+            this.lblShieldAmplitudeRange.Location = new System.Drawing.Point(275, 4);
             this.lblShieldAmplitudeRange.Name = "lblShieldAmplitudeRange";
             this.lblShieldAmplitudeRange.TabIndex = 2;
             this.lblShieldAmplitudeRange.Text = "";
@@ -526,9 +522,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlShieldHysteresis.Controls.Add(this.nudShieldHysteresis);
             this.pnlShieldHysteresis.Controls.Add(this.lblShieldHysteresisUnit);
             this.pnlShieldHysteresis.Controls.Add(this.lblShieldAmplitudeHysteresisRange);
-            this.pnlShieldHysteresis.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlShieldHysteresis.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlShieldHysteresis.Name = "pnlShieldHysteresis";
-            this.pnlShieldHysteresis.Size = new System.Drawing.Size(565, 24);
+            this.pnlShieldHysteresis.Size = new System.Drawing.Size(420, 24);
             this.pnlShieldHysteresis.TabIndex = 8;
             // 
             // lblShieldHysteresis
@@ -542,7 +538,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudShieldHysteresis
             // 
-            this.nudShieldHysteresis.Location = new System.Drawing.Point(160, 0);
+            this.nudShieldHysteresis.Location = new System.Drawing.Point(150, 0);
             this.nudShieldHysteresis.Maximum = new decimal(new int[] {
             99,
             0,
@@ -554,14 +550,13 @@ namespace TabSensorSignalStrengthSettings.Controls
             0,
             -2147483648});
             this.nudShieldHysteresis.Name = "nudShieldHysteresis";
-            this.nudShieldHysteresis.Size = new System.Drawing.Size(100, 21);
+            this.nudShieldHysteresis.Size = new System.Drawing.Size(90, 21);
             this.nudShieldHysteresis.TabIndex = 1;
-            this.nudShieldHysteresis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblShieldHysteresisUnit
             // 
             this.lblShieldHysteresisUnit.AutoSize = true;
-            this.lblShieldHysteresisUnit.Location = new System.Drawing.Point(265, 4);
+            this.lblShieldHysteresisUnit.Location = new System.Drawing.Point(245, 4);
             this.lblShieldHysteresisUnit.Name = "lblShieldHysteresisUnit";
             this.lblShieldHysteresisUnit.TabIndex = 2;
             this.lblShieldHysteresisUnit.Text = "%";
@@ -569,7 +564,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // lblShieldAmplitudeHysteresisRange
             // 
             this.lblShieldAmplitudeHysteresisRange.AutoSize = true;
-            this.lblShieldAmplitudeHysteresisRange.Location = new System.Drawing.Point(300, 4);
+            this.lblShieldAmplitudeHysteresisRange.Location = new System.Drawing.Point(275, 4);
             this.lblShieldAmplitudeHysteresisRange.Name = "lblShieldAmplitudeHysteresisRange";
             this.lblShieldAmplitudeHysteresisRange.TabIndex = 3;
             this.lblShieldAmplitudeHysteresisRange.Text = "";
@@ -578,9 +573,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.pnlOutputType.Controls.Add(this.lblOutputType);
             this.pnlOutputType.Controls.Add(this.cmbOutputType);
-            this.pnlOutputType.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlOutputType.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlOutputType.Name = "pnlOutputType";
-            this.pnlOutputType.Size = new System.Drawing.Size(565, 24);
+            this.pnlOutputType.Size = new System.Drawing.Size(420, 24);
             this.pnlOutputType.TabIndex = 9;
             // 
             // lblOutputType
@@ -596,9 +591,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             this.cmbOutputType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbOutputType.FormattingEnabled = true;
-            this.cmbOutputType.Location = new System.Drawing.Point(160, 0);
+            this.cmbOutputType.Location = new System.Drawing.Point(150, 0);
             this.cmbOutputType.Name = "cmbOutputType";
-            this.cmbOutputType.Size = new System.Drawing.Size(180, 21);
+            this.cmbOutputType.Size = new System.Drawing.Size(140, 21);
             this.cmbOutputType.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.cmbOutputType.TabIndex = 1;
             // 
@@ -607,9 +602,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlMinDetectionDistance.Controls.Add(this.lblMinAmplitude);
             this.pnlMinDetectionDistance.Controls.Add(this.nudMinAmplitude);
             this.pnlMinDetectionDistance.Controls.Add(this.lblMinAmplitudeRange);
-            this.pnlMinDetectionDistance.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlMinDetectionDistance.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlMinDetectionDistance.Name = "pnlMinDetectionDistance";
-            this.pnlMinDetectionDistance.Size = new System.Drawing.Size(565, 24);
+            this.pnlMinDetectionDistance.Size = new System.Drawing.Size(420, 24);
             this.pnlMinDetectionDistance.TabIndex = 10;
             // 
             // lblMinAmplitude
@@ -623,21 +618,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudMinAmplitude
             // 
-            this.nudMinAmplitude.Location = new System.Drawing.Point(160, 0);
+            this.nudMinAmplitude.Location = new System.Drawing.Point(150, 0);
             this.nudMinAmplitude.Maximum = new decimal(new int[] {
             32767,
             0,
             0,
             0});
             this.nudMinAmplitude.Name = "nudMinAmplitude";
-            this.nudMinAmplitude.Size = new System.Drawing.Size(100, 21);
+            this.nudMinAmplitude.Size = new System.Drawing.Size(90, 21);
             this.nudMinAmplitude.TabIndex = 1;
-            this.nudMinAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblMinAmplitudeRange
             // 
             this.lblMinAmplitudeRange.AutoSize = true;
-            this.lblMinAmplitudeRange.Location = new System.Drawing.Point(300, 4);
+            this.lblMinAmplitudeRange.Location = new System.Drawing.Point(275, 4);
             this.lblMinAmplitudeRange.Name = "lblMinAmplitudeRange";
             this.lblMinAmplitudeRange.TabIndex = 2;
             this.lblMinAmplitudeRange.Text = "";
@@ -647,9 +641,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlMaxDetectionDistance.Controls.Add(this.lblMaxAmplitude);
             this.pnlMaxDetectionDistance.Controls.Add(this.nudMaxAmplitude);
             this.pnlMaxDetectionDistance.Controls.Add(this.lblMaxAmplitudeRange);
-            this.pnlMaxDetectionDistance.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlMaxDetectionDistance.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlMaxDetectionDistance.Name = "pnlMaxDetectionDistance";
-            this.pnlMaxDetectionDistance.Size = new System.Drawing.Size(565, 24);
+            this.pnlMaxDetectionDistance.Size = new System.Drawing.Size(420, 24);
             this.pnlMaxDetectionDistance.TabIndex = 11;
             // 
             // lblMaxAmplitude
@@ -663,21 +657,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudMaxAmplitude
             // 
-            this.nudMaxAmplitude.Location = new System.Drawing.Point(160, 0);
+            this.nudMaxAmplitude.Location = new System.Drawing.Point(150, 0);
             this.nudMaxAmplitude.Maximum = new decimal(new int[] {
             32767,
             0,
             0,
             0});
             this.nudMaxAmplitude.Name = "nudMaxAmplitude";
-            this.nudMaxAmplitude.Size = new System.Drawing.Size(100, 21);
+            this.nudMaxAmplitude.Size = new System.Drawing.Size(90, 21);
             this.nudMaxAmplitude.TabIndex = 1;
-            this.nudMaxAmplitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblMaxAmplitudeRange
             // 
             this.lblMaxAmplitudeRange.AutoSize = true;
-            this.lblMaxAmplitudeRange.Location = new System.Drawing.Point(300, 4);
+            this.lblMaxAmplitudeRange.Location = new System.Drawing.Point(275, 4);
             this.lblMaxAmplitudeRange.Name = "lblMaxAmplitudeRange";
             this.lblMaxAmplitudeRange.TabIndex = 2;
             this.lblMaxAmplitudeRange.Text = "";
@@ -688,9 +681,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlMinMaxHysteresis.Controls.Add(this.nudMinMaxHysteresis);
             this.pnlMinMaxHysteresis.Controls.Add(this.lblMinMaxHysteresisUnit);
             this.pnlMinMaxHysteresis.Controls.Add(this.lblMinMaxHysteresisRange);
-            this.pnlMinMaxHysteresis.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlMinMaxHysteresis.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlMinMaxHysteresis.Name = "pnlMinMaxHysteresis";
-            this.pnlMinMaxHysteresis.Size = new System.Drawing.Size(565, 24);
+            this.pnlMinMaxHysteresis.Size = new System.Drawing.Size(420, 24);
             this.pnlMinMaxHysteresis.TabIndex = 12;
             // 
             // lblMinMaxHysteresis
@@ -704,7 +697,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudMinMaxHysteresis
             // 
-            this.nudMinMaxHysteresis.Location = new System.Drawing.Point(160, 0);
+            this.nudMinMaxHysteresis.Location = new System.Drawing.Point(150, 0);
             this.nudMinMaxHysteresis.Maximum = new decimal(new int[] {
             99,
             0,
@@ -716,14 +709,13 @@ namespace TabSensorSignalStrengthSettings.Controls
             0,
             -2147483648});
             this.nudMinMaxHysteresis.Name = "nudMinMaxHysteresis";
-            this.nudMinMaxHysteresis.Size = new System.Drawing.Size(100, 21);
+            this.nudMinMaxHysteresis.Size = new System.Drawing.Size(90, 21);
             this.nudMinMaxHysteresis.TabIndex = 1;
-            this.nudMinMaxHysteresis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblMinMaxHysteresisUnit
             // 
             this.lblMinMaxHysteresisUnit.AutoSize = true;
-            this.lblMinMaxHysteresisUnit.Location = new System.Drawing.Point(265, 4);
+            this.lblMinMaxHysteresisUnit.Location = new System.Drawing.Point(245, 4);
             this.lblMinMaxHysteresisUnit.Name = "lblMinMaxHysteresisUnit";
             this.lblMinMaxHysteresisUnit.TabIndex = 2;
             this.lblMinMaxHysteresisUnit.Text = "%";
@@ -731,7 +723,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // lblMinMaxHysteresisRange
             // 
             this.lblMinMaxHysteresisRange.AutoSize = true;
-            this.lblMinMaxHysteresisRange.Location = new System.Drawing.Point(300, 4);
+            this.lblMinMaxHysteresisRange.Location = new System.Drawing.Point(275, 4);
             this.lblMinMaxHysteresisRange.Name = "lblMinMaxHysteresisRange";
             this.lblMinMaxHysteresisRange.TabIndex = 3;
             this.lblMinMaxHysteresisRange.Text = "";
@@ -741,9 +733,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlAmplitudeLower.Controls.Add(this.lblAmplitudeLower);
             this.pnlAmplitudeLower.Controls.Add(this.nudAmplitudeLower);
             this.pnlAmplitudeLower.Controls.Add(this.lblAmplitudeLowerRange);
-            this.pnlAmplitudeLower.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlAmplitudeLower.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlAmplitudeLower.Name = "pnlAmplitudeLower";
-            this.pnlAmplitudeLower.Size = new System.Drawing.Size(565, 24);
+            this.pnlAmplitudeLower.Size = new System.Drawing.Size(420, 24);
             this.pnlAmplitudeLower.TabIndex = 13;
             // 
             // lblAmplitudeLower
@@ -757,21 +749,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudAmplitudeLower
             // 
-            this.nudAmplitudeLower.Location = new System.Drawing.Point(160, 0);
+            this.nudAmplitudeLower.Location = new System.Drawing.Point(150, 0);
             this.nudAmplitudeLower.Maximum = new decimal(new int[] {
             32767,
             0,
             0,
             0});
             this.nudAmplitudeLower.Name = "nudAmplitudeLower";
-            this.nudAmplitudeLower.Size = new System.Drawing.Size(100, 21);
+            this.nudAmplitudeLower.Size = new System.Drawing.Size(90, 21);
             this.nudAmplitudeLower.TabIndex = 1;
-            this.nudAmplitudeLower.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblAmplitudeLowerRange
             // 
             this.lblAmplitudeLowerRange.AutoSize = true;
-            this.lblAmplitudeLowerRange.Location = new System.Drawing.Point(300, 4);
+            this.lblAmplitudeLowerRange.Location = new System.Drawing.Point(275, 4);
             this.lblAmplitudeLowerRange.Name = "lblAmplitudeLowerRange";
             this.lblAmplitudeLowerRange.TabIndex = 2;
             this.lblAmplitudeLowerRange.Text = "";
@@ -782,9 +773,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlAmplitudeLowerHysteresis.Controls.Add(this.nudAmplitudeLowerHysteresis);
             this.pnlAmplitudeLowerHysteresis.Controls.Add(this.lblAmplitudeLowerHysteresisUnit);
             this.pnlAmplitudeLowerHysteresis.Controls.Add(this.lblAmplitudeLowerHysteresisRange);
-            this.pnlAmplitudeLowerHysteresis.MaximumSize = new System.Drawing.Size(565, 24);
+            this.pnlAmplitudeLowerHysteresis.MaximumSize = new System.Drawing.Size(420, 24);
             this.pnlAmplitudeLowerHysteresis.Name = "pnlAmplitudeLowerHysteresis";
-            this.pnlAmplitudeLowerHysteresis.Size = new System.Drawing.Size(565, 24);
+            this.pnlAmplitudeLowerHysteresis.Size = new System.Drawing.Size(420, 24);
             this.pnlAmplitudeLowerHysteresis.TabIndex = 14;
             // 
             // lblAmplitudeLowerHysteresis
@@ -798,7 +789,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudAmplitudeLowerHysteresis
             // 
-            this.nudAmplitudeLowerHysteresis.Location = new System.Drawing.Point(160, 0);
+            this.nudAmplitudeLowerHysteresis.Location = new System.Drawing.Point(150, 0);
             this.nudAmplitudeLowerHysteresis.Maximum = new decimal(new int[] {
             99,
             0,
@@ -810,14 +801,13 @@ namespace TabSensorSignalStrengthSettings.Controls
             0,
             -2147483648});
             this.nudAmplitudeLowerHysteresis.Name = "nudAmplitudeLowerHysteresis";
-            this.nudAmplitudeLowerHysteresis.Size = new System.Drawing.Size(100, 21);
+            this.nudAmplitudeLowerHysteresis.Size = new System.Drawing.Size(90, 21);
             this.nudAmplitudeLowerHysteresis.TabIndex = 1;
-            this.nudAmplitudeLowerHysteresis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblAmplitudeLowerHysteresisUnit
             // 
             this.lblAmplitudeLowerHysteresisUnit.AutoSize = true;
-            this.lblAmplitudeLowerHysteresisUnit.Location = new System.Drawing.Point(265, 4);
+            this.lblAmplitudeLowerHysteresisUnit.Location = new System.Drawing.Point(245, 4);
             this.lblAmplitudeLowerHysteresisUnit.Name = "lblAmplitudeLowerHysteresisUnit";
             this.lblAmplitudeLowerHysteresisUnit.TabIndex = 2;
             this.lblAmplitudeLowerHysteresisUnit.Text = "%";
@@ -825,7 +815,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // lblAmplitudeLowerHysteresisRange
             // 
             this.lblAmplitudeLowerHysteresisRange.AutoSize = true;
-            this.lblAmplitudeLowerHysteresisRange.Location = new System.Drawing.Point(300, 4);
+            this.lblAmplitudeLowerHysteresisRange.Location = new System.Drawing.Point(275, 4);
             this.lblAmplitudeLowerHysteresisRange.Name = "lblAmplitudeLowerHysteresisRange";
             this.lblAmplitudeLowerHysteresisRange.TabIndex = 3;
             this.lblAmplitudeLowerHysteresisRange.Text = "";
@@ -836,9 +826,9 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.pnlAmplitudeFilter.Controls.Add(this.nudAmplitudeFilter);
             this.pnlAmplitudeFilter.Controls.Add(this.lblAmplitudeFilterRange);
             this.pnlAmplitudeFilter.Controls.Add(this.lblFilterRecommend);
-            this.pnlAmplitudeFilter.MaximumSize = new System.Drawing.Size(565, 42);
+            this.pnlAmplitudeFilter.MaximumSize = new System.Drawing.Size(420, 42);
             this.pnlAmplitudeFilter.Name = "pnlAmplitudeFilter";
-            this.pnlAmplitudeFilter.Size = new System.Drawing.Size(565, 42);
+            this.pnlAmplitudeFilter.Size = new System.Drawing.Size(420, 42);
             this.pnlAmplitudeFilter.TabIndex = 15;
             // 
             // lblFilterAmplitude
@@ -852,21 +842,20 @@ namespace TabSensorSignalStrengthSettings.Controls
             // 
             // nudAmplitudeFilter
             // 
-            this.nudAmplitudeFilter.Location = new System.Drawing.Point(160, 0);
+            this.nudAmplitudeFilter.Location = new System.Drawing.Point(150, 0);
             this.nudAmplitudeFilter.Maximum = new decimal(new int[] {
             32767,
             0,
             0,
             0});
             this.nudAmplitudeFilter.Name = "nudAmplitudeFilter";
-            this.nudAmplitudeFilter.Size = new System.Drawing.Size(100, 21);
+            this.nudAmplitudeFilter.Size = new System.Drawing.Size(90, 21);
             this.nudAmplitudeFilter.TabIndex = 1;
-            this.nudAmplitudeFilter.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblAmplitudeFilterRange
             // 
             this.lblAmplitudeFilterRange.AutoSize = true;
-            this.lblAmplitudeFilterRange.Location = new System.Drawing.Point(300, 4);
+            this.lblAmplitudeFilterRange.Location = new System.Drawing.Point(275, 4);
             this.lblAmplitudeFilterRange.Name = "lblAmplitudeFilterRange";
             this.lblAmplitudeFilterRange.TabIndex = 2;
             this.lblAmplitudeFilterRange.Text = "";
@@ -874,7 +863,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             // lblFilterRecommend
             // 
             this.lblFilterRecommend.AutoSize = true;
-            this.lblFilterRecommend.Location = new System.Drawing.Point(160, 25);
+            this.lblFilterRecommend.Location = new System.Drawing.Point(150, 25);
             this.lblFilterRecommend.Name = "lblFilterRecommend";
             this.lblFilterRecommend.TabIndex = 3;
             this.lblFilterRecommend.Text = "";
@@ -892,15 +881,15 @@ namespace TabSensorSignalStrengthSettings.Controls
             0,
             0,
             0});
-            this.pnlSparseFilterHysteresis.NumericUpDownLocation = new System.Drawing.Point(149, 0);
-            this.pnlSparseFilterHysteresis.NumericalUpDownSize = new System.Drawing.Size(100, 21);
+            this.pnlSparseFilterHysteresis.NumericUpDownLocation = new System.Drawing.Point(139, 0);
+            this.pnlSparseFilterHysteresis.NumericalUpDownSize = new System.Drawing.Size(90, 21);
             this.pnlSparseFilterHysteresis.UnitLabelVisible = false;
             this.pnlSparseFilterHysteresis.ItemLabelTag = "TXT=SENSOR_SINGAL_STRENGTH_DOCITEM_SPARSE_HYSTERESIS";
             this.pnlSparseFilterHysteresis.ItemNameLabel = "Sparse hysteresis:";
             this.pnlSparseFilterHysteresis.Margin = new System.Windows.Forms.Padding(11, 3, 3, 3);
-            this.pnlSparseFilterHysteresis.MaximumSize = new System.Drawing.Size(557, 24);
+            this.pnlSparseFilterHysteresis.MaximumSize = new System.Drawing.Size(412, 24);
             this.pnlSparseFilterHysteresis.Name = "pnlSparseFilterHysteresis";
-            this.pnlSparseFilterHysteresis.Size = new System.Drawing.Size(557, 24);
+            this.pnlSparseFilterHysteresis.Size = new System.Drawing.Size(412, 24);
             this.pnlSparseFilterHysteresis.TabIndex = 16;
             // 
             // TabSensorSignalStrengthSettingsControl
@@ -910,7 +899,7 @@ namespace TabSensorSignalStrengthSettings.Controls
             this.Controls.Add(this.explorerBarDefault);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.Name = "TabSensorSignalStrengthSettingsControl";
-            this.Size = new System.Drawing.Size(600, 560);
+            this.Size = new System.Drawing.Size(440, 560);
             ((System.ComponentModel.ISupportInitialize)(this.explorerBarDefault)).EndInit();
             this.explorerBarDefault.ResumeLayout(false);
             this.pnlSignalStrength.ResumeLayout(false);
