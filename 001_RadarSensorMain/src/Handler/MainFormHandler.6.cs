@@ -38,9 +38,9 @@ namespace RadarSensorMain.Handler
                 switch (changedObject.ToString())
                 {
                     case "NEW_WAVE_FORM_OUT_PUT":
-                        // Runs on a worker thread, while UpdateAnalogOutputStatus sets control
-                        // properties directly without marshalling to the UI thread.
-                        Task.Run(() => { UpdateAnalogOutputStatus((PeakInfo)changedValue); });
+                        // The live chart hands on each notification frame; the sensor information
+                        // panel shows its distance, amplitude and outputs on the UI thread.
+                        mainForm.Invoke(new Action(() => ApplyNotifyDataMessage((WaveformEntity)changedValue)));
                         break;
                     case "PEAK_INFO":
                         List<PeakInfo> peakInfoList = (List<PeakInfo>)changedValue;
