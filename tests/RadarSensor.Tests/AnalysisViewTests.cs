@@ -8,6 +8,7 @@ using RadarSensorEntity;
 using RadarSensorEntity.Entities.Signal;
 using SensorDataMonitor.Controls;
 using TabSensorDataAnalyzeView.Controls;
+using TabSensorDataAnalyzeView.WinForm;
 using Xunit;
 
 namespace RadarSensor.Tests
@@ -57,6 +58,28 @@ namespace RadarSensor.Tests
             return recording;
         }
 
+        // 200 bins over 200..5175 mm: a base of 100 with two broad echoes at bins 60 and 140;
+        // the recorder stored only the first as a peak.
+        private static SensorEntity BroadEchoes()
+        {
+            var recording = new SensorEntity { CSVVersion = "1.3.0", StepLength = 25, RecordCycleTime = RecordCycleTime.Record_1s };
+            recording.RawDataChartXList = new List<string> { "index" };
+            var amplitudes = new List<string> { "0000000", "20240102030405.000" };
+            for (int bin = 0; bin < 200; bin++)
+            {
+                recording.RawDataChartXList.Add((200 + 25 * bin).ToString());
+                double echoes = 2000 * Math.Exp(-Math.Pow((bin - 60) / 10.0, 2)) + 1200 * Math.Exp(-Math.Pow((bin - 140) / 10.0, 2));
+                amplitudes.Add(((int)(100 + echoes)).ToString());
+            }
+            recording.RawDataChartYList.Add(amplitudes);
+            recording.DicRealPeakList.Add(0, new List<PeakInfo> { new PeakInfo { Distance = 1700, Amplitude = 2100 } });
+            recording.SensorSettings.ServiceSettings.IntervalMin = 200;
+            recording.SensorSettings.ServiceSettings.IntervalMax = 5175;
+            recording.SensorSettings.ServiceSettings.PeakSearchStart = 200;
+            recording.SensorSettings.ServiceSettings.PeakSearchEnd = 5175;
+            return recording;
+        }
+
         private DataTable Basic => (DataTable)((TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl()).BasicGridView.DataSource;
 
         private DataTable Advance => (DataTable)((TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl()).AdvanceGridView.DataSource;
@@ -72,6 +95,31 @@ namespace RadarSensor.Tests
             Assert.Equal("1240.000", Basic.Rows[(int)BasicRowIndex.DistanceOf1][3]);
             Assert.Equal("2", Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]);
             Assert.Equal("50.000", Advance.Rows[(int)AdvanceRowIndex.MinAmplitude][3]);
+        }
+
+        [Fact]
+        public void AnalysisConditions_SearchThePeaksAgain()
+        {
+            new RadarSensorDataOperator().Write(path, BroadEchoes(), null);
+            host.SelectTab(new AnalyzeParameters { NumberOfPeaks = true, MaxAmplitude = true });
+            host.OpenAnalysisFile(path);
+            Assert.Equal("1", Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]);
+
+            // The user opens the conditions, switches them on and sets them, and analyses again.
+            host.WhenShown<AnalyzeConditionsForm>(form =>
+            {
+                form.ChangeConditionsCheckBox.Checked = true;
+                form.TimeMovingAverageNumericUpDown.Value = 1;
+                form.AmplitudeFilterNumericUpDown.Value = 200;
+                form.SegNumNumericUpDown.Value = 10;
+                form.IntervalFilterNumericUpDown.Value = 20;
+                form.CreateWaveButton.PerformClick();
+            });
+            var control = (TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl();
+            host.OnScreen(() => control.OpenAnalyzeCondtionsButton.PerformClick());
+
+            Assert.True(PluginHost.WaitFor(() => "2".Equals(Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]), 5000));
+            Assert.Equal("2100.000", Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
         }
 
         [Fact]

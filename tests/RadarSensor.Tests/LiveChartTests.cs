@@ -1,8 +1,11 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Drawing;
+using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using GlobalReference;
+using GlobalReference.Enums;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Signal;
 using TabSensorDataView.Handler;
@@ -61,8 +64,49 @@ namespace RadarSensor.Tests
             }
             finally
             {
-                GlobalDelegate.Instance.NewSignalDataFromSensor = draw;
+                GlobalDelegate.Instance.NewSignalDataFromSensor = null;
                 link.Sensor.TargetDistance = null;
+            }
+        }
+
+        [Fact]
+        public void DisplayRibbon_ShowsHidesColoursScalesAndConvertsTheLiveChart()
+        {
+            PluginHost host = PluginHost.Instance;
+            SensorSettings original = link.Read();
+            original.IsShowSignal = true;
+            host.ConnectChartToSensor();
+            host.InitControlHandler(original);
+            Chart chart = ((TabSensorDataViewlHandler)host.Chart).SensorWaveChart;
+            Series signal = chart.Series["Signal"];
+            Axis axisX = chart.ChartAreas["ChartArea1"].AxisX;
+            Axis axisY = chart.ChartAreas["ChartArea1"].AxisY;
+            try
+            {
+                Assert.True(PluginHost.WaitFor(() => signal.Points.Count == 200 && signal.Enabled, 5000));
+
+                host.FromRibbon(HelperProfile.SIGNAL_SHOW_HIDE, false);
+                Assert.True(PluginHost.WaitFor(() => !signal.Enabled, 5000));
+                host.FromRibbon(HelperProfile.SIGNAL_SHOW_HIDE, true);
+                Assert.True(PluginHost.WaitFor(() => signal.Enabled, 5000));
+
+                host.FromRibbon(HelperProfile.SIGNAL_COLOR, Color.SeaGreen);
+                Assert.Equal(Color.SeaGreen, signal.Color);
+
+                // Fixed X interval and Y maximum: the ribbon hands on its enabled up-downs.
+                host.FromRibbon(HelperProfile.CHART_AXIS_X_INTERVAL, new NumericUpDown { Maximum = 12700, Value = 500 });
+                host.FromRibbon(HelperProfile.CHART_AXIS_Y_MAX_AMPLITUDE, new NumericUpDown { Maximum = 65535, Value = 8000 });
+                Assert.True(PluginHost.WaitFor(() => axisX.Interval == 500 && axisY.Maximum == 8000, 5000));
+
+                host.FromRibbon("UNIT_TYPE", UnitTypeIndex.CM);
+                Assert.True(PluginHost.WaitFor(() => axisX.Minimum == 20 && axisX.Maximum == 500 && signal.Points[0].XValue == 20, 5000));
+            }
+            finally
+            {
+                host.FromRibbon("UNIT_TYPE", UnitTypeIndex.MM);
+                host.FromRibbon(HelperProfile.CHART_AXIS_X_INTERVAL, new NumericUpDown { Enabled = false });
+                host.FromRibbon(HelperProfile.CHART_AXIS_Y_MAX_AMPLITUDE, new NumericUpDown { Enabled = false });
+                GlobalDelegate.Instance.NewSignalDataFromSensor = null;
             }
         }
     }

@@ -35,6 +35,7 @@ namespace RadarSensor.Tests
         private GlobalDelegate.DelegateNewSignalDataFromSensor chartSignal;
         private SensorSettings originalSensorSettings = new SensorSettings();
         private Form mainForm;
+        private readonly List<Func<Form, bool>> userSteps = new List<Func<Form, bool>>();
 
         private PluginHost()
         {
@@ -84,7 +85,8 @@ namespace RadarSensor.Tests
             mainForm.Controls.Add(chartView);
             mainForm.Controls.Add(monitorPanel);
 
-            // The user, who closes the analysis progress dialog once its button says it is done.
+            // The user, who closes the analysis progress dialog once its button says it is done,
+            // and answers the other dialogs as a test asks.
             var user = new System.Windows.Forms.Timer { Interval = 100 };
             user.Tick += (sender, e) =>
             {
@@ -92,8 +94,26 @@ namespace RadarSensor.Tests
                 {
                     form.Controls[0].Controls.OfType<Button>().FirstOrDefault(button => button.Enabled)?.PerformClick();
                 }
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Visible).ToList())
+                {
+                    userSteps.RemoveAll(step => step(form));
+                }
             };
             user.Start();
+        }
+
+        /// <summary>What the user does once a dialog of the type is shown.</summary>
+        public void WhenShown<T>(Action<T> step) where T : Form
+        {
+            OnScreen(() => userSteps.Add(form =>
+            {
+                if (!(form is T dialog))
+                {
+                    return false;
+                }
+                step(dialog);
+                return true;
+            }));
         }
 
         /// <summary>Does what the user does on the screen, on the UI thread.</summary>
@@ -126,6 +146,12 @@ namespace RadarSensor.Tests
                 AnalyzeView.Initialize(null, analyzeConditions);
             }
             Notify("MAIN_TAB_CONTROL_SELECTED_TAB", tabType, SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
+        }
+
+        /// <summary>MainFormHandler.ShowHideSeries, SetSeriesColor, SetChartAxis… and UndateDisplayUnitType: a display ribbon change goes to every plugin.</summary>
+        public void FromRibbon(object key, object value)
+        {
+            Notify(key, value, string.Empty);
         }
 
         /// <summary>MainFormHandler.OpenAnalyzsisFile: the file becomes the selected one and every plugin is told to replay.</summary>

@@ -38,17 +38,36 @@ namespace RadarSensor.Tests
             SynchronizationContext.SetSynchronizationContext(null);
         }
 
-        /// <summary>Runs an awaited job of the program inside a Windows Forms message loop on this thread.</summary>
+        /// <summary>
+        /// Brings awaited steps back to this thread's message loop, as Windows Forms does in the
+        /// program (Mono's own context sends them to the first thread that made one).
+        /// </summary>
+        private sealed class MessageLoopContext : SynchronizationContext
+        {
+            private readonly Control control = new Control();
+
+            public MessageLoopContext()
+            {
+                control.CreateControl();
+            }
+
+            public override void Post(SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
+
+            public override void Send(SendOrPostCallback d, object state) => control.Invoke(d, state);
+        }
+
+        /// <summary>Runs an awaited job of the program inside a message loop on this thread.</summary>
         private static T RunOnMessageLoop<T>(Func<Task<T>> job)
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var context = new MessageLoopContext();
+            SynchronizationContext.SetSynchronizationContext(context);
             Task<T> task = null;
+            context.Post(state => task = job(), null);
             var loop = new System.Windows.Forms.Timer { Interval = 50 };
             DateTime end = DateTime.Now.AddSeconds(60);
             loop.Tick += (sender, e) =>
             {
-                task = task ?? job();
-                if (task.IsCompleted || DateTime.Now > end)
+                if ((task != null && task.IsCompleted) || DateTime.Now > end)
                 {
                     Application.ExitThread();
                 }
@@ -74,13 +93,17 @@ namespace RadarSensor.Tests
             DataGridView list = splash.BLEDeviceListControl.BLEDataGridView;
             string address = link.Sensor.Address.ToString();
             BluetoothLECommunication.Instance.CloseConnection(false);
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new MessageLoopContext());
             var user = new System.Windows.Forms.Timer { Interval = 200 };
             DateTime end = DateTime.Now.AddSeconds(60);
             user.Tick += (sender, e) =>
             {
                 // Once the sensor's advert is listed: its select button, then "go on".
-                if (list.RowCount > 0 && !splash.BLEDeviceListControl.BLEDeviceInfoList.Any(info => info.IsSelected))
+                if (Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm") is Form message)
+                {
+                    message.Close();
+                }
+                else if (list.RowCount > 0 && !splash.BLEDeviceListControl.BLEDeviceInfoList.Any(info => info.IsSelected))
                 {
                     splash.UpdateBLEDeviceInfo(address);
                     list.BeginInvoke(new Action(splash.BLEDeviceListControl.GotoNextScreenButton.PerformClick));
@@ -188,6 +211,7 @@ namespace RadarSensor.Tests
             finally
             {
                 mainForm.MrsfFilePathWithoutConnection = string.Empty;
+                SynchronizationContext.SetSynchronizationContext(null);
                 link.Connect();
             }
         }

@@ -215,12 +215,12 @@ namespace RadarSensorMain.Handler
             // The range of 100 to 12700 metres (100 × 127) is converted into the selected unit.
             // The maximum is rounded to that unit's decimal places, so the value on the next line
             // cannot go past it.
-            ribbonSensorIntervalSettings.IntervalNumericUpDown.Minimum = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.M, newUnitTypeIndex, 100d);
-            ribbonSensorIntervalSettings.IntervalNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.M, newUnitTypeIndex, 12700d), newUnitTypeIndex);
+            ribbonSensorIntervalSettings.IntervalNumericUpDown.Minimum = (decimal)Helper.GetValueByUnitType(UnitTypeIndex.Meter, newUnitTypeIndex, 100d);
+            ribbonSensorIntervalSettings.IntervalNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Meter, newUnitTypeIndex, 12700d), newUnitTypeIndex);
             ribbonSensorIntervalSettings.IntervalNumericUpDown.DecimalPlaces = Helper.GetDecimalPlaces(newUnitTypeIndex);
             // DecimalPlaces and the range are set before Value. A value outside Minimum to Maximum
             // throws.
-            ribbonSensorIntervalSettings.IntervalNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.M, newUnitTypeIndex, newInterval), newUnitTypeIndex);
+            ribbonSensorIntervalSettings.IntervalNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Meter, newUnitTypeIndex, newInterval), newUnitTypeIndex);
             ribbonSensorIntervalSettings.IntervalNumericUpDown.ValueChanged += IntervalNumericUpDown_ValueChanged;
             // The chart and INI file are refreshed explicitly, because ValueChanged was suppressed
             // above.
@@ -253,7 +253,7 @@ namespace RadarSensorMain.Handler
                 NumericUpDown intervalNumericUpDown = (NumericUpDown)sender;
                 // The shown value is converted back to metres. XAxisInterval is always stored in
                 // metres, whatever unit is displayed.
-                MainFormHandler.Instance.OriginalSensorSettings.XAxisInterval = Helper.GetValueByUnitType(MainFormHandler.Instance.OriginalSensorSettings.DisplayUnitTypeIndex, UnitTypeIndex.M, (double)intervalNumericUpDown.Value);
+                MainFormHandler.Instance.OriginalSensorSettings.XAxisInterval = Helper.GetValueByUnitType(MainFormHandler.Instance.OriginalSensorSettings.DisplayUnitTypeIndex, UnitTypeIndex.Meter, (double)intervalNumericUpDown.Value);
                 IntervalValueChanged(intervalNumericUpDown);
             }
             catch (Exception ex)
