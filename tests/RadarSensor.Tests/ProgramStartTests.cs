@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using GlobalReference;
 using GlobalReference.Enums;
+using GlobalReference.ResourceManagement;
 using InterfaceImplement.Implement;
 using RadarSensorCommunication;
 using RadarSensorCommunication.Command;
@@ -19,36 +20,34 @@ namespace RadarSensor.Tests
     /// <summary>
     /// The start of the program through 001's handlers: the splash lists the simulated sensor,
     /// connects and reads it; the monitoring password prompt; an .mrsf opened with no sensor.
-    /// Awaited steps come back to this thread's message loop, as in the program.
     /// </summary>
     [Collection(SimulatedSensorLink.CollectionName)]
     public class ProgramStartTests : IClassFixture<SimulatedSensorLink>
     {
         private readonly SimulatedSensorLink link;
-        private readonly MainFormHandler handler = MainFormHandler.Instance;
 
         public ProgramStartTests(SimulatedSensorLink link)
         {
             this.link = link;
-            string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
-            handler.ReadINIFile(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"));
-            handler.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
-            // Mono puts a Windows Forms context on a thread that creates a control; the blocking
-            // calls of the sensor link must not wait for this thread's message loop.
+            // The sensor link's blocking calls must not wait for a message loop of this thread.
             SynchronizationContext.SetSynchronizationContext(null);
+            ProgramThread.Run(() =>
+            {
+                string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
+                MainFormHandler.Instance.ReadINIFile(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"));
+                MainFormHandler.Instance.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
+                return Task.FromResult(true);
+            });
         }
 
-        /// <summary>
-        /// Brings awaited steps back to this thread's message loop, as Windows Forms does in the
-        /// program (Mono's own context sends them to the first thread that made one).
-        /// </summary>
+        /// <summary>Brings awaited steps back to the program's thread, as Windows Forms does.</summary>
         private sealed class MessageLoopContext : SynchronizationContext
         {
-            private readonly Control control = new Control();
+            private readonly Control control;
 
-            public MessageLoopContext()
+            public MessageLoopContext(Control control)
             {
-                control.CreateControl();
+                this.control = control;
             }
 
             public override void Post(SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
@@ -56,84 +55,111 @@ namespace RadarSensor.Tests
             public override void Send(SendOrPostCallback d, object state) => control.Invoke(d, state);
         }
 
-        /// <summary>Runs an awaited job of the program inside a message loop on this thread.</summary>
-        private static T RunOnMessageLoop<T>(Func<Task<T>> job)
+        /// <summary>One thread with a message loop for the program's forms, as the program has.</summary>
+        private static class ProgramThread
         {
-            var context = new MessageLoopContext();
-            SynchronizationContext.SetSynchronizationContext(context);
-            Task<T> task = null;
-            context.Post(state => task = job(), null);
-            var loop = new System.Windows.Forms.Timer { Interval = 50 };
-            DateTime end = DateTime.Now.AddSeconds(60);
-            loop.Tick += (sender, e) =>
+            private static readonly Control Loop = Start();
+
+            private static Control Start()
             {
-                if ((task != null && task.IsCompleted) || DateTime.Now > end)
+                Control control = null;
+                var ready = new ManualResetEventSlim();
+                var thread = new Thread(() =>
                 {
-                    Application.ExitThread();
-                }
-            };
-            try
-            {
-                loop.Start();
-                Application.Run();
-                Assert.True(task.IsCompleted, "timed out");
-                return task.Result;
+                    control = new Control();
+                    control.CreateControl();
+                    ready.Set();
+                    Application.Run();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.Wait();
+                return control;
             }
-            finally
+
+            public static T Run<T>(Func<Task<T>> job)
             {
-                loop.Dispose();
-                SynchronizationContext.SetSynchronizationContext(null);
+                var done = new TaskCompletionSource<T>();
+                Loop.BeginInvoke(new Action(async () =>
+                {
+                    SynchronizationContext.SetSynchronizationContext(new MessageLoopContext(Loop));
+                    try
+                    {
+                        done.SetResult(await job());
+                    }
+                    catch (Exception e)
+                    {
+                        done.SetException(e);
+                    }
+                }));
+                Assert.True(done.Task.Wait(TimeSpan.FromSeconds(90)), "timed out");
+                return done.Task.Result;
             }
+        }
+
+        /// <summary>A user who closes each message box and counts them.</summary>
+        private static Form CloseMessageBox()
+        {
+            Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && form.GetType().Name == "MessageBoxForm");
+            message?.Close();
+            return message;
         }
 
         [Fact]
         public void Splash_ListsTheSensor_ConnectsAndReadsItsSettings()
         {
-            SplashFormHanlder splash = SplashFormHanlder.Instance;
-            DataGridView list = splash.BLEDeviceListControl.BLEDataGridView;
             string address = link.Sensor.Address.ToString();
             BluetoothLECommunication.Instance.CloseConnection(false);
-            SynchronizationContext.SetSynchronizationContext(new MessageLoopContext());
-            var user = new System.Windows.Forms.Timer { Interval = 200 };
-            DateTime end = DateTime.Now.AddSeconds(60);
-            user.Tick += (sender, e) =>
-            {
-                // Once the sensor's advert is listed: its select button, then "go on".
-                if (Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm") is Form message)
-                {
-                    message.Close();
-                }
-                else if (list.RowCount > 0 && !splash.BLEDeviceListControl.BLEDeviceInfoList.Any(info => info.IsSelected))
-                {
-                    splash.UpdateBLEDeviceInfo(address);
-                    list.BeginInvoke(new Action(splash.BLEDeviceListControl.GotoNextScreenButton.PerformClick));
-                }
-                else if (DateTime.Now > end)
-                {
-                    CommonInterface.SplashForm.Close();
-                }
-            };
             try
             {
-                // The splash scans when shown and closes with OK once the sensor is connected and read.
-                user.Start();
-                Assert.Equal(DialogResult.OK, CommonInterface.SplashForm.ShowDialog());
-                Assert.Equal(address, splash.BLEDeviceListControl.BLEDeviceInfoList.Single().BluetoothAddress.ToString());
+                ProgramThread.Run(() =>
+                {
+                    SplashFormHanlder splash = SplashFormHanlder.Instance;
+                    DataGridView list = splash.BLEDeviceListControl.BLEDataGridView;
+                    var user = new System.Windows.Forms.Timer { Interval = 200 };
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    user.Tick += (sender, e) =>
+                    {
+                        // Once the sensor's advert is listed: its select button, then "go on".
+                        if (CloseMessageBox() == null && list.RowCount > 0 && !splash.BLEDeviceListControl.BLEDeviceInfoList.Any(info => info.IsSelected))
+                        {
+                            splash.UpdateBLEDeviceInfo(address);
+                            list.BeginInvoke(new Action(splash.BLEDeviceListControl.GotoNextScreenButton.PerformClick));
+                        }
+                        else if (DateTime.Now > end)
+                        {
+                            CommonInterface.SplashForm.Close();
+                        }
+                    };
+                    user.Start();
+                    try
+                    {
+                        // The splash scans when shown and closes with OK once the sensor is connected and read.
+                        Assert.Equal(DialogResult.OK, CommonInterface.SplashForm.ShowDialog());
+                    }
+                    finally
+                    {
+                        user.Dispose();
+                        MainFormHandler.Instance.DisableReconnection();
+                    }
+
+                    Assert.Equal(address, splash.BLEDeviceListControl.BLEDeviceInfoList.Single().BluetoothAddress.ToString());
+                    // The row shows the sensor's name and its select button reads "selected".
+                    Assert.Equal("1A1M", list.Rows[0].Cells[1].Value);
+                    Assert.Equal(XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_SPLASH_SENSOR_LIST_COLUMN_SENSOR_SELECTED")), list.Rows[0].Cells[0].Value);
+                    return Task.FromResult(true);
+                });
+
                 Assert.True(BluetoothLECommunication.Instance.IsMonitoringAuthorized);
-                SensorSettings read = handler.OriginalSensorSettings;
+                SensorSettings read = MainFormHandler.Instance.OriginalSensorSettings;
                 Assert.Equal("1A1M-1A2", read.IOLinkSettings.ProductID);
                 Assert.Equal("Ver.01.14", read.IOLinkSettings.FirmwareVersion);
                 Assert.Equal(2000, read.OUT1Settings.SetPoint1);
-                Assert.Equal(read.OUT1Settings.SetPoint1, handler.ModifiedSensorSettings.OUT1Settings.SetPoint1);
-                // The row shows the sensor's name and its select button reads "selected".
-                Assert.Equal("1A1M", list.Rows[0].Cells[1].Value);
-                Assert.Equal(GlobalReference.ResourceManagement.XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_SPLASH_SENSOR_LIST_COLUMN_SENSOR_SELECTED")), list.Rows[0].Cells[0].Value);
+                Assert.Equal(read.OUT1Settings.SetPoint1, MainFormHandler.Instance.ModifiedSensorSettings.OUT1Settings.SetPoint1);
             }
             finally
             {
-                user.Dispose();
-                SynchronizationContext.SetSynchronizationContext(null);
-                handler.DisableReconnection();
                 BluetoothLECommunication.Instance.CloseConnection(true);
                 link.Connect();
             }
@@ -148,37 +174,43 @@ namespace RadarSensor.Tests
             commit.BLESettings.ShowSignalPassword = "watch";
             Assert.True(BLECommandManager.Instance.CommitAllModified(original, commit, null).Result);
             int refusals = 0;
-            var typed = new[] { "wrong", "watch" };
-            var user = new System.Windows.Forms.Timer { Interval = 100 };
-            user.Tick += (sender, e) =>
-            {
-                Form[] forms = Application.OpenForms.Cast<Form>().Where(form => form.Visible).ToArray();
-                Form message = forms.FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
-                if (message != null)
-                {
-                    refusals++;
-                    message.Close();
-                }
-                else if (forms.OfType<PasswordInputForm>().FirstOrDefault() is PasswordInputForm prompt && prompt.Enabled && refusals < typed.Length)
-                {
-                    // Clicked from the message loop, not inside this tick, so that the ticks go on
-                    // while the click's message box is open.
-                    prompt.PasswordTextBox.Text = typed[refusals];
-                    prompt.BeginInvoke(new Action(prompt.OKButton.PerformClick));
-                }
-            };
-            user.Start();
             try
             {
                 // The connect sequence asks for the monitoring password of a protected sensor.
-                Assert.True(RunOnMessageLoop(() => handler.InitializeAsync(null)));
+                Assert.True(ProgramThread.Run(async () =>
+                {
+                    var typed = new[] { "wrong", "watch" };
+                    var user = new System.Windows.Forms.Timer { Interval = 100 };
+                    user.Tick += (sender, e) =>
+                    {
+                        if (CloseMessageBox() != null)
+                        {
+                            refusals++;
+                        }
+                        else if (Application.OpenForms.OfType<PasswordInputForm>().FirstOrDefault(form => form.Visible) is PasswordInputForm prompt && prompt.Enabled)
+                        {
+                            // Clicked from the message loop, not inside this tick, so that the ticks
+                            // go on while the click's message box is open.
+                            prompt.PasswordTextBox.Text = typed[Math.Min(refusals, 1)];
+                            prompt.BeginInvoke(new Action(prompt.OKButton.PerformClick));
+                        }
+                    };
+                    user.Start();
+                    try
+                    {
+                        return await MainFormHandler.Instance.InitializeAsync(null);
+                    }
+                    finally
+                    {
+                        user.Dispose();
+                        MainFormHandler.Instance.DisableReconnection();
+                    }
+                }));
                 Assert.Equal(1, refusals);
                 Assert.True(BluetoothLECommunication.Instance.IsMonitoringAuthorized);
             }
             finally
             {
-                user.Dispose();
-                handler.DisableReconnection();
                 Assert.True(BLECommandManager.Instance.CommitAllModified(commit, original, null).Result);
             }
         }
@@ -188,30 +220,40 @@ namespace RadarSensor.Tests
         {
             // A file saved by the program (CreateBinaryFile) from the simulated sensor's settings.
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Data", "Sensor.mrsf");
-            MainForm mainForm = handler.GetMainForm();
-            if (mainForm == null)
-            {
-                mainForm = new MainForm();
-                handler.SetMainForm(mainForm);
-            }
-
-            // As started with the file's path: no sensor, the file's identity is taken.
-            mainForm.MrsfFilePathWithoutConnection = path;
             BluetoothLECommunication.Instance.CloseConnection(false);
-            handler.ModifiedSensorSettings.IOLinkSettings.FirmwareVersion = string.Empty;
             try
             {
-                Assert.True(handler.ReadSensorSettings(path, false));
-                SensorSettings read = handler.ModifiedSensorSettings;
+                Assert.True(ProgramThread.Run(() =>
+                {
+                    MainFormHandler handler = MainFormHandler.Instance;
+                    MainForm mainForm = handler.GetMainForm();
+                    if (mainForm == null)
+                    {
+                        mainForm = new MainForm();
+                        handler.SetMainForm(mainForm);
+                    }
+
+                    // As started with the file's path: the file's identity is taken.
+                    mainForm.MrsfFilePathWithoutConnection = path;
+                    handler.ModifiedSensorSettings.IOLinkSettings.FirmwareVersion = string.Empty;
+                    try
+                    {
+                        return Task.FromResult(handler.ReadSensorSettings(path, false));
+                    }
+                    finally
+                    {
+                        mainForm.MrsfFilePathWithoutConnection = string.Empty;
+                    }
+                }));
+
+                SensorSettings read = MainFormHandler.Instance.ModifiedSensorSettings;
                 Assert.Equal("Ver.01.14", read.IOLinkSettings.FirmwareVersion);
-                Assert.Equal("1A1M-1A2", handler.OriginalSensorSettings.IOLinkSettings.ProductID);
+                Assert.Equal("1A1M-1A2", MainFormHandler.Instance.OriginalSensorSettings.IOLinkSettings.ProductID);
                 Assert.Equal(PresetMode.StandardDetectionMode, read.ActionSettings.PresetMode);
                 Assert.Equal(2000, read.OUT1Settings.SetPoint1);
             }
             finally
             {
-                mainForm.MrsfFilePathWithoutConnection = string.Empty;
-                SynchronizationContext.SetSynchronizationContext(null);
                 link.Connect();
             }
         }
