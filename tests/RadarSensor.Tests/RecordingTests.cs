@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using FileOperator.CSV;
+using GlobalReference;
 using RadarSensorEntity;
 using SensorDataMonitor.Controls;
 using TabSensorDataView.Handler;
@@ -56,6 +57,7 @@ namespace RadarSensor.Tests
             }
             finally
             {
+                GlobalDelegate.Instance.NewSignalDataFromSensor = null;
                 link.Sensor.TargetDistance = null;
             }
         }
