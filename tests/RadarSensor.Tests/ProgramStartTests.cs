@@ -56,7 +56,7 @@ namespace RadarSensor.Tests
         }
 
         /// <summary>One thread with a message loop for the program's forms, as the program has.</summary>
-        private static class ProgramThread
+        internal static class ProgramThread
         {
             private static readonly Control Loop = Start();
 
@@ -180,15 +180,18 @@ namespace RadarSensor.Tests
                 Assert.True(ProgramThread.Run(async () =>
                 {
                     var typed = new[] { "wrong", "watch" };
+                    var shown = new System.Collections.Generic.List<Form>();
                     var user = new System.Windows.Forms.Timer { Interval = 100 };
                     user.Tick += (sender, e) =>
                     {
-                        if (CloseMessageBox() != null)
+                        if (CloseMessageBox() is Form message)
                         {
+                            shown.Insert(0, message);
                             refusals++;
                         }
                         else if (Application.OpenForms.OfType<PasswordInputForm>().FirstOrDefault(form => form.Visible) is PasswordInputForm prompt && prompt.Enabled)
                         {
+                            shown.Add(prompt);
                             // Clicked from the message loop, not inside this tick, so that the ticks
                             // go on while the click's message box is open.
                             prompt.PasswordTextBox.Text = typed[Math.Min(refusals, 1)];
@@ -204,6 +207,8 @@ namespace RadarSensor.Tests
                     {
                         user.Dispose();
                         MainFormHandler.Instance.DisableReconnection();
+                        // Owned dialogs are disposed here; Mono's finalizer cannot lay out their owners at exit.
+                        shown.Distinct().ToList().ForEach(form => form.Dispose());
                     }
                 }));
                 Assert.Equal(1, refusals);

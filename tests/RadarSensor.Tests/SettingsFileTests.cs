@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GlobalReference;
 using InterfaceImplement.Implement;
@@ -23,7 +24,7 @@ namespace RadarSensor.Tests
     [Collection(SimulatedSensorLink.CollectionName)]
     public class SettingsFileTests : IClassFixture<SimulatedSensorLink>, IDisposable
     {
-        private static MainForm mainForm;
+        private static bool tabsCreated;
         private readonly MainFormHandler handler = MainFormHandler.Instance;
         private readonly string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mrsf");
         private readonly List<string> messages = new List<string>();
@@ -39,19 +40,26 @@ namespace RadarSensor.Tests
             SynchronizationContext.SetSynchronizationContext(null);
             Assert.True(BLECommandManager.Instance.ReadAllSensorSettings(handler.OriginalSensorSettings).Result);
             handler.InitSensorDefaultSettings();
-            if (mainForm == null)
+            ProgramStartTests.ProgramThread.Run(() =>
             {
-                PluginInfo.Instance.LoadPlugins();
-                PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
-                mainForm = new MainForm();
-                handler.SetMainForm(mainForm);
-                handler.CreateTabs();
-            }
+                if (!tabsCreated)
+                {
+                    PluginInfo.Instance.LoadPlugins();
+                    PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
+                    if (handler.GetMainForm() == null)
+                    {
+                        handler.SetMainForm(new MainForm());
+                    }
+                    handler.CreateTabs();
+                    tabsCreated = true;
+                }
 
-            foreach (string page in new[] { SystemControlsName.SENSOR_PRESET_SETTINGS_CONTROL, SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL, SystemControlsName.SENSOR_DETAIL_SETTINGS_CONTROL, SystemControlsName.SENSOR_SIGNAL_STRENGTH_SETTINGS_CONTROL })
-            {
-                PluginInfo.Instance.GetControlPluginInstance(page).GetUserControlHandler().Initialize(handler.OriginalSensorSettings, handler.ModifiedSensorSettings);
-            }
+                foreach (string page in new[] { SystemControlsName.SENSOR_PRESET_SETTINGS_CONTROL, SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL, SystemControlsName.SENSOR_DETAIL_SETTINGS_CONTROL, SystemControlsName.SENSOR_SIGNAL_STRENGTH_SETTINGS_CONTROL })
+                {
+                    PluginInfo.Instance.GetControlPluginInstance(page).GetUserControlHandler().Initialize(handler.OriginalSensorSettings, handler.ModifiedSensorSettings);
+                }
+                return Task.FromResult(true);
+            });
         }
 
         public void Dispose()
@@ -74,42 +82,49 @@ namespace RadarSensor.Tests
             settings.SignalStrengthSettings.Sparse.Hysteresis = (short)(110 + value);
         }
 
-        /// <summary>Opens the file as the ribbon's Open does, while the user answers each dialog: the password prompt with the next of the typed passwords (then Cancel), and each message box with OK.</summary>
+        /// <summary>Opens the file as the ribbon's Open does, on the program's thread, while the user answers each dialog: the password prompt with the next of the typed passwords (then Cancel), and each message box with OK.</summary>
         private bool Open(params string[] typed)
         {
-            var answers = new Queue<string>(typed);
-            var user = new System.Windows.Forms.Timer { Interval = 100 };
-            user.Tick += (sender, e) =>
+            return ProgramStartTests.ProgramThread.Run(() =>
             {
-                Form[] forms = Application.OpenForms.Cast<Form>().Where(form => form.Visible && form != mainForm).ToArray();
-                Form message = forms.FirstOrDefault(form => !(form is PasswordInputForm));
-                if (message != null)
+                var answers = new Queue<string>(typed);
+                var shown = new List<Form>();
+                var user = new System.Windows.Forms.Timer { Interval = 100 };
+                user.Tick += (sender, e) =>
                 {
-                    messages.Add(string.Join(" ", message.Controls.Cast<Control>().Select(control => control.Text)));
-                    message.Close();
-                }
-                else if (forms.FirstOrDefault() is PasswordInputForm prompt)
-                {
-                    // Clicked after this tick, so the timer goes on to answer the message boxes
-                    // the click opens.
-                    if (answers.Count == 0)
+                    Form[] forms = Application.OpenForms.Cast<Form>().Where(form => form.Visible).ToArray();
+                    if (forms.FirstOrDefault(form => form.GetType().Name == "MessageBoxForm") is Form message)
                     {
-                        prompt.BeginInvoke(new Action(prompt.CloseButton.PerformClick));
-                        return;
+                        messages.Add(string.Join(" ", message.Controls.Cast<Control>().Select(control => control.Text)));
+                        shown.Add(message);
+                        message.Close();
                     }
-                    prompt.PasswordTextBox.Text = answers.Dequeue();
-                    prompt.BeginInvoke(new Action(prompt.OKButton.PerformClick));
+                    else if (forms.OfType<PasswordInputForm>().FirstOrDefault() is PasswordInputForm prompt && prompt.Enabled)
+                    {
+                        shown.Add(prompt);
+                        // Clicked after this tick, so the timer goes on to answer the message boxes
+                        // the click opens.
+                        if (answers.Count == 0)
+                        {
+                            prompt.BeginInvoke(new Action(prompt.CloseButton.PerformClick));
+                            return;
+                        }
+                        prompt.PasswordTextBox.Text = answers.Dequeue();
+                        prompt.BeginInvoke(new Action(prompt.OKButton.PerformClick));
+                    }
+                };
+                user.Start();
+                try
+                {
+                    return Task.FromResult(handler.ReadSensorSettings(path, false));
                 }
-            };
-            user.Start();
-            try
-            {
-                return handler.ReadSensorSettings(path, false);
-            }
-            finally
-            {
-                user.Dispose();
-            }
+                finally
+                {
+                    user.Dispose();
+                    // Owned dialogs are disposed here; Mono's finalizer cannot lay out their owners at exit.
+                    shown.Distinct().ToList().ForEach(form => form.Dispose());
+                }
+            });
         }
 
         [Fact]

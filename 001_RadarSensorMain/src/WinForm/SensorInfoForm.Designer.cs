@@ -62,7 +62,7 @@ namespace RadarSensorMain.WinForm
             this.tlpInfo.Location = new System.Drawing.Point(12, 12);
             this.tlpInfo.Name = "tlpInfo";
             this.tlpInfo.RowCount = 8;
-            this.tlpInfo.Size = new System.Drawing.Size(400, 200);
+            this.tlpInfo.Size = new System.Drawing.Size(400, 240);
             this.tlpInfo.TabIndex = 0;
             // 
             // lblVendorNameCaption
@@ -166,7 +166,7 @@ namespace RadarSensorMain.WinForm
             this.btnClose.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnClose.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(337, 222);
+            this.btnClose.Location = new System.Drawing.Point(337, 262);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -179,7 +179,7 @@ namespace RadarSensorMain.WinForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(424, 257);
+            this.ClientSize = new System.Drawing.Size(424, 297);
             this.Controls.Add(this.tlpInfo);
             this.Controls.Add(this.btnClose);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F);
