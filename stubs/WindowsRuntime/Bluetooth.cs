@@ -284,15 +284,22 @@ namespace Windows.Devices.Bluetooth.GenericAttributeProfile
             return Task.FromResult(GattCommunicationStatus.Success);
         }
 
-        /// <summary>The sensor handles the request before this returns, so the reply is ready to read.</summary>
+        /// <summary>
+        /// The sensor handles the request before the task completes, so the reply is ready to read. Like a radio
+        /// write it completes later, on another thread: an awaiting UI thread handles its messages meanwhile.
+        /// </summary>
         public Task<GattCommunicationStatus> WriteValueAsync(IBuffer value)
         {
             if (Uuid != SimulatedSensor.CommandUuid || !sensor.IsLinkUp)
             {
                 return Task.FromResult(GattCommunicationStatus.Unreachable);
             }
-            sensor.Receive(value.ToArray());
-            return Task.FromResult(GattCommunicationStatus.Success);
+            byte[] request = value.ToArray();
+            return Task.Run(() =>
+            {
+                sensor.Receive(request);
+                return GattCommunicationStatus.Success;
+            });
         }
 
         public Task<GattReadResult> ReadValueAsync(BluetoothCacheMode cacheMode)

@@ -141,14 +141,20 @@ namespace RadarSensorSimulation
             }
         }
 
+        /// <summary>The link drops as at a power loss; the sensor is unreachable for the given time (tests call it).</summary>
+        public void DropLink(TimeSpan unreachable)
+        {
+            Restart(isBootMode, unreachable);
+        }
+
         /// <summary>A restart: the link drops, and the sensor is unreachable for a second.</summary>
-        private void Restart(bool toBootMode)
+        private void Restart(bool toBootMode, TimeSpan? unreachable = null)
         {
             List<BluetoothLEDevice> devices;
             lock (sync)
             {
                 isBootMode = toBootMode;
-                unreachableUntil = DateTime.Now.AddSeconds(1);
+                unreachableUntil = DateTime.Now + (unreachable ?? TimeSpan.FromSeconds(1));
             }
             lock (Devices)
             {

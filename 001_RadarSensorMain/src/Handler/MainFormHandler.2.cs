@@ -331,14 +331,15 @@ namespace RadarSensorMain.Handler
         }
 
         /// <summary>
-        /// With English selected the manual button is disabled; every other language enables it.
+        /// With English selected the manual button is enabled when the English manual is shipped;
+        /// every other language enables it.
         /// </summary>
         public void EnableDisableEnglishManualButton()
         {
             if (currentLanguage == "English")
             {
-                //english :disable the item
-                mainForm.SensorManualButtonItem.Enabled = false;
+                //english :enable the item if the english manual is there
+                mainForm.SensorManualButtonItem.Enabled = File.Exists(ConfigureSettings.MANUAL_FULL_PATH_ENGLISH);
             }
             else
             {
@@ -348,11 +349,11 @@ namespace RadarSensorMain.Handler
         }
 
         /// <summary>
-        /// Unbind must match an earlier bind. Binding twice adds the handler twice, so each tick
-        /// would then run it twice.
+        /// Binds the auto-lock tick once, however often a connect or reconnect binds it again.
         /// </summary>
         public void BindAutoLockTimer(bool isBind = true)
         {
+            autoLockTimer.Tick -= TmrAutoLock_Tick;
             if (isBind)
             {
                 autoLockTimer.Tick += TmrAutoLock_Tick;

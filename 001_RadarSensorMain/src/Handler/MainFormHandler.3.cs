@@ -429,11 +429,12 @@ namespace RadarSensorMain.Handler
             // DisplayUnitType
             originalSensorSettings.DisplayUnitTypeIndex = Helper.GetDisplayUnitTypeByName(preferenceFile.Sections["INTERVAL"].KeyValueItem["DISPLAY_UNIT_TYPE"].ToString());
 
-            // Setting Window display of SENSOR_INFO、SENSOR_SETTINGS、BLUETOOTH_LIST、WAVE_CHART;Show whether to display it or not
+            // Setting Window display of SENSOR_INFO、SENSOR_SETTINGS、BLUETOOTH_LIST、WAVE_CHART、CSV_FILE_LIST;Show whether to display it or not
             RibbonSensorWindowSettingsHandler.Instance.UndateCheckBoxItemState(DockContainerWindow.SENSOR_INFO, Helper.IsChecked(preferenceFile.Sections["WINDOWS"].KeyValueItem["SHOW_SENSOR_INFO_WINDOW"]));
             RibbonSensorWindowSettingsHandler.Instance.UndateCheckBoxItemState(DockContainerWindow.SENSOR_SETTINGS_INFO, Helper.IsChecked(preferenceFile.Sections["WINDOWS"].KeyValueItem["SHOW_SETTINGS_INFO_WINDOW"]));
             RibbonSensorWindowSettingsHandler.Instance.UndateCheckBoxItemState(DockContainerWindow.BLUETOOTH, Helper.IsChecked(preferenceFile.Sections["WINDOWS"].KeyValueItem["SHOW_BLUETOOTH_LIST_WINDOW"]));
             RibbonSensorWindowSettingsHandler.Instance.UndateCheckBoxItemState(DockContainerWindow.WAVE_CHART, Helper.IsChecked(preferenceFile.Sections["WINDOWS"].KeyValueItem["SHOW_WAVE_CHART_WINDOW"]));
+            RibbonSensorWindowSettingsHandler.Instance.UndateCheckBoxItemState(DockContainerWindow.CSV_FILE_LIST_WINDOW, Helper.IsChecked(preferenceFile.Sections["WINDOWS"].KeyValueItem["SHOW_CSV_FILE_LIST_WINDOW"]));
 
             InitIntervalSection("CHART_INTERVAL_MODE", preferenceFile.Sections["INTERVAL"].KeyValueItem["CHART_INTERVAL_MODE"]);
             InitIntervalSection("CHART_INTERVAL_VALUE", preferenceFile.Sections["INTERVAL"].KeyValueItem["CHART_INTERVAL_VALUE"]);

@@ -44,8 +44,7 @@ namespace RadarSensorMain.Handler
 
         private void InitGUISettings(SensorSettings sensorSettings)
         {
-            // The vendor name and the vendor text labels both show VendorText.
-            this.sensorInfoForm.VendorNameLabel.Text = sensorSettings.IOLinkSettings.VendorText;
+            this.sensorInfoForm.VendorNameLabel.Text = sensorSettings.IOLinkSettings.VendorName;
             this.sensorInfoForm.VendorTextLabel.Text = sensorSettings.IOLinkSettings.VendorText;
             this.sensorInfoForm.ProductNameLabel.Text = sensorSettings.IOLinkSettings.ProductName;
             this.sensorInfoForm.ProductIDLabel.Text = sensorSettings.IOLinkSettings.ProductID;

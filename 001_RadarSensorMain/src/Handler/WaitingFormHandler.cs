@@ -94,6 +94,8 @@ namespace RadarSensorMain.Handler
             }
             else
             {
+                // Ends the ShowDialog with Cancel, as hiding a modal form does, so the owner is enabled again.
+                waitingForm.DialogResult = DialogResult.Cancel;
                 waitingForm.Hide();
                 waitingForm.WaitingTimer.Stop();
                 waitingForm.WaitingTimer.Enabled = false;

@@ -7,7 +7,8 @@ namespace GlobalReference.ResourceManagement
     {
         /// <summary>
         /// Sets the control's text from the display-text part of its Tag, and the texts of the
-        /// items a ribbon bar or tool strip holds from theirs. An empty Tag keeps the text.
+        /// items a ribbon bar, tool strip, ribbon (its tabs), dock bar (its windows) or context menu
+        /// bar holds from theirs. An empty Tag keeps the text.
         /// </summary>
         public void UpdateDevControlsText(Control ctrl)
         {
@@ -17,6 +18,15 @@ namespace GlobalReference.ResourceManagement
             {
                 UpdateRibbonBar(ribbonBar);
                 return;
+            }
+
+            SubItemsCollection items = (ctrl as RibbonControl)?.Items ?? (ctrl as Bar)?.Items ?? (ctrl as ContextMenuBar)?.Items;
+            if (items != null)
+            {
+                foreach (BaseItem item in items)
+                {
+                    UpdateBaseItems(item);
+                }
             }
 
             if (toolStrip != null)

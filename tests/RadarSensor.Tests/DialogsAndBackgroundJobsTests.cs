@@ -1,0 +1,492 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using GlobalReference;
+using GlobalReference.Enums;
+using GlobalReference.Interface;
+using GlobalReference.ResourceManagement;
+using InterfaceImplement.Implement;
+using Plugin;
+using RadarSensorCommunication;
+using RadarSensorCommunication.Command;
+using RadarSensorEntity.Entities.BT;
+using RadarSensorEntity.Entities.Signal;
+using RadarSensorMain;
+using RadarSensorMain.Controls;
+using RadarSensorMain.Handler;
+using RadarSensorMain.WinForm;
+using TabSensorDataEdit;
+using TabSensorSignalStrengthSettings.Controls;
+using Xunit;
+
+namespace RadarSensor.Tests
+{
+    /// <summary>
+    /// The main window's dialogs and background jobs through 001's handlers, on the program's
+    /// thread, with the simulated sensor read as the splash reads it: sensor information and About,
+    /// the help PDFs, the language switch, security settings and auto-lock, the dock windows, a
+    /// user plugin, the reconnection after a lost link and the OUT1/OUT2 boxes of the live data.
+    /// </summary>
+    [Collection(SimulatedSensorLink.CollectionName)]
+    public class DialogsAndBackgroundJobsTests : IClassFixture<SimulatedSensorLink>, IDisposable
+    {
+        private readonly SimulatedSensorLink link;
+        private readonly string preferences = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".INI");
+        private readonly List<Form> shown = new List<Form>();
+        private readonly MainFormHandler handler;
+        private readonly MainForm mainForm;
+
+        public DialogsAndBackgroundJobsTests(SimulatedSensorLink link)
+        {
+            this.link = link;
+            // The splash reads the INI files (a copy of the preferences, which closing writes back)
+            // and sets the language, then connects and reads the sensor; MainForm_Load sets the form.
+            string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
+            File.Copy(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"), preferences);
+            SynchronizationContext.SetSynchronizationContext(null);
+            handler = Run(() =>
+            {
+                MainFormHandler.Instance.ReadINIFile(preferences);
+                MainFormHandler.Instance.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
+                MultiLanguage.Instance.Language = MainFormHandler.Instance.Language;
+                return MainFormHandler.Instance;
+            });
+            Assert.True(BLECommandManager.Instance.ReadAllSensorSettings(handler.OriginalSensorSettings).Result);
+            handler.InitSensorDefaultSettings();
+            mainForm = Run(() =>
+            {
+                if (handler.GetMainForm() == null)
+                {
+                    handler.SetMainForm(new MainForm());
+                }
+                return handler.GetMainForm();
+            });
+        }
+
+        public void Dispose()
+        {
+            File.Delete(preferences);
+            // Owned dialogs are disposed here; Mono's finalizer cannot lay out their owners at exit.
+            Run(() =>
+            {
+                shown.Distinct().Where(form => form.GetType().Name == "MessageBoxForm").ToList().ForEach(form => form.Dispose());
+                return true;
+            });
+        }
+
+        /// <summary>MainForm_Shown's session language, which the help buttons read.</summary>
+        private sealed class Session : CommonInterface
+        {
+            public static void Start(string language) => currentLanguage = language;
+        }
+
+        /// <summary>Does the job on the program's thread while the user does the step once with each dialog it shows.</summary>
+        private T Run<T>(Func<T> job, Action<Form> user = null)
+        {
+            return Run(() => Task.FromResult(job()), user);
+        }
+
+        private T Run<T>(Func<Task<T>> job, Action<Form> user = null)
+        {
+            return ProgramStartTests.ProgramThread.Run(async () =>
+            {
+                var seen = new HashSet<Form>();
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    seen.RemoveWhere(form => !form.Visible);
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form != mainForm && seen.Add(form)).ToList())
+                    {
+                        shown.Add(form);
+                        // From the message loop, not inside this tick, so the ticks go on while the step's dialogs are open.
+                        form.BeginInvoke(new Action(() => (user ?? (dialog => dialog.Close()))(form)));
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    return await job();
+                }
+                finally
+                {
+                    timer.Dispose();
+                }
+            });
+        }
+
+        /// <summary>Waits on the program's thread, its messages handled meanwhile, until the condition holds or the time is up.</summary>
+        private static async Task<bool> Until(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                await Task.Delay(50);
+            }
+            return true;
+        }
+
+        /// <summary>A click on a ribbon item, as its view raises it.</summary>
+        private static void Click(BaseItem item)
+        {
+            typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+        }
+
+        /// <summary>The item of that name on the ribbon bars of the panel.</summary>
+        private static BaseItem Item(Control panel, string name)
+        {
+            IEnumerable<BaseItem> All(IEnumerable<BaseItem> items) => items.SelectMany(item => new[] { item }.Concat(All(item.SubItems)));
+            return All(panel.Controls.OfType<RibbonBar>().SelectMany(bar => bar.Items)).First(item => item.Name == name);
+        }
+
+        private static void Press(Form form, string text)
+        {
+            form.Controls.OfType<Button>().Concat(form.Controls.Cast<Control>().SelectMany(control => control.Controls.OfType<Button>())).First(button => button.Text == text).PerformClick();
+        }
+
+        [Fact]
+        public void SensorInformationAndAbout_ShowTheSensorsIdentityAndTheProgramsVersion()
+        {
+            string[] identity = null;
+            string version = null;
+            Run(() =>
+            {
+                // InitializeAsync enables the button once the sensor is read.
+                mainForm.SensorInfoButton.Enabled = true;
+                mainForm.SensorInfoButton.PerformClick();
+                Click(mainForm.AboutRadarSensorButtonItem);
+                return true;
+            }, form =>
+            {
+                if (form is SensorInfoForm info)
+                {
+                    identity = new[] { info.VendorNameLabel.Text, info.VendorTextLabel.Text, info.ProductIDLabel.Text, info.SerialNumbertLabel.Text, info.HardwareVersionLabel.Text, info.FirmwareVersionLabel.Text };
+                }
+                version = (form as AboutZALVAVIAForm)?.VersionLabel.Text ?? version;
+                form.Close();
+            });
+
+            Assert.Equal(new[] { "Simulated radar sensors", "Radar level and distance sensor", "1A1M-1A2", "SIM000001", "Ver.01.05", "Ver.01.14" }, identity);
+            Assert.EndsWith("1.3.0", version);
+        }
+
+        [Fact]
+        public void HelpButtons_HandTheShippedManualAndSignalStrengthHelpToTheViewer()
+        {
+            // Mono's Help.ShowHelp starts MONO_HELP_VIEWER with the file (xdg-open on a desktop).
+            string viewer = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" >> " + viewer + ".log\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            var signalStrength = (TabSensorSignalStrengthSettingsControl)new TabSensorSignalStrengthSettingsPlugin().GetUserControlHandler().GetControl();
+            try
+            {
+                Run(() =>
+                {
+                    Session.Start("English");
+                    handler.EnableDisableEnglishManualButton();
+                    Click(mainForm.SensorManualButtonItem);
+                    signalStrength.HelpButton.PerformClick();
+                    return true;
+                });
+
+                Assert.True(mainForm.SensorManualButtonItem.Enabled);
+                Assert.True(PluginHost.WaitFor(() => File.Exists(viewer + ".log") && File.ReadAllLines(viewer + ".log").Length == 2, 5000));
+                Assert.Equal(new[] { ConfigureSettings.MANUAL_FULL_PATH_ENGLISH, ConfigureSettings.SINGLE_STRENGTH_HELPL_FULL_PATH_ENGLISH }, File.ReadAllLines(viewer + ".log"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+                File.Delete(viewer);
+                File.Delete(viewer + ".log");
+            }
+        }
+        [Fact]
+        public void LanguageSwitch_TakesEffectAtTheNextStart_IncludingRibbonTabsAndDockWindows()
+        {
+            Run(() =>
+            {
+                handler.AddControlsToRibbonSensorFiles();
+                handler.InitRibbonControls();
+                Click(Item(mainForm.SenosrFilesRibbonPanel, "btnJapanese"));
+                return true;
+            });
+            Assert.Equal("Japanese", handler.Language);
+            Assert.Equal("English", MultiLanguage.Instance.Language);
+
+            // Closing writes the preferences; the next start reads them and translates the main form.
+            handler.PrerfrenceFile.Write();
+            string[] Start() => Run(() =>
+            {
+                handler.ReadINIFile(preferences);
+                MultiLanguage.Instance.Language = handler.Language;
+                MultiLanguage.Instance.UpdateStrings(mainForm);
+                return new[] { mainForm.TabDisplayRibbon.Text, mainForm.SettingsInfoDockContainerItem.Text, mainForm.SensorManualButtonItem.Text };
+            });
+            try
+            {
+                Assert.Equal(new[] { "表示", "設定情報", "ヘルプ(&H)" }, Start());
+                Run(() =>
+                {
+                    handler.InitRibbonControls();
+                    Click(Item(mainForm.SenosrFilesRibbonPanel, "btnEnglish"));
+                    return true;
+                });
+                handler.PrerfrenceFile.Write();
+                Assert.Equal(new[] { "Display", "Settings Information", "Radar Sensor &Help" }, Start());
+            }
+            finally
+            {
+                MultiLanguage.Instance.Language = "English";
+            }
+        }
+
+        [Fact]
+        public void SecuritySettings_SavedFileAsksForThePassword_AndAutoLockHidesTheSettingsAfterTheIdleMinutes()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mrsf");
+            FieldInfo lastInput = typeof(Win32Helper).GetField("lastInputTime", BindingFlags.Static | BindingFlags.NonPublic);
+            bool asked = false;
+            try
+            {
+                Run(() =>
+                {
+                    // The settings tabs of MainForm_Load; the button is enabled once settings are unlocked.
+                    if (mainForm.MainTabControl.Tabs.Count == 0)
+                    {
+                        if (PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL) == null)
+                        {
+                            PluginInfo.Instance.LoadPlugins();
+                            PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
+                        }
+                        handler.CreateTabs();
+                    }
+                    handler.AddControlsToRibbonSensorFiles();
+                    Click(Item(mainForm.SenosrFilesRibbonPanel, "btnSecuritySettings"));
+                    return true;
+                }, form =>
+                {
+                    var dialog = (SecuritySettingsForm)form;
+                    dialog.LockTimerComboBox.SelectedIndex = 1;
+                    dialog.UsePasswordToOpenFileCheckBox.Checked = true;
+                    dialog.OpenFilePasswordTextBox.Text = "abcd";
+                    dialog.ConfirmOpenFilePasswordTextBox.Text = "abcd";
+                    dialog.OKButton.PerformClick();
+                });
+                Assert.Equal(AutoLock.FIVE_MINUTES, handler.AutoLockTimer);
+
+                // A file saved now asks for that password when opened.
+                handler.CreateBinaryFile(path);
+                Assert.True(Run(() => handler.ReadSensorSettings(path, false), form =>
+                {
+                    var prompt = (PasswordInputForm)form;
+                    asked = true;
+                    prompt.PasswordTextBox.Text = "abcd";
+                    prompt.OKButton.PerformClick();
+                }));
+                Assert.True(asked);
+
+                // Unlocked and connected (InitializeAsync binds the tick, again at each reconnect):
+                // four idle minutes change nothing, six hide the settings.
+                Run(() =>
+                {
+                    BluetoothLECommunication.Instance.IsChangeSettingsAuthorized = true;
+                    mainForm.MainTabControl.Tabs.Cast<TabItem>().ToList().ForEach(tab => tab.Visible = true);
+                    handler.BindAutoLockTimer(true);
+                    handler.BindAutoLockTimer(true);
+                    lastInput.SetValue(null, DateTime.Now.AddMinutes(-4));
+                    return true;
+                });
+                Thread.Sleep(500);
+                Assert.True(BluetoothLECommunication.Instance.IsChangeSettingsAuthorized);
+                lastInput.SetValue(null, DateTime.Now.AddMinutes(-6));
+                Assert.True(PluginHost.WaitFor(() => !BluetoothLECommunication.Instance.IsChangeSettingsAuthorized, 2000));
+                Assert.Equal(new[] { false, true, false, false }, Run(() => mainForm.MainTabControl.Tabs.Cast<TabItem>().Take(4).Select(tab => tab.Visible).ToArray()));
+            }
+            finally
+            {
+                handler.BindAutoLockTimer(false);
+                lastInput.SetValue(null, DateTime.Now);
+                handler.UpdateSecuritySection("AUTO_LOCK_TIMER", "0");
+                handler.UpdateSecuritySection("OPEN_FILE_PASSWORD", string.Empty);
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void DockWindowCheckBoxes_HideAndShowTheWindows_TheChoiceIsRestoredAtTheNextStart_AndResetShowsAll()
+        {
+            var states = new List<bool[]>();
+            void Note() => states.Add(new[] { mainForm.CSVFileListDockContainerItem.Visible, mainForm.SettingsInfoDockContainerItem.Visible });
+            Run(() =>
+            {
+                handler.AddControlsToDisplayRibbonBar();
+                var csvList = (CheckBoxItem)Item(mainForm.ConfigurationRibbonPanel, "ckCSVFileList");
+                var settings = (CheckBoxItem)Item(mainForm.ConfigurationRibbonPanel, "ckSettingsInfoWindow");
+                csvList.Checked = true;
+                settings.Checked = true;
+                csvList.Checked = false;
+                Note();
+                // Closing writes the preferences; at the next start the layout shows the window
+                // and the preferences take it away again.
+                handler.PrerfrenceFile.Write();
+                mainForm.ShowHideDockContainer(DockContainerWindow.CSVFileList, true);
+                handler.ReadINIFile(preferences);
+                handler.InitRibbonControls();
+                Note();
+                settings.Checked = false;
+                Note();
+                Click(Item(mainForm.ConfigurationRibbonPanel, "btnResetAllWindows"));
+                Note();
+                return true;
+            }, form => Press(form, "OK"));
+
+            Assert.Equal(new[] { new[] { false, true }, new[] { false, true }, new[] { false, false }, new[] { true, true } }, states);
+        }
+
+        [Fact]
+        public void PluginButton_LoadsAUserPluginDllAsANewTab()
+        {
+            int tabs = mainForm.MainTabControl.Tabs.Count;
+            Run(() =>
+            {
+                PluginInfo.Instance.AddPlugin(typeof(UserPlugin).Assembly.Location);
+                handler.CreateUserPluginTab();
+                return true;
+            });
+
+            TabItem tab = mainForm.MainTabControl.Tabs[tabs];
+            Assert.Equal("User tab", tab.Text);
+            Assert.Same(UserPlugin.Handler.GetControl(), tab.AttachedControl.Controls[0]);
+        }
+
+        [Fact]
+        public void LostLink_IsReconnectedBehindTheWaitingDialog_AndDisconnectedWhenTheUserGivesUp()
+        {
+            var waiting = new List<WaitingForReconnectionForm>();
+            bool giveUp = false;
+            void User(Form form)
+            {
+                if (form is WaitingForReconnectionForm dialog)
+                {
+                    waiting.Add(dialog);
+                    if (giveUp)
+                    {
+                        dialog.CloseButton.PerformClick();
+                    }
+                }
+            }
+            bool Connected() => BluetoothLECommunication.Instance.IsConnected && handler.OriginalSensorSettings.IsInitialized;
+            try
+            {
+                // Connected from the splash's list, with the reconnection armed as InitializeAsync arms it.
+                Run(() =>
+                {
+                    BLEDeviceListControl list = SplashFormHanlder.Instance.BLEDeviceListControl;
+                    if (!list.BLEDeviceInfoList.Any(info => info.BluetoothAddress == link.Sensor.Address))
+                    {
+                        list.AddBLEDeviceInfo(new BLEDeviceInfo { BluetoothAddress = link.Sensor.Address, LocalName = link.Sensor.Name }, false);
+                    }
+                    handler.EnableReconnection();
+                    return true;
+                });
+
+                // The sensor restarts and is back a second later.
+                Assert.True(Run(async () =>
+                {
+                    link.Sensor.DropLink(TimeSpan.FromSeconds(1));
+                    return await Until(() => waiting.Count == 1 && !waiting[0].Visible && Connected(), 60000);
+                }, User));
+                Assert.Null(handler.ReconnectTimer.Tag);
+
+                // It stays away: the user gives up waiting, and the program stays disconnected.
+                giveUp = true;
+                Assert.True(Run(async () =>
+                {
+                    link.Sensor.DropLink(TimeSpan.FromMinutes(10));
+                    return await Until(() => waiting.Count == 2 && !waiting[1].Visible && handler.ReconnectTimer.Tag == null, 60000);
+                }, User));
+                Assert.False(BluetoothLECommunication.Instance.IsConnected);
+                Assert.False(mainForm.SensorInfoButton.Enabled);
+            }
+            finally
+            {
+                Run(() =>
+                {
+                    handler.DisableReconnection();
+                    return true;
+                });
+                link.Sensor.DropLink(TimeSpan.Zero);
+                link.Connect();
+            }
+        }
+
+        [Fact]
+        public void LiveData_FillsTheOut1AndOut2StatusBoxes()
+        {
+            MethodInfo chartViewCallBack = typeof(MainFormHandler).GetMethod("ChartViewCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            string on = XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_INFO_DOCITEM_STATUS_OUTPUT"));
+            string off = XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_INFO_DOCITEM_STATUS_NOT_OUTPUT"));
+            // The live chart hands each notification on to the main form (OUT1 switches below 2000 mm, OUT2 inside 1000-3000 mm).
+            string[] Boxes(double distance)
+            {
+                var frame = new TaskCompletionSource<WaveformEntity>();
+                GlobalDelegate.DelegateNewSignalDataFromSensor chart = GlobalDelegate.Instance.NewSignalDataFromSensor;
+                GlobalDelegate.Instance.NewSignalDataFromSensor = entity =>
+                {
+                    if (Math.Abs(((WaveformEntity)entity).PeakInfo0.Distance - distance) <= 24)
+                    {
+                        frame.TrySetResult((WaveformEntity)entity);
+                    }
+                };
+                link.Sensor.TargetDistance = distance;
+                try
+                {
+                    Assert.True(frame.Task.Wait(5000));
+                }
+                finally
+                {
+                    GlobalDelegate.Instance.NewSignalDataFromSensor = chart;
+                    link.Sensor.TargetDistance = null;
+                }
+                return Run(() =>
+                {
+                    chartViewCallBack.Invoke(handler, new object[] { "NEW_WAVE_FORM_OUT_PUT", frame.Task.Result });
+                    return new[] { mainForm.OUT1StatusTextBox.Text, mainForm.OUT2StatusTextBox.Text, mainForm.DistanceLabel.Text };
+                });
+            }
+
+            Assert.Equal(new[] { on, on }, Boxes(1500).Take(2));
+            Assert.Equal(new[] { off, off }, Boxes(3500).Take(2));
+            Assert.True(mainForm.SensorInfoPanel.Visible);
+        }
+    }
+
+    /// <summary>A user's plugin as the Plugin button loads it from its dll: a control plugin with one page.</summary>
+    public class UserPlugin : ControlPlugin
+    {
+        public static readonly CommonInterface Handler = new UserPage();
+
+        public override string PluginName => "UserPlugin";
+
+        public override ICommonInterface GetUserControlHandler() => Handler;
+
+        private sealed class UserPage : CommonInterface
+        {
+            private readonly UserControl page = new UserControl();
+
+            public override object GetControl() => page;
+
+            public override string GetName() => "User tab";
+        }
+    }
+}
