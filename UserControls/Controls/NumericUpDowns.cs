@@ -8,6 +8,19 @@ namespace UserControls.Controls
 {
     public class IATNumericUpDown : NumericUpDown
     {
+        public IATNumericUpDown()
+        {
+            // Mono docks the text box (Fill) before the up-down buttons (Right), so the box runs under
+            // them and a right-aligned value is hidden; docked last, it ends where the buttons begin.
+            foreach (Control control in Controls)
+            {
+                if (control is TextBox)
+                {
+                    control.BringToFront();
+                    break;
+                }
+            }
+        }
     }
 
     public class ZALVAVIANumericUpDown : IATNumericUpDown

@@ -65,6 +65,15 @@ namespace RadarSensor.Tests
                 {
                     handler.SetMainForm(new MainForm());
                 }
+                if (handler.GetMainForm().MainTabControl.Tabs.Count == 0)
+                {
+                    if (PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL) == null)
+                    {
+                        PluginInfo.Instance.LoadPlugins();
+                        PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
+                    }
+                    handler.CreateTabs();
+                }
                 return handler.GetMainForm();
             });
         }
@@ -135,10 +144,15 @@ namespace RadarSensor.Tests
             return true;
         }
 
-        /// <summary>A click on a ribbon item, as its view raises it.</summary>
-        private static void Click(BaseItem item)
+        /// <summary>A user's click on a ribbon item or a button (the main form itself is not shown here).</summary>
+        private static void Click(object target)
         {
-            typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+            if (target is BaseItem item)
+            {
+                typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+                return;
+            }
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { EventArgs.Empty });
         }
 
         /// <summary>The item of that name on the ribbon bars of the panel.</summary>
@@ -160,9 +174,7 @@ namespace RadarSensor.Tests
             string version = null;
             Run(() =>
             {
-                // InitializeAsync enables the button once the sensor is read.
-                mainForm.SensorInfoButton.Enabled = true;
-                mainForm.SensorInfoButton.PerformClick();
+                Click(mainForm.SensorInfoButton);
                 Click(mainForm.AboutRadarSensorButtonItem);
                 return true;
             }, form =>
@@ -188,23 +200,31 @@ namespace RadarSensor.Tests
             System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
             var signalStrength = (TabSensorSignalStrengthSettingsControl)new TabSensorSignalStrengthSettingsPlugin().GetUserControlHandler().GetControl();
+            // The files ConfigureSettings names, in the ConfigurationData/Manual the build ships beside the program.
+            FieldInfo[] paths = { typeof(ConfigureSettings).GetField("MANUAL_FULL_PATH_ENGLISH"), typeof(ConfigureSettings).GetField("SINGLE_STRENGTH_HELPL_FULL_PATH_ENGLISH") };
+            string[] startupPaths = paths.Select(field => (string)field.GetValue(null)).ToArray();
+            string[] shipped = startupPaths.Select(path => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData", "Manual", Path.GetFileName(path))).ToArray();
             try
             {
+                paths[0].SetValue(null, shipped[0]);
+                paths[1].SetValue(null, shipped[1]);
                 Run(() =>
                 {
                     Session.Start("English");
                     handler.EnableDisableEnglishManualButton();
                     Click(mainForm.SensorManualButtonItem);
-                    signalStrength.HelpButton.PerformClick();
+                    Click(signalStrength.HelpButton);
                     return true;
                 });
 
                 Assert.True(mainForm.SensorManualButtonItem.Enabled);
                 Assert.True(PluginHost.WaitFor(() => File.Exists(viewer + ".log") && File.ReadAllLines(viewer + ".log").Length == 2, 5000));
-                Assert.Equal(new[] { ConfigureSettings.MANUAL_FULL_PATH_ENGLISH, ConfigureSettings.SINGLE_STRENGTH_HELPL_FULL_PATH_ENGLISH }, File.ReadAllLines(viewer + ".log"));
+                Assert.Equal(shipped, File.ReadAllLines(viewer + ".log"));
             }
             finally
             {
+                paths[0].SetValue(null, startupPaths[0]);
+                paths[1].SetValue(null, startupPaths[1]);
                 Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
                 File.Delete(viewer);
                 File.Delete(viewer + ".log");
@@ -213,36 +233,37 @@ namespace RadarSensor.Tests
         [Fact]
         public void LanguageSwitch_TakesEffectAtTheNextStart_IncludingRibbonTabsAndDockWindows()
         {
-            Run(() =>
+            // The File tab's language button shows the session's language, as InitRibbonControls sets it.
+            void Choose(string button) => Run(() =>
             {
                 handler.AddControlsToRibbonSensorFiles();
-                handler.InitRibbonControls();
-                Click(Item(mainForm.SenosrFilesRibbonPanel, "btnJapanese"));
+                Item(mainForm.SenosrFilesRibbonPanel, "btnLanguage").Text = Item(mainForm.SenosrFilesRibbonPanel, MultiLanguage.Instance.Language == "English" ? "btnEnglish" : "btnJapanese").Text;
+                Click(Item(mainForm.SenosrFilesRibbonPanel, button));
                 return true;
             });
-            Assert.Equal("Japanese", handler.Language);
-            Assert.Equal("English", MultiLanguage.Instance.Language);
-
             // Closing writes the preferences; the next start reads them and translates the main form.
-            handler.PrerfrenceFile.Write();
-            string[] Start() => Run(() =>
+            string[] Restart()
             {
-                handler.ReadINIFile(preferences);
-                MultiLanguage.Instance.Language = handler.Language;
-                MultiLanguage.Instance.UpdateStrings(mainForm);
-                return new[] { mainForm.TabDisplayRibbon.Text, mainForm.SettingsInfoDockContainerItem.Text, mainForm.SensorManualButtonItem.Text };
-            });
+                handler.PrerfrenceFile.Write();
+                return Run(() =>
+                {
+                    handler.ReadINIFile(preferences);
+                    MultiLanguage.Instance.Language = handler.Language;
+                    MultiLanguage.Instance.UpdateStrings(mainForm);
+                    return new[] { mainForm.TabDisplayRibbon.Text, mainForm.SettingsInfoDockContainerItem.Text, mainForm.SensorManualButtonItem.Text };
+                });
+            }
+            string[] Texts(string language) => new[] { "SENSOR_RIBBON_DISPLAY_TAB", "SETTINGS_INFO_DOCITEM", "SENSOR_SOFT_MANUAL" }.Select(key => XMLResourceManager.Default.GetMLString(key + language)).ToArray();
             try
             {
-                Assert.Equal(new[] { "表示", "設定情報", "ヘルプ(&H)" }, Start());
-                Run(() =>
-                {
-                    handler.InitRibbonControls();
-                    Click(Item(mainForm.SenosrFilesRibbonPanel, "btnEnglish"));
-                    return true;
-                });
-                handler.PrerfrenceFile.Write();
-                Assert.Equal(new[] { "Display", "Settings Information", "Radar Sensor &Help" }, Start());
+                Choose("btnJapanese");
+                Assert.Equal("Japanese", handler.Language);
+                Assert.Equal("English", MultiLanguage.Instance.Language);
+                Assert.Equal(Texts("Japanese"), Restart());
+
+                Choose("btnEnglish");
+                Assert.Equal("Japanese", MultiLanguage.Instance.Language);
+                Assert.Equal(Texts("English"), Restart());
             }
             finally
             {

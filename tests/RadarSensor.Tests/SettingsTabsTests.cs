@@ -53,6 +53,8 @@ namespace RadarSensor.Tests
                 page.Initialize(original, modified);
                 page.CallBack((name, value) => callBacks.Add(name.ToString()));
             }
+            // The sensor's replies come back on the thread pool, not on this thread's forms.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
 
         private IEnumerable<ICommonInterface> Pages => new[] { preset, detail, signalStrength };

@@ -258,7 +258,7 @@ namespace RadarSensorMain.Handler
 									.ModifiedSensorSettings);
 								MainFormHandler.Instance.MergeData();
 								//(If any of the sensor setting changed after issued "Read All" Command, needs to issue "Get Sparse Baseline" again.
-								if (modifiedSensorSettings.ActionSettings.IsSparseOrObjectDetectionMode())
+								if (MainFormHandler.Instance.ModifiedSensorSettings.ActionSettings.IsSparseOrObjectDetectionMode())
 								{
 									SendGetSparseBaseLineCommand = true;
 								}

@@ -1559,7 +1559,9 @@ namespace TabSensorPresetSettings.Handler
             else if (modifiedSensorSettings.ServiceSettings.PeakSearchStart > modifiedSensorSettings.ServiceSettings.PeakSearchEnd)
             {
                 ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
-                MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT2_IS_SMALLER_SET_POINT1"))), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                string item1 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_END"));
+                string item2 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_START"));
+                MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT2_IS_SMALLER_SET_POINT1")), item1, item2), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Select(0, tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Text.Length);
                 tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Focus();
                 isValid = false;
