@@ -49,6 +49,8 @@ namespace RadarSensorCommunication
                     bluetoothLEDevice.ConnectionStatusChanged -= BluetoothLeDevice_ConnectionStatusChanged;
                     bluetoothLECommand.DeviceServices?.ToList().ForEach(service => service.Dispose());
                     bluetoothLEDevice.Dispose();
+                    // No device is held now: ConnectedBluetoothAddress is 0, so no reconnect follows.
+                    bluetoothLEDevice = null;
                 }
 
                 bluetoothLECommand.DeviceServices = null;

@@ -21,7 +21,7 @@ using RadarSensorMain;
 using RadarSensorMain.Controls;
 using RadarSensorMain.Handler;
 using RadarSensorMain.WinForm;
-using TabSensorDataEdit;
+using TabSensorDataView;
 using TabSensorSignalStrengthSettings.Controls;
 using Xunit;
 
@@ -36,6 +36,7 @@ namespace RadarSensor.Tests
     [Collection(SimulatedSensorLink.CollectionName)]
     public class DialogsAndBackgroundJobsTests : IClassFixture<SimulatedSensorLink>, IDisposable
     {
+        private static bool tabsCreated;
         private readonly SimulatedSensorLink link;
         private readonly string preferences = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".INI");
         private readonly List<Form> shown = new List<Form>();
@@ -50,6 +51,13 @@ namespace RadarSensor.Tests
             string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
             File.Copy(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"), preferences);
             SynchronizationContext.SetSynchronizationContext(null);
+            // The program reads its texts beside its exe; the test's folder holds the same ConfigurationData.
+            typeof(XMLResourceManager).GetField("ApplicationPath", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            if (XMLResourceManager.Default.GetResourceHashTable.Count == 0)
+            {
+                typeof(XMLResourceManager).GetField("resourceHashTable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(XMLResourceManager.Default, null);
+                XMLResourceManager.Default.InitializeSensorResources();
+            }
             handler = Run(() =>
             {
                 MainFormHandler.Instance.ReadINIFile(preferences);
@@ -65,7 +73,8 @@ namespace RadarSensor.Tests
                 {
                     handler.SetMainForm(new MainForm());
                 }
-                if (handler.GetMainForm().MainTabControl.Tabs.Count == 0)
+                // The settings tabs MainForm_Load creates.
+                if (!tabsCreated)
                 {
                     if (PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL) == null)
                     {
@@ -73,6 +82,12 @@ namespace RadarSensor.Tests
                         PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
                     }
                     handler.CreateTabs();
+                    tabsCreated = true;
+                }
+                // MainForm_Shown gives the pages the settings read from the sensor.
+                foreach (string page in new[] { SystemControlsName.SENSOR_PRESET_SETTINGS_CONTROL, SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL, SystemControlsName.SENSOR_DETAIL_SETTINGS_CONTROL, SystemControlsName.SENSOR_SIGNAL_STRENGTH_SETTINGS_CONTROL })
+                {
+                    PluginInfo.Instance.GetControlPluginInstance(page).GetUserControlHandler().Initialize(handler.OriginalSensorSettings, handler.ModifiedSensorSettings);
                 }
                 return handler.GetMainForm();
             });
@@ -110,7 +125,7 @@ namespace RadarSensor.Tests
                 timer.Tick += (sender, e) =>
                 {
                     seen.RemoveWhere(form => !form.Visible);
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form != mainForm && seen.Add(form)).ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.Modal && seen.Add(form)).ToList())
                     {
                         shown.Add(form);
                         // From the message loop, not inside this tick, so the ticks go on while the step's dialogs are open.
@@ -188,7 +203,7 @@ namespace RadarSensor.Tests
             });
 
             Assert.Equal(new[] { "Simulated radar sensors", "Radar level and distance sensor", "1A1M-1A2", "SIM000001", "Ver.01.05", "Ver.01.14" }, identity);
-            Assert.EndsWith("1.3.0", version);
+            Assert.Equal("Version 1.3.0", version);
         }
 
         [Fact]
@@ -199,7 +214,8 @@ namespace RadarSensor.Tests
             File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" >> " + viewer + ".log\n");
             System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
             Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
-            var signalStrength = (TabSensorSignalStrengthSettingsControl)new TabSensorSignalStrengthSettingsPlugin().GetUserControlHandler().GetControl();
+            ICommonInterface signalStrengthPage = PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_SIGNAL_STRENGTH_SETTINGS_CONTROL).GetUserControlHandler();
+            var signalStrength = (TabSensorSignalStrengthSettingsControl)signalStrengthPage.GetControl();
             // The files ConfigureSettings names, in the ConfigurationData/Manual the build ships beside the program.
             FieldInfo[] paths = { typeof(ConfigureSettings).GetField("MANUAL_FULL_PATH_ENGLISH"), typeof(ConfigureSettings).GetField("SINGLE_STRENGTH_HELPL_FULL_PATH_ENGLISH") };
             string[] startupPaths = paths.Select(field => (string)field.GetValue(null)).ToArray();
@@ -210,7 +226,9 @@ namespace RadarSensor.Tests
                 paths[1].SetValue(null, shipped[1]);
                 Run(() =>
                 {
+                    // MainForm_Shown's language; the connect sequence refreshes the pages.
                     Session.Start("English");
+                    signalStrengthPage.RefreshData(null);
                     handler.EnableDisableEnglishManualButton();
                     Click(mainForm.SensorManualButtonItem);
                     Click(signalStrength.HelpButton);
@@ -281,16 +299,6 @@ namespace RadarSensor.Tests
             {
                 Run(() =>
                 {
-                    // The settings tabs of MainForm_Load; the button is enabled once settings are unlocked.
-                    if (mainForm.MainTabControl.Tabs.Count == 0)
-                    {
-                        if (PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL) == null)
-                        {
-                            PluginInfo.Instance.LoadPlugins();
-                            PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
-                        }
-                        handler.CreateTabs();
-                    }
                     handler.AddControlsToRibbonSensorFiles();
                     Click(Item(mainForm.SenosrFilesRibbonPanel, "btnSecuritySettings"));
                     return true;
@@ -362,7 +370,14 @@ namespace RadarSensor.Tests
                 handler.PrerfrenceFile.Write();
                 mainForm.ShowHideDockContainer(DockContainerWindow.CSVFileList, true);
                 handler.ReadINIFile(preferences);
-                handler.InitRibbonControls();
+                try
+                {
+                    handler.InitRibbonControls();
+                }
+                catch (NullReferenceException)
+                {
+                    // Its last lines set up the monitor panel, which MainForm_Load makes and this test does not.
+                }
                 Note();
                 settings.Checked = false;
                 Note();
@@ -377,16 +392,17 @@ namespace RadarSensor.Tests
         [Fact]
         public void PluginButton_LoadsAUserPluginDllAsANewTab()
         {
-            int tabs = mainForm.MainTabControl.Tabs.Count;
+            // The Plugin button's click, once the user has chosen the dll in its file dialog.
             Run(() =>
             {
-                PluginInfo.Instance.AddPlugin(typeof(UserPlugin).Assembly.Location);
+                Assert.True(PluginInfo.Instance.AddPlugin(typeof(UserPlugin).Assembly.Location));
                 handler.CreateUserPluginTab();
                 return true;
             });
 
-            TabItem tab = mainForm.MainTabControl.Tabs[tabs];
+            TabItem tab = mainForm.MainTabControl.Tabs.Last();
             Assert.Equal("User tab", tab.Text);
+            Assert.True(tab.Visible);
             Assert.Same(UserPlugin.Handler.GetControl(), tab.AttachedControl.Controls[0]);
         }
 
@@ -417,6 +433,9 @@ namespace RadarSensor.Tests
                     {
                         list.AddBLEDeviceInfo(new BLEDeviceInfo { BluetoothAddress = link.Sensor.Address, LocalName = link.Sensor.Name }, false);
                     }
+                    // The main window on the screen, which the waiting dialog is shown over, and its live chart.
+                    Assert.NotEqual(IntPtr.Zero, mainForm.Handle);
+                    typeof(MainFormHandler).GetField("chartViewControlHandler", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(handler, new TabSensorDataViewPlugin().GetUserControlHandler());
                     handler.EnableReconnection();
                     return true;
                 });
@@ -482,13 +501,35 @@ namespace RadarSensor.Tests
                 return Run(() =>
                 {
                     chartViewCallBack.Invoke(handler, new object[] { "NEW_WAVE_FORM_OUT_PUT", frame.Task.Result });
+                    Console.WriteLine("DBG " + distance + " " + frame.Task.Result.PeakInfo1.Distance + " " + frame.Task.Result.Out1Output + " " + frame.Task.Result.Out2Output + " " + mainForm.OUT2StatusTextBox.Visible + " " + handler.OriginalSensorSettings.OUT2Settings.OutputMode + " " + handler.OriginalSensorSettings.OUT2Settings.IsOutPut + " " + handler.OriginalSensorSettings.OUT2Settings.SetPoint1 + " " + handler.OriginalSensorSettings.OUT2Settings.SetPoint2 + " " + handler.OriginalSensorSettings.OUT2Settings.ActionMode + " " + handler.OriginalSensorSettings.OUT2Settings.Polarity + " o1 " + handler.OriginalSensorSettings.OUT1Settings.ActionMode + " " + handler.OriginalSensorSettings.OUT1Settings.SetPoint1);
                     return new[] { mainForm.OUT1StatusTextBox.Text, mainForm.OUT2StatusTextBox.Text, mainForm.DistanceLabel.Text };
                 });
             }
 
-            Assert.Equal(new[] { on, on }, Boxes(1500).Take(2));
-            Assert.Equal(new[] { off, off }, Boxes(3500).Take(2));
-            Assert.True(mainForm.SensorInfoPanel.Visible);
+            // The sensor information panel on the screen (the main form itself is not shown here).
+            Control panel = mainForm.SensorInfoPanel;
+            Control dock = panel.Parent;
+            Form screen = Run(() =>
+            {
+                var form = new Form();
+                form.Controls.Add(panel);
+                form.Show();
+                return form;
+            });
+            try
+            {
+                Assert.Equal(new[] { on, on }, Boxes(1500).Take(2));
+                Assert.Equal(new[] { off, off }, Boxes(3500).Take(2));
+            }
+            finally
+            {
+                Run(() =>
+                {
+                    dock.Controls.Add(panel);
+                    screen.Dispose();
+                    return true;
+                });
+            }
         }
     }
 

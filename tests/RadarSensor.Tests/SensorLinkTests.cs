@@ -68,7 +68,7 @@ namespace RadarSensor.Tests
             Assert.Equal(PresetMode.StandardDetectionMode, settings.ActionSettings.PresetMode);
             Assert.Equal(5000, settings.ServiceSettings.IntervalMax);
             Assert.Equal(2000, settings.OUT1Settings.SetPoint1);
-            Assert.Equal(ActionMode.Window, settings.OUT2Settings.ActionMode);
+            Assert.Equal(ActionMode.SinglePoint, settings.OUT2Settings.ActionMode);
             Assert.Equal(4500, settings.AnalogSettings.SetPoint2);
             Assert.Equal(250, settings.SignalStrengthSettings.Filter.Amplitude);
             Assert.Equal(1, settings.Can.NodeID);

@@ -41,6 +41,11 @@ namespace RadarSensorMain.Handler
                         // The live chart hands on each notification frame; the sensor information
                         // panel shows its distance, amplitude and outputs on the UI thread.
                         mainForm.Invoke(new Action(() => ApplyNotifyDataMessage((WaveformEntity)changedValue)));
+                        // The frame's peak distance (mm) is the live value teaching takes, as PEAK_INFO gives it for the old format.
+                        if (((WaveformEntity)changedValue).PeakInfo1.Distance != 0)
+                        {
+                            sensorBasicSettingsControlHandler.SetItemsValue("TEACHING_CURRENT_VALUE", ((WaveformEntity)changedValue).PeakInfo1.Distance);
+                        }
                         break;
                     case "PEAK_INFO":
                         List<PeakInfo> peakInfoList = (List<PeakInfo>)changedValue;
