@@ -237,7 +237,8 @@ namespace RadarSensor.Tests
 
                 Assert.True(mainForm.SensorManualButtonItem.Enabled);
                 Assert.True(PluginHost.WaitFor(() => File.Exists(viewer + ".log") && File.ReadAllLines(viewer + ".log").Length == 2, 5000));
-                Assert.Equal(shipped, File.ReadAllLines(viewer + ".log"));
+                // The two viewers run side by side and may write in either order.
+                Assert.Equal(shipped.OrderBy(path => path), File.ReadAllLines(viewer + ".log").OrderBy(path => path));
             }
             finally
             {
@@ -248,6 +249,7 @@ namespace RadarSensor.Tests
                 File.Delete(viewer + ".log");
             }
         }
+
         [Fact]
         public void LanguageSwitch_TakesEffectAtTheNextStart_IncludingRibbonTabsAndDockWindows()
         {
@@ -476,7 +478,7 @@ namespace RadarSensor.Tests
             MethodInfo chartViewCallBack = typeof(MainFormHandler).GetMethod("ChartViewCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
             string on = XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_INFO_DOCITEM_STATUS_OUTPUT"));
             string off = XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_INFO_DOCITEM_STATUS_NOT_OUTPUT"));
-            // The live chart hands each notification on to the main form (OUT1 switches below 2000 mm, OUT2 inside 1000-3000 mm).
+            // The live chart hands each notification on to the main form (OUT1 switches below 2000 mm, OUT2 below 1000 mm).
             string[] Boxes(double distance)
             {
                 var frame = new TaskCompletionSource<WaveformEntity>();
@@ -501,8 +503,7 @@ namespace RadarSensor.Tests
                 return Run(() =>
                 {
                     chartViewCallBack.Invoke(handler, new object[] { "NEW_WAVE_FORM_OUT_PUT", frame.Task.Result });
-                    Console.WriteLine("DBG " + distance + " " + frame.Task.Result.PeakInfo1.Distance + " " + frame.Task.Result.Out1Output + " " + frame.Task.Result.Out2Output + " " + mainForm.OUT2StatusTextBox.Visible + " " + handler.OriginalSensorSettings.OUT2Settings.OutputMode + " " + handler.OriginalSensorSettings.OUT2Settings.IsOutPut + " " + handler.OriginalSensorSettings.OUT2Settings.SetPoint1 + " " + handler.OriginalSensorSettings.OUT2Settings.SetPoint2 + " " + handler.OriginalSensorSettings.OUT2Settings.ActionMode + " " + handler.OriginalSensorSettings.OUT2Settings.Polarity + " o1 " + handler.OriginalSensorSettings.OUT1Settings.ActionMode + " " + handler.OriginalSensorSettings.OUT1Settings.SetPoint1);
-                    return new[] { mainForm.OUT1StatusTextBox.Text, mainForm.OUT2StatusTextBox.Text, mainForm.DistanceLabel.Text };
+                    return new[] { mainForm.OUT1StatusTextBox.Text, mainForm.OUT2StatusTextBox.Text };
                 });
             }
 
@@ -518,8 +519,9 @@ namespace RadarSensor.Tests
             });
             try
             {
-                Assert.Equal(new[] { on, on }, Boxes(1500).Take(2));
-                Assert.Equal(new[] { off, off }, Boxes(3500).Take(2));
+                Assert.Equal(new[] { on, on }, Boxes(800));
+                Assert.Equal(new[] { on, off }, Boxes(1500));
+                Assert.Equal(new[] { off, off }, Boxes(3500));
             }
             finally
             {

@@ -215,6 +215,7 @@ namespace RadarSensor.Tests
         /// <summary>Waits until the condition holds or the time is up.</summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds)
         {
+            Console.Error.WriteLine("DBGTHREAD " + Thread.CurrentThread.ManagedThreadId + " " + SynchronizationContext.Current);
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
             {

@@ -220,7 +220,8 @@ namespace RadarSensor.Tests
                 Assert.Equal(frame.PeakInfo1.Amplitude, frame.PeakInfo0.Amplitude);
                 Assert.True(frame.PeakInfo2.Distance > 0 && frame.PeakInfo2.Amplitude < frame.PeakInfo1.Amplitude);
                 Assert.Equal(Status.Detection, frame.Out1Output);
-                Assert.Equal(Status.Detection, frame.Out2Output);
+                // OUT2 switches at or inside its single set point, 1000 mm.
+                Assert.Equal(Status.Idle, frame.Out2Output);
                 // 0-10 V between the analog set points 500 and 4500 mm.
                 Assert.InRange(frame.AnalogOutputValue, 2.4f, 2.6f);
                 Assert.Equal(ErrorState.NoError, frame.ErrorState);

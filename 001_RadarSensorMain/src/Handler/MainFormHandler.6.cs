@@ -56,8 +56,6 @@ namespace RadarSensorMain.Handler
                         // When disconnected the labels keep their last values, and the teaching
                         // values below are not refreshed either.
                         if (!BluetoothLECommunication.Instance.IsConnected) return;
-                        // Firmware with the old notify format sends only peaks: the panel's outputs come from them.
-                        mainForm.Invoke(new Action(() => ApplyNotifyDataMessageAmplify(peakInfoList, peakInfo)));
                         // Labels are only updated when called off the UI thread. On the UI thread
                         // this block is skipped, yet the teaching values below still read the
                         // current label text.
