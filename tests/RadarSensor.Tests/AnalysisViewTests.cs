@@ -116,7 +116,7 @@ namespace RadarSensor.Tests
                 form.CreateWaveButton.PerformClick();
             });
             var control = (TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl();
-            host.OnScreen(() => control.OpenAnalyzeCondtionsButton.PerformClick());
+            control.OpenAnalyzeCondtionsButton.PerformClick();
 
             Assert.True(PluginHost.WaitFor(() => "2".Equals(Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]), 5000));
             Assert.Equal("2100.000", Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
@@ -131,13 +131,13 @@ namespace RadarSensor.Tests
             Func<object> maximum = () => Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3];
             Assert.Equal("900.000", maximum());
 
-            host.OnScreen(() => monitor.ReplayButton.PerformClick());
+            monitor.ReplayButton.PerformClick();
             Assert.True(PluginHost.WaitFor(() => "1100.000".Equals(maximum()), 5000));
             Assert.Equal(2, monitor.RecordSlider.Value);
 
-            host.OnScreen(() => monitor.ReplayButton.PerformClick());
+            monitor.ReplayButton.PerformClick();
             Assert.False(monitor.ReplayTimer.Enabled);
-            host.OnScreen(() => monitor.RecordSlider.Value = 1);
+            monitor.RecordSlider.Value = 1;
             Assert.Equal("1000.000", maximum());
         }
     }

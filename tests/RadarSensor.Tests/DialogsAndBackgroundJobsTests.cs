@@ -277,6 +277,11 @@ namespace RadarSensor.Tests
             try
             {
                 Choose("btnJapanese");
+                Run(() =>
+                {
+                    Click(mainForm.SensorInfoButton);
+                    return true;
+                });
                 Assert.Equal("Japanese", handler.Language);
                 Assert.Equal("English", MultiLanguage.Instance.Language);
                 Assert.Equal(Texts("Japanese"), Restart());

@@ -48,7 +48,7 @@ namespace RadarSensor.Tests
             link.Sensor.TargetDistance = 1500;
             try
             {
-                Assert.True(drawn.Task.Wait(5000));
+                Assert.True(PluginHost.WaitFor(() => drawn.Task.IsCompleted, 5000));
                 WaveformEntity wave = drawn.Task.Result.Item1;
                 DataPoint[] points = drawn.Task.Result.Item2;
 
@@ -64,7 +64,7 @@ namespace RadarSensor.Tests
             }
             finally
             {
-                GlobalDelegate.Instance.NewSignalDataFromSensor = null;
+                PluginHost.DisconnectChartFromSensor();
                 link.Sensor.TargetDistance = null;
             }
         }
@@ -106,7 +106,7 @@ namespace RadarSensor.Tests
                 host.FromRibbon("UNIT_TYPE", UnitTypeIndex.MM);
                 host.FromRibbon(HelperProfile.CHART_AXIS_X_INTERVAL, new NumericUpDown { Enabled = false });
                 host.FromRibbon(HelperProfile.CHART_AXIS_Y_MAX_AMPLITUDE, new NumericUpDown { Enabled = false });
-                GlobalDelegate.Instance.NewSignalDataFromSensor = null;
+                PluginHost.DisconnectChartFromSensor();
             }
         }
     }

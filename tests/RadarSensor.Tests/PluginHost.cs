@@ -21,10 +21,11 @@ namespace RadarSensor.Tests
 {
     /// <summary>
     /// The joins MainFormHandler makes between the monitor panel (009), the analysis view (010)
-    /// and the live chart (011): created in MainForm_Load's order on a UI thread of their own,
-    /// each callback handled as ChartViewCallBack, SensorDataMonitorCallBack and
-    /// ChartAnalyzeViewCallBack do, the other keys passed on on the UI thread as
-    /// NotifyAllControlPlugin does. The handlers are the plugins' shared ones.
+    /// and the live chart (011): created in MainForm_Load's order, each callback handled as
+    /// ChartViewCallBack, SensorDataMonitorCallBack and ChartAnalyzeViewCallBack do, the other
+    /// keys passed on on the UI thread as NotifyAllControlPlugin does. The handlers are the
+    /// plugins' shared ones; their UI thread is the tests' thread, whose message loop runs while
+    /// a test waits (WaitFor) or a dialog is shown.
     /// </summary>
     internal sealed class PluginHost
     {
@@ -41,17 +42,8 @@ namespace RadarSensor.Tests
         {
             RecordFolder = Path.Combine(Path.GetTempPath(), "PluginHost" + Path.GetRandomFileName());
             Directory.CreateDirectory(RecordFolder);
-            var started = new ManualResetEventSlim();
-            var uiThread = new Thread(() =>
-            {
-                CreatePlugins();
-                mainForm.Shown += (sender, e) => started.Set();
-                Application.Run(mainForm);
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.IsBackground = true;
-            uiThread.Start();
-            started.Wait();
+            CreatePlugins();
+            mainForm.Show();
         }
 
         public static PluginHost Instance => instance.Value;
@@ -105,7 +97,7 @@ namespace RadarSensor.Tests
         /// <summary>What the user does once a dialog of the type is shown.</summary>
         public void WhenShown<T>(Action<T> step) where T : Form
         {
-            OnScreen(() => userSteps.Add(form =>
+            userSteps.Add(form =>
             {
                 if (!(form is T dialog))
                 {
@@ -113,14 +105,9 @@ namespace RadarSensor.Tests
                 }
                 step(dialog);
                 return true;
-            }));
+            });
         }
 
-        /// <summary>Does what the user does on the screen, on the UI thread.</summary>
-        public void OnScreen(Action action)
-        {
-            mainForm.Invoke(action);
-        }
 
         /// <summary>Gives the live chart the notifications again (another test class clears the delegate).</summary>
         public void ConnectChartToSensor()
@@ -171,7 +158,14 @@ namespace RadarSensor.Tests
             foreach (ControlPlugin plugin in plugins.Where(plugin => plugin.PluginName != skippedPlugin))
             {
                 ICommonInterface handler = plugin.GetUserControlHandler();
-                OnScreen(() => handler.SetItemsValue(name, value));
+                if (mainForm.InvokeRequired)
+                {
+                    mainForm.Invoke(new Action(() => handler.SetItemsValue(name, value)));
+                }
+                else
+                {
+                    handler.SetItemsValue(name, value);
+                }
             }
         }
 
@@ -212,10 +206,9 @@ namespace RadarSensor.Tests
             }
         }
 
-        /// <summary>Waits until the condition holds or the time is up.</summary>
+        /// <summary>Runs the message loop (the timers tick, the chart draws) until the condition holds or the time is up.</summary>
         public static bool WaitFor(Func<bool> condition, int milliseconds)
         {
-            Console.Error.WriteLine("DBGTHREAD " + Thread.CurrentThread.ManagedThreadId + " " + SynchronizationContext.Current);
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
             {
@@ -223,9 +216,17 @@ namespace RadarSensor.Tests
                 {
                     return false;
                 }
-                Thread.Sleep(20);
+                Application.DoEvents();
+                Thread.Sleep(10);
             }
             return true;
+        }
+
+        /// <summary>Takes the sensor's notifications from the live chart again, once the frames on their way are drawn.</summary>
+        public static void DisconnectChartFromSensor()
+        {
+            GlobalDelegate.Instance.NewSignalDataFromSensor = null;
+            WaitFor(() => false, 300);
         }
     }
 }

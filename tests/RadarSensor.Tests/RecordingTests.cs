@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using FileOperator.CSV;
-using GlobalReference;
 using RadarSensorEntity;
 using SensorDataMonitor.Controls;
 using TabSensorDataView.Handler;
@@ -37,10 +35,10 @@ namespace RadarSensor.Tests
                 int written = Directory.GetFiles(host.RecordFolder).Length;
                 host.SelectTab(null);
 
-                host.OnScreen(() => monitor.RecordButton.PerformClick());
+                monitor.RecordButton.PerformClick();
                 Assert.True(monitor.RecordTimer.Enabled);
-                Thread.Sleep(2500);
-                host.OnScreen(() => monitor.RecordButton.PerformClick());
+                PluginHost.WaitFor(() => false, 2500);
+                monitor.RecordButton.PerformClick();
                 Assert.False(monitor.RecordTimer.Enabled);
 
                 Assert.True(PluginHost.WaitFor(() => Directory.GetFiles(host.RecordFolder).Length > written, 5000));
@@ -57,7 +55,7 @@ namespace RadarSensor.Tests
             }
             finally
             {
-                GlobalDelegate.Instance.NewSignalDataFromSensor = null;
+                PluginHost.DisconnectChartFromSensor();
                 link.Sensor.TargetDistance = null;
             }
         }

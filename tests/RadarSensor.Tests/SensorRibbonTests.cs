@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using GlobalReference;
 using GlobalReference.Enums;
+using GlobalReference.ResourceManagement;
 using InterfaceImplement.Implement;
 using InterfaceImplement.WinForm;
 using Plugin;
@@ -20,6 +21,7 @@ using RadarSensorEntity.Entities.Signal;
 using RadarSensorMain;
 using RadarSensorMain.Handler;
 using RadarSensorMain.WinForm;
+using TabSensorDataView;
 using TabSensorDetail;
 using Xunit;
 
@@ -34,7 +36,7 @@ namespace RadarSensor.Tests
     public class SensorRibbonTests : IClassFixture<SimulatedSensorLink>
     {
         private readonly SimulatedSensorLink link;
-        private readonly MainFormHandler handler = MainFormHandler.Instance;
+        private readonly MainFormHandler handler;
         private readonly MainForm mainForm;
         /// <summary>What the user types into a password prompt and picks in a file dialog.</summary>
         private string password, settingsFile;
@@ -47,12 +49,20 @@ namespace RadarSensor.Tests
         {
             this.link = link;
             SynchronizationContext.SetSynchronizationContext(null);
-            string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
-            Run(() =>
+            // The program reads its texts beside its exe; the test's folder holds the same ConfigurationData.
+            typeof(XMLResourceManager).GetField("ApplicationPath", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            if (XMLResourceManager.Default.GetResourceHashTable.Count == 0)
             {
-                handler.ReadINIFile(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"));
-                handler.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
-                return true;
+                typeof(XMLResourceManager).GetField("resourceHashTable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(XMLResourceManager.Default, null);
+                XMLResourceManager.Default.InitializeSensorResources();
+            }
+            string configurationData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData");
+            // The program's forms and the handler's own are made on the program's thread.
+            handler = Run(() =>
+            {
+                MainFormHandler.Instance.ReadINIFile(Path.Combine(configurationData, "RADARSENSOR_PREFERENCES.INI"));
+                MainFormHandler.Instance.ReadSensorINIFile(Path.Combine(configurationData, "RADARSENSOR.INI"));
+                return MainFormHandler.Instance;
             });
             Assert.True(BLECommandManager.Instance.ReadAllSensorSettings(handler.OriginalSensorSettings).Result);
             handler.InitSensorDefaultSettings();
@@ -80,6 +90,12 @@ namespace RadarSensor.Tests
                 if (monitor.GetValue(handler) == null)
                 {
                     monitor.SetValue(handler, new SensorDataMonitorPlugin().GetUserControlHandler());
+                }
+                // and its live chart, which a reconnection refreshes.
+                FieldInfo chart = typeof(MainFormHandler).GetField("chartViewControlHandler", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (chart.GetValue(handler) == null)
+                {
+                    chart.SetValue(handler, new TabSensorDataViewPlugin().GetUserControlHandler());
                 }
                 handler.AddControlsToRibbonSensor();
                 handler.AddControlsToRibbonSensorFiles();
@@ -267,6 +283,146 @@ namespace RadarSensor.Tests
                 BLECommandManager.Instance.SetLedOnOffMode(0).Wait();
                 BLECommandManager.Instance.SetKeyLockMode(0).Wait();
                 BLECommandManager.Instance.SetLocatorStatus(Locator.Disable).Wait();
+            }
+        }
+
+        [Fact]
+        public void ResetSensor_AsksTheSensorPassword_AndTheSensorComesBackWithItsFactorySettings()
+        {
+            SensorSettings commit = handler.OriginalSensorSettings.Clone();
+            commit.OUT1Settings.SetPoint1 = 2750;
+            commit.BLESettings.PasswordAuthentication = PasswordAuthentication.YES;
+            commit.BLESettings.Password = "k3y-9";
+            Assert.True(BLECommandManager.Instance.CommitAllModified(handler.OriginalSensorSettings, commit, null).Result);
+
+            // The user agrees, types the sensor password and confirms the message.
+            password = "k3y-9";
+            Assert.True(Run(async () =>
+            {
+                Click(Item(mainForm.ChartRibbonPanel, "btnResetSensor"));
+                return await Until(() => handler.ReconnectTimer?.Tag != null, 30000);
+            }));
+
+            Assert.True(Reconnected());
+            Assert.Equal(2000, handler.OriginalSensorSettings.OUT1Settings.SetPoint1);
+            Assert.False(BLECommandManager.Instance.IsPasswordProtection(PasswordProtectionType.ACCESS_CONTROL).Result);
+        }
+
+        [Fact]
+        public void FirmwareUpdate_WithTheShippedFile_TransfersTheImagesAndTheSensorComesBack()
+        {
+            // The file the build ships beside the program.
+            FieldInfo iarc = typeof(ConfigureSettings).GetField("IARC_FILE_PATH");
+            object startupPath = iarc.GetValue(null);
+            iarc.SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConfigurationData", "Firmware", "MiddleSensorFirmware.iarc"));
+            try
+            {
+                // The user agrees to update from 01.14 to 01.15 and closes the dialog when it has finished.
+                Run(() =>
+                {
+                    Click(Item(mainForm.ChartRibbonPanel, "btnUpdateFirmware"));
+                    return true;
+                });
+            }
+            finally
+            {
+                iarc.SetValue(null, startupPath);
+            }
+
+            // Boot mode, the CRC-checked transfer of the PCR and HMI images, and the restart.
+            string succeeded = XMLResourceManager.Default.GetMLString(Helper.GetKeyForLanguage("SENSOR_FIRM_UPDATE_STATUS_SUCCEED"));
+            Assert.NotEmpty(succeeded);
+            Assert.Equal(new[] { succeeded, succeeded, succeeded }, firmwareSteps);
+            Assert.True(Reconnected());
+            BLECommandManager.Instance.GetSensorMode().Wait();
+            Assert.False(BluetoothLECommunication.Instance.IsBootMode);
+        }
+
+        [Fact]
+        public void OUT1Teaching_TakesTheLiveDistanceAsTheSetPoint()
+        {
+            MethodInfo chartViewCallBack = typeof(MainFormHandler).GetMethod("ChartViewCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            WaveformEntity latest = null;
+            GlobalDelegate.DelegateNewSignalDataFromSensor chart = GlobalDelegate.Instance.NewSignalDataFromSensor;
+            GlobalDelegate.Instance.NewSignalDataFromSensor = entity => latest = (WaveformEntity)entity;
+            link.Sensor.TargetDistance = 1500;
+            var page = (Control)PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL).GetUserControlHandler().GetControl();
+            // In the dialog the live chart hands on the frames; once the current value shows, the user teaches one point and closes.
+            teach = form =>
+            {
+                WaveformEntity frame = latest;
+                if (form.GetType().Name != "DistanceTeachingForm" || frame == null || Math.Abs(frame.PeakInfo1.Distance - 1500) > 24)
+                {
+                    return false;
+                }
+                chartViewCallBack.Invoke(handler, new object[] { "NEW_WAVE_FORM_OUT_PUT", frame });
+                if (All(form).First(control => control.Name == "lblCurrentValue").Text != frame.PeakInfo1.Distance.ToString())
+                {
+                    return false;
+                }
+                ((RadioButton)All(form).First(control => control.Name == "rbOneTuning")).Checked = true;
+                form.BeginInvoke(new Action(() =>
+                {
+                    ((Button)All(form).First(control => control.Name == "btnTeaching")).PerformClick();
+                    ((Button)All(form).First(control => control.Name == "btnClose")).PerformClick();
+                }));
+                return true;
+            };
+            try
+            {
+                Run(() =>
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(All(page).First(control => control.Name == "btnTeachOUT1"), new object[] { EventArgs.Empty });
+                    return true;
+                });
+
+                Assert.InRange(handler.ModifiedSensorSettings.OUT1Settings.SetPoint1, 1476, 1524);
+                Assert.Equal(TeachingMode.OnePoint, handler.ModifiedSensorSettings.OUT1Settings.TeachingMode);
+                Assert.True(PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL).GetUserControlHandler().IsModified());
+            }
+            finally
+            {
+                GlobalDelegate.Instance.NewSignalDataFromSensor = chart;
+                link.Sensor.TargetDistance = null;
+                handler.ModifiedSensorSettings.Clone(handler.OriginalSensorSettings);
+            }
+        }
+
+        [Fact]
+        public void LoadAndCommit_WritesTheFileToTheSensor_AndAsksForTheBaselineOfASparsePreset()
+        {
+            SensorSettings original = handler.OriginalSensorSettings.Clone();
+            settingsFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mrsf");
+            try
+            {
+                // A file saved with the sparse preset and another set point.
+                Run(() =>
+                {
+                    handler.ModifiedSensorSettings.ActionSettings.PresetMode = PresetMode.SparseDetectionMode;
+                    handler.ModifiedSensorSettings.OUT1Settings.SetPoint1 = 2600;
+                    handler.CreateBinaryFile(settingsFile);
+                    handler.ModifiedSensorSettings.Clone(handler.OriginalSensorSettings);
+                    return true;
+                });
+                CommonInterface.SendGetSparseBaseLineCommand = false;
+
+                // The user picks it and closes the progress dialog when the writing has finished.
+                Run(() =>
+                {
+                    Click(Item(mainForm.ChartRibbonPanel, "btnLoadAndCommit"));
+                    return true;
+                });
+
+                SensorSettings sensor = link.Read();
+                Assert.Equal(PresetMode.SparseDetectionMode, sensor.ActionSettings.PresetMode);
+                Assert.Equal(2600, sensor.OUT1Settings.SetPoint1);
+                Assert.True(CommonInterface.SendGetSparseBaseLineCommand);
+            }
+            finally
+            {
+                CommonInterface.SendGetSparseBaseLineCommand = false;
+                Assert.True(BLECommandManager.Instance.CommitAllModified(link.Read(), original, null).Result);
+                File.Delete(settingsFile);
             }
         }
     }

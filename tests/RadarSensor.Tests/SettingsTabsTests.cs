@@ -40,6 +40,8 @@ namespace RadarSensor.Tests
             // before the main form creates the pages.
             link.Connect();
             Assert.True(BLECommandManager.Instance.ReadAllSensorSettings(original).Result);
+            // The program's thread makes the process's first control, which Mono's form contexts post to.
+            ProgramStartTests.ProgramThread.Run(() => System.Threading.Tasks.Task.FromResult(true));
             preset = new TabSensorPresetSettingsPlugin().GetUserControlHandler();
             detail = new TabSensorDetailSettingsPlugin().GetUserControlHandler();
             signalStrength = new TabSensorSignalStrengthSettingsPlugin().GetUserControlHandler();

@@ -28,12 +28,11 @@ namespace RadarSensorMain.Handler
         {
             try
             {
-                // The language is set before the strings are updated so the form matches the main
-                // window's current language.
-                MultiLanguage.Instance.Language = MainFormHandler.Instance.Language;
                 // Fills the labels from the settings read from the sensor, not from the user's
                 // edited copy.
                 InitGUISettings(MainFormHandler.Instance.OriginalSensorSettings);
+                // The form takes the session's language, as the main window does; a language chosen
+                // on the File tab waits for the next start.
                 MultiLanguage.Instance.UpdateStrings(this.sensorInfoForm);
             }
             catch (Exception ex)
