@@ -81,9 +81,11 @@ namespace RadarSensor.Tests
                 {
                     handler.CreateTabs();
                 }
+                // MainForm_Shown gives the pages the settings, the connect sequence fills them (ReadDataAsync).
                 foreach (string page in new[] { SystemControlsName.SENSOR_PRESET_SETTINGS_CONTROL, SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL, SystemControlsName.SENSOR_DETAIL_SETTINGS_CONTROL, SystemControlsName.SENSOR_SIGNAL_STRENGTH_SETTINGS_CONTROL })
                 {
                     PluginInfo.Instance.GetControlPluginInstance(page).GetUserControlHandler().Initialize(handler.OriginalSensorSettings, handler.ModifiedSensorSettings);
+                    PluginInfo.Instance.GetControlPluginInstance(page).GetUserControlHandler().RefreshData(handler.OriginalSensorSettings);
                 }
                 // MainForm_Load's monitor panel (no recording runs) and ribbon bars, enabled as after unlocking.
                 FieldInfo monitor = typeof(MainFormHandler).GetField("sensorDataMonitorControlHandler", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -142,6 +144,8 @@ namespace RadarSensor.Tests
                 finally
                 {
                     timer.Dispose();
+                    // Owned message boxes are disposed here; Mono's finalizer cannot lay out their owners at exit.
+                    answered.Where(form => form.GetType().Name == "MessageBoxForm").ToList().ForEach(form => form.Dispose());
                 }
             });
         }
@@ -263,13 +267,13 @@ namespace RadarSensor.Tests
             try
             {
                 // Each switch asks first; the user answers OK.
-                Run(() =>
+                Assert.True(Run(() =>
                 {
                     led.Value = false;
                     keyLock.Value = true;
                     locator.Value = true;
                     return Until(() => handler.OriginalSensorSettings.ActionSettings.KeyLockMode == Status.ON, 5000);
-                });
+                }));
 
                 SensorSettings sensor = SensorOnceItHas(settings => settings.IOLinkSettings.Locator == Locator.Enable);
                 Assert.Equal(Status.ON, sensor.ActionSettings.LedOFFMode);
@@ -399,6 +403,7 @@ namespace RadarSensor.Tests
                 Run(() =>
                 {
                     handler.ModifiedSensorSettings.ActionSettings.PresetMode = PresetMode.SparseDetectionMode;
+                    handler.ModifiedSensorSettings.EnvelopeSettings.DownsamplingFactor = DownsamplingFactor.S_1_0;
                     handler.ModifiedSensorSettings.OUT1Settings.SetPoint1 = 2600;
                     handler.CreateBinaryFile(settingsFile);
                     handler.ModifiedSensorSettings.Clone(handler.OriginalSensorSettings);
