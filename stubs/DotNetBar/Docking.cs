@@ -91,7 +91,7 @@ namespace DevComponents.DotNetBar
             set { if (value && Bar != null) Bar.Select(this, true); }
         }
 
-        public override void Refresh() => Bar?.ShowTexts();
+        public override void Refresh() => Bar?.RecalcLayout();
 
         protected override void OnVisibleChanged()
         {
@@ -184,7 +184,7 @@ namespace DevComponents.DotNetBar
                     item.Control.Visible = item == selected;
                 }
                 if (!item.Visible) continue;
-                var tab = new Button { Text = item.Text, Tag = item, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = item == selected ? SystemColors.Window : SystemColors.Control };
+                var tab = new Button { Text = item.Text, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = item == selected ? SystemColors.Window : SystemColors.Control };
                 DockContainerItem target = item;
                 tab.Click += (s, e) => Select(target, true);
                 tabs.Controls.Add(tab);
@@ -193,13 +193,6 @@ namespace DevComponents.DotNetBar
             closeButton.Visible = CanHide;
             tabs.Visible = VisibleItemCount > 1 || !CloseSingleTab;
             selected?.Control?.BringToFront();
-        }
-
-        /// <summary>Shows the items' texts on their tabs and in the caption; a new text lays nothing out.</summary>
-        internal void ShowTexts()
-        {
-            foreach (Button tab in tabs.Controls.OfType<Button>()) tab.Text = ((DockContainerItem)tab.Tag).Text;
-            captionText.Text = AutoSyncBarCaption && selected != null ? selected.Text : Text;
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

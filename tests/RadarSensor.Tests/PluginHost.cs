@@ -65,8 +65,11 @@ namespace RadarSensor.Tests
                 ControlPlugin source = plugin;
                 plugin.GetUserControlHandler().CallBack((name, value) => CallBack(source.PluginName, name, value));
             }
-            // The live chart, created last, is the handler the sensor's notifications go to.
+            // The live chart, created last, is the handler the sensor's notifications go to; it
+            // takes them only in the tests that connect it, so that a blocked test thread holds up
+            // no other test's sensor.
             chartSignal = GlobalDelegate.Instance.NewSignalDataFromSensor;
+            DisconnectChartFromSensor();
 
             // The main form's chart and monitor panels.
             var chartView = (Control)Chart.GetControl();
@@ -226,6 +229,7 @@ namespace RadarSensor.Tests
         public static void DisconnectChartFromSensor()
         {
             GlobalDelegate.Instance.NewSignalDataFromSensor = null;
+            GlobalDelegate.Instance.SignalDataFromSensor = null;
             WaitFor(() => false, 300);
         }
     }

@@ -236,9 +236,13 @@ namespace RadarSensor.Tests
             }
             finally
             {
+                // The settings are locked again as the other tests find them: the automatic unlock of the
+                // reconnection armed the checks on changing tabs.
                 Run(() =>
                 {
                     handler.DisableReconnection();
+                    mainForm.MainTabControl.SelectedTabChanged -= (TabStrip.SelectedTabChangedEventHandler)Delegate.CreateDelegate(typeof(TabStrip.SelectedTabChangedEventHandler), handler, "MainTabControl_SelectedTabChanged");
+                    BluetoothLECommunication.Instance.IsChangeSettingsAuthorized = false;
                     return true;
                 });
             }

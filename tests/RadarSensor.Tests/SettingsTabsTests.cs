@@ -86,7 +86,7 @@ namespace RadarSensor.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Visible && form.GetType().Name == "MessageBoxForm").ToList())
                 {
                     messageBoxes++;
                     form.Close();

@@ -569,6 +569,10 @@ namespace RadarSensorMain.Handler
             // start timer to lock
             this.autoLockTimer.Start();
 
+            // The sensor information panel shows from the first show of the form, connected or
+            // not; the live frames only fill it.
+            mainForm.SensorInfoPanel.Visible = true;
+
         }
 
         /// <summary>
