@@ -331,13 +331,12 @@ namespace RadarSensor.Tests
                 }));
                 Assert.True(asked);
 
-                // Unlocked and connected (InitializeAsync binds the tick, again at each reconnect):
-                // four idle minutes change nothing, six hide the settings.
+                // Unlocked and connected (InitializeAsync binds the tick): four idle minutes change
+                // nothing, six hide the settings.
                 Run(() =>
                 {
                     BluetoothLECommunication.Instance.IsChangeSettingsAuthorized = true;
                     mainForm.MainTabControl.Tabs.Cast<TabItem>().ToList().ForEach(tab => tab.Visible = true);
-                    handler.BindAutoLockTimer(true);
                     handler.BindAutoLockTimer(true);
                     lastInput.SetValue(null, DateTime.Now.AddMinutes(-4));
                     return true;

@@ -205,6 +205,12 @@ namespace RadarSensor.Tests
             typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
         }
 
+        /// <summary>A user's click on a button (the main form itself is not shown here).</summary>
+        private static void Click(Control button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>The item of that name on the ribbon bars of the panel.</summary>
         private static BaseItem Item(Control panel, string name)
         {
@@ -258,6 +264,36 @@ namespace RadarSensor.Tests
                 settings = link.Read();
             }
             return settings;
+        }
+
+        [Fact]
+        public void WriteAndReadButtons_WriteAnEditThatReadsBack_AndTheWaitingDialogCloses()
+        {
+            SensorSettings original = handler.OriginalSensorSettings.Clone();
+            bool Idle() => !Application.OpenForms.OfType<WaitingForm>().Any(form => form.Visible) && mainForm.Enabled;
+            try
+            {
+                // An OUT1 set point edited on its page; the user agrees to write and confirms the message.
+                Assert.True(Run(async () =>
+                {
+                    handler.ModifiedSensorSettings.OUT1Settings.SetPoint1 = 2300;
+                    Click(mainForm.WriteButton);
+                    return await Until(() => handler.OriginalSensorSettings.OUT1Settings.SetPoint1 == 2300 && Idle(), 20000);
+                }));
+                Assert.Equal(2300, link.Read().OUT1Settings.SetPoint1);
+
+                // Read gives the sensor's value back to the pages.
+                Assert.True(Run(async () =>
+                {
+                    handler.OriginalSensorSettings.OUT1Settings.SetPoint1 = handler.ModifiedSensorSettings.OUT1Settings.SetPoint1 = 0;
+                    Click(mainForm.ReadButton);
+                    return await Until(() => handler.OriginalSensorSettings.OUT1Settings.SetPoint1 == 2300 && handler.ModifiedSensorSettings.OUT1Settings.SetPoint1 == 2300 && Idle(), 20000);
+                }));
+            }
+            finally
+            {
+                Assert.True(BLECommandManager.Instance.CommitAllModified(link.Read(), original, null).Result);
+            }
         }
 
         [Fact]
@@ -380,7 +416,7 @@ namespace RadarSensor.Tests
             {
                 Run(() =>
                 {
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(All(page).First(control => control.Name == "btnTeachOUT1"), new object[] { EventArgs.Empty });
+                    Click(All(page).First(control => control.Name == "btnTeachOUT1"));
                     return true;
                 });
 

@@ -200,7 +200,7 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
-        public void PresetPage_RefusesAnIntervalEndBeforeItsStart_AndAnEmptyPeakSearchRange()
+        public void PresetPage_RefusesAnIntervalEndBeforeItsStart_AndAnEmptyOrReversedPeakSearchRange()
         {
             Read(original);
             Assert.True(IsValidData(preset));
@@ -211,7 +211,9 @@ namespace RadarSensor.Tests
             modified.ServiceSettings.IntervalMax = original.ServiceSettings.IntervalMax;
             modified.ServiceSettings.PeakSearchEnd = modified.ServiceSettings.PeakSearchStart;
             Assert.False(IsValidData(preset));
-            Assert.Equal(2, messageBoxes);
+            modified.ServiceSettings.PeakSearchEnd = modified.ServiceSettings.PeakSearchStart - 10;
+            Assert.False(IsValidData(preset));
+            Assert.Equal(3, messageBoxes);
         }
     }
 }

@@ -349,11 +349,11 @@ namespace RadarSensorMain.Handler
         }
 
         /// <summary>
-        /// Binds the auto-lock tick once, however often a connect or reconnect binds it again.
+        /// Unbind must match an earlier bind. Binding twice adds the handler twice, so each tick
+        /// would then run it twice.
         /// </summary>
         public void BindAutoLockTimer(bool isBind = true)
         {
-            autoLockTimer.Tick -= TmrAutoLock_Tick;
             if (isBind)
             {
                 autoLockTimer.Tick += TmrAutoLock_Tick;
