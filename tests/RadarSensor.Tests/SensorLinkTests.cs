@@ -31,13 +31,14 @@ namespace RadarSensor.Tests
 
         public void Connect()
         {
-            Assert.True(BluetoothLECommunication.Instance.ConnectToSelectedBLEDevice(Sensor.Address).Result);
+            Assert.True(Task.Run(() => BluetoothLECommunication.Instance.ConnectToSelectedBLEDevice(Sensor.Address)).Result);
         }
 
         public SensorSettings Read()
         {
             var sensorSettings = new SensorSettings();
-            Assert.True(BLECommandManager.Instance.ReadAllSensorSettings(sensorSettings).Result);
+            // Off the test thread, whose WinForms context (if a test made a control on it) has no message loop.
+            Assert.True(Task.Run(() => BLECommandManager.Instance.ReadAllSensorSettings(sensorSettings)).Result);
             return sensorSettings;
         }
     }
