@@ -433,6 +433,77 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
+        public void AnalogTeaching_TakesTwoLiveDistances_TheNearerAsSetPoint1_AndMarksThePage()
+        {
+            MethodInfo chartViewCallBack = typeof(MainFormHandler).GetMethod("ChartViewCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            WaveformEntity latest = null;
+            GlobalDelegate.DelegateNewSignalDataFromSensor chart = GlobalDelegate.Instance.NewSignalDataFromSensor;
+            GlobalDelegate.Instance.NewSignalDataFromSensor = entity => latest = (WaveformEntity)entity;
+            link.Sensor.TargetDistance = 1500;
+            var page = (Control)PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL).GetUserControlHandler().GetControl();
+            // The user teaches point 1 at the far target, moves it nearer, teaches point 2 and closes.
+            teach = form =>
+            {
+                WaveformEntity frame = latest;
+                double target = link.Sensor.TargetDistance.Value;
+                if (form.GetType().Name != "DistanceTeachingForm" || frame == null || Math.Abs(frame.PeakInfo1.Distance - target) > 24)
+                {
+                    return false;
+                }
+                chartViewCallBack.Invoke(handler, new object[] { "NEW_WAVE_FORM_OUT_PUT", frame });
+                form.BeginInvoke(new Action(() =>
+                {
+                    ((Button)All(form).First(control => control.Name == (target == 1500 ? "btnPoint1" : "btnPoint2"))).PerformClick();
+                    if (target != 1500)
+                    {
+                        ((Button)All(form).First(control => control.Name == "btnClose")).PerformClick();
+                    }
+                }));
+                link.Sensor.TargetDistance = 900;
+                return target != 1500;
+            };
+            try
+            {
+                Run(() =>
+                {
+                    Click(All(page).First(control => control.Name == "btnAnalogTeach"));
+                    return true;
+                });
+
+                Assert.InRange(handler.ModifiedSensorSettings.AnalogSettings.SetPoint1, 876, 924);
+                Assert.InRange(handler.ModifiedSensorSettings.AnalogSettings.SetPoint2, 1476, 1524);
+                Assert.Equal((decimal)handler.ModifiedSensorSettings.AnalogSettings.SetPoint1, ((NumericUpDown)All(page).First(control => control.Name == "nudAnalogSetPoint1")).Value);
+                Assert.Equal(CommonSettings.CHANGED_ITEM_FORE_COLOR, All(page).First(control => control.Name == "lblOutputDistance1").ForeColor);
+            }
+            finally
+            {
+                GlobalDelegate.Instance.NewSignalDataFromSensor = chart;
+                link.Sensor.TargetDistance = null;
+                handler.ModifiedSensorSettings.Clone(handler.OriginalSensorSettings);
+            }
+        }
+
+        [Fact]
+        public void BluetoothOff_DisablesTheSensorsConnecting_AndDisconnects()
+        {
+            try
+            {
+                // The user agrees and confirms the lost connection.
+                Assert.True(Run(() =>
+                {
+                    Click(Item(mainForm.ChartRibbonPanel, "btnBluetoothOFF"));
+                    return Until(() => !BluetoothLECommunication.Instance.IsConnected && handler.OriginalSensorSettings.OUT2Settings.SetPoint1 == 0, 10000);
+                }));
+            }
+            finally
+            {
+                link.Connect();
+            }
+            Assert.False(link.Read().BLESettings.IsConnectEnable);
+            Task.Run(() => BLECommandManager.Instance.SetConnectEnable(1)).Wait();
+        }
+
+        [Fact]
         public void LoadAndCommit_WritesTheFileToTheSensor_AndAsksForTheBaselineOfASparsePreset()
         {
             SensorSettings original = handler.OriginalSensorSettings.Clone();

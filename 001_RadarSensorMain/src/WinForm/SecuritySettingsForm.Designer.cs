@@ -32,7 +32,7 @@ namespace RadarSensorMain
             // 
             this.lblLockTimer.Location = new System.Drawing.Point(12, 15);
             this.lblLockTimer.Name = "lblLockTimer";
-            this.lblLockTimer.Size = new System.Drawing.Size(150, 13);
+            this.lblLockTimer.Size = new System.Drawing.Size(150, 20);
             this.lblLockTimer.TabIndex = 0;
             this.lblLockTimer.Tag = "TXT=SENSOR_SECURITY_DIALOG_AUTO_LOCK_TIMER";
             this.lblLockTimer.Text = "自動ロック時間:";
@@ -58,7 +58,7 @@ namespace RadarSensorMain
             // 
             this.lblOpenFilePassword.Location = new System.Drawing.Point(28, 75);
             this.lblOpenFilePassword.Name = "lblOpenFilePassword";
-            this.lblOpenFilePassword.Size = new System.Drawing.Size(134, 13);
+            this.lblOpenFilePassword.Size = new System.Drawing.Size(134, 20);
             this.lblOpenFilePassword.TabIndex = 3;
             this.lblOpenFilePassword.Tag = "TXT=SETTINGS_INFO_DOCITEM_TAB_BASIC_SECURITY_PASSWORD";
             this.lblOpenFilePassword.Text = "暗証番号:";
@@ -75,7 +75,7 @@ namespace RadarSensorMain
             // 
             this.lblConfirmOpenFilePassword.Location = new System.Drawing.Point(28, 102);
             this.lblConfirmOpenFilePassword.Name = "lblConfirmOpenFilePassword";
-            this.lblConfirmOpenFilePassword.Size = new System.Drawing.Size(134, 13);
+            this.lblConfirmOpenFilePassword.Size = new System.Drawing.Size(134, 20);
             this.lblConfirmOpenFilePassword.TabIndex = 5;
             this.lblConfirmOpenFilePassword.Tag = "TXT=SETTINGS_INFO_DOCITEM_TAB_BASIC_SECURITY_CONFIRM_PASSWORD";
             this.lblConfirmOpenFilePassword.Text = "暗証番号(確認):";

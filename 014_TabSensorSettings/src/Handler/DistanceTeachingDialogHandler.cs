@@ -16,7 +16,7 @@ namespace TabSensorSettings.Handler
     /// caller shows them after the dialog closes.
     /// - One-point teaching: set point 1 is the current distance.
     /// - Two-point teaching: two distances are taken. A window output and the analog output get them
-    ///   as set points 1 and 2; a single-point output gets the middle between them as set point 1.
+    ///   as set points 1 and 2, the nearer first; a single-point output gets the middle between them as set point 1.
     /// - Full auto teaching: from start to end the nearest distance is kept; set point 1 is that
     ///   distance moved by the teach offset (percent).
     /// </summary>
@@ -214,12 +214,8 @@ namespace TabSensorSettings.Handler
             {
                 return;
             }
-            if (teachingTarget == TeachingTarget.Analog)
-            {
-                setPoint1 = firstPoint;
-                setPoint2 = currentValue;
-            }
-            else if (GetOUTSettings().ActionMode == ActionMode.Window)
+            // The page keeps the analog set point 1 below set point 2, as a window's.
+            if (teachingTarget == TeachingTarget.Analog || GetOUTSettings().ActionMode == ActionMode.Window)
             {
                 setPoint1 = Math.Min(firstPoint, currentValue);
                 setPoint2 = Math.Max(firstPoint, currentValue);

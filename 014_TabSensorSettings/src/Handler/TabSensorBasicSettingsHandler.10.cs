@@ -149,6 +149,8 @@ namespace TabSensorSettings.Handler
                 tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.ValueChanged += OUT2SetPoint2NumericUpDown_ValueChanged;
 
                 UpdateDistanceRange();
+                UpdateModifiedControlsColor();
+                ChangedCallBack.Invoke("REFERESH_DATA_VIEW_MODE", null);
                 GlobalReference.Helper.UpdateTheSizeOfPanel(tabSensorBasicSettingsControl.OUT2Panel, out2Controls);
                 RefershExplorerBar();
             }

@@ -405,6 +405,7 @@ namespace TabSensorSettings.Handler
                 // Runs even when teaching was skipped, so the distance range always matches the
                 // current set points.
                 UpdateDistanceRange();
+                UpdateModifiedControlsColor();
             }
             catch (Exception err)
             {

@@ -262,6 +262,8 @@ namespace TabSensorSettings.Handler
                 this.tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.ValueChanged += this.OUT1SetPoint2NumericUpDown_ValueChanged;
 
                 this.UpdateDistanceRange();
+                this.UpdateModifiedControlsColor();
+                this.ChangedCallBack.Invoke("REFERESH_DATA_VIEW_MODE", null);
 
                 // Resizing the panel and refreshing the explorer bar come last, because the steps
                 // above change which controls are visible.
