@@ -189,7 +189,6 @@ namespace DevComponents.DotNetBar
                 if (tab.Panel != null) tab.Panel.Visible = tab == selected;
             }
             selected.Panel?.BringToFront();
-            FitHeight();
         }
 
         /// <summary>Makes the ribbon as high as the strip plus the tallest content of its panels.</summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using FileOperator.CSV;
 using GlobalReference.Enums;
 using RadarSensorEntity;
@@ -139,6 +141,55 @@ namespace RadarSensor.Tests
             Assert.False(monitor.ReplayTimer.Enabled);
             monitor.RecordSlider.Value = 1;
             Assert.Equal("1000.000", maximum());
+        }
+
+        // The program opens a copy of the recording in a folder of its own (MainFormHandler.OpenAnalyzsisFile).
+        private string OpenedCopy()
+        {
+            string copy = Path.Combine(Path.GetTempPath(), "AnalysisViewTests" + Path.GetRandomFileName(), "Recorder_0.CSV");
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
+            File.Copy(path, copy);
+            host.SelectTab(new AnalyzeParameters { MaxAmplitude = true });
+            host.OpenAnalysisFile(copy);
+            return copy;
+        }
+
+        [Fact]
+        public void Export_CopiesTheOpenedRecordingWhereTheUserSavesIt()
+        {
+            string opened = OpenedCopy();
+            string target = Path.Combine(Path.GetDirectoryName(opened), "Exported.CSV");
+            host.WhenShown<Form>(dialog =>
+            {
+                List<Control> controls = Descendants(dialog).ToList();
+                controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
+            });
+
+            ((SensorDataMonitorControl)host.Monitor.GetControl()).ExportButton.PerformClick();
+
+            Assert.Equal(File.ReadAllBytes(opened), File.ReadAllBytes(target));
+            Directory.Delete(Path.GetDirectoryName(opened), true);
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
+        [Fact]
+        public void Reset_ClearsThePanelAndDeletesTheOpenedCopy()
+        {
+            string opened = OpenedCopy();
+            var monitor = (SensorDataMonitorControl)host.Monitor.GetControl();
+            Assert.Equal("900.000", Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
+            host.WhenShown<Form>(message => message.Controls.OfType<Button>().First(button => button.Text == "OK").PerformClick());
+
+            monitor.ResetButton.PerformClick();
+
+            Assert.False(Directory.Exists(Path.GetDirectoryName(opened)));
+            Assert.Equal(string.Empty, Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3].ToString());
+            Assert.False(monitor.ReplayButton.Enabled);
         }
     }
 }

@@ -251,7 +251,7 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
-        public void LanguageSwitch_TakesEffectAtTheNextStart_IncludingRibbonTabsAndDockWindows()
+        public void LanguageSwitch_TakesEffectAtTheNextStart_IncludingRibbonTabsDockWindowsAndPageGroups()
         {
             // The File tab's language button shows the session's language, as InitRibbonControls sets it.
             void Choose(string button) => Run(() =>
@@ -261,7 +261,10 @@ namespace RadarSensor.Tests
                 Click(Item(mainForm.SenosrFilesRibbonPanel, button));
                 return true;
             });
-            // Closing writes the preferences; the next start reads them and translates the main form.
+            // Closing writes the preferences; the next start reads them and translates the main form,
+            // and the connect sequence refreshes the settings pages, which translate themselves.
+            ICommonInterface signalStrengthPage = PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_SIGNAL_STRENGTH_SETTINGS_CONTROL).GetUserControlHandler();
+            ExplorerBar Groups(Control control) => control as ExplorerBar ?? control.Controls.Cast<Control>().Select(Groups).FirstOrDefault(bar => bar != null);
             string[] Restart()
             {
                 handler.PrerfrenceFile.Write();
@@ -270,10 +273,11 @@ namespace RadarSensor.Tests
                     handler.ReadINIFile(preferences);
                     MultiLanguage.Instance.Language = handler.Language;
                     MultiLanguage.Instance.UpdateStrings(mainForm);
-                    return new[] { mainForm.TabDisplayRibbon.Text, mainForm.SettingsInfoDockContainerItem.Text, mainForm.SensorManualButtonItem.Text };
+                    signalStrengthPage.RefreshData(null);
+                    return new[] { mainForm.TabDisplayRibbon.Text, mainForm.SettingsInfoDockContainerItem.Text, mainForm.SensorManualButtonItem.Text, Groups((Control)signalStrengthPage.GetControl()).Groups[0].Text };
                 });
             }
-            string[] Texts(string language) => new[] { "SENSOR_RIBBON_DISPLAY_TAB", "SETTINGS_INFO_DOCITEM", "SENSOR_SOFT_MANUAL" }.Select(key => XMLResourceManager.Default.GetMLString(key + language)).ToArray();
+            string[] Texts(string language) => new[] { "SENSOR_RIBBON_DISPLAY_TAB", "SETTINGS_INFO_DOCITEM", "SENSOR_SOFT_MANUAL", "SETTINGS_INFO_DOCITEM_TAB_SIGNAL_STRENGTHE_SETTINGS" }.Select(key => XMLResourceManager.Default.GetMLString(key + language)).ToArray();
             try
             {
                 Choose("btnJapanese");

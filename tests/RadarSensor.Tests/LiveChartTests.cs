@@ -8,6 +8,7 @@ using GlobalReference;
 using GlobalReference.Enums;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorEntity.Entities.Signal;
+using TabSensorDataView.Controls;
 using TabSensorDataView.Handler;
 using Xunit;
 
@@ -106,6 +107,40 @@ namespace RadarSensor.Tests
                 host.FromRibbon("UNIT_TYPE", UnitTypeIndex.MM);
                 host.FromRibbon(HelperProfile.CHART_AXIS_X_INTERVAL, new NumericUpDown { Enabled = false });
                 host.FromRibbon(HelperProfile.CHART_AXIS_Y_MAX_AMPLITUDE, new NumericUpDown { Enabled = false });
+                PluginHost.DisconnectChartFromSensor();
+            }
+        }
+
+        [Fact]
+        public void DraggingTheSetPoint1Line_HandsOnTheSetPointUnderTheMouse()
+        {
+            PluginHost host = PluginHost.Instance;
+            SensorSettings original = link.Read();
+            original.IsShowOUT1SetPoint = true;
+            host.ConnectChartToSensor();
+            host.InitControlHandler(original);
+            var view = (TabSensorDataViewControl)host.Chart.GetControl();
+            Label line = view.SensorDataChartView.ModifyOUT1SetPoint1Label;
+            Axis axisX = view.SensorWaveChart.ChartAreas["ChartArea1"].AxisX;
+            Action<string> raise = name => typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(line, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            // Unlocked settings (MainFormHandler.UnLockSensorSettingsTabControl) switch on manual adjusting.
+            host.FromRibbon("EditMode", EditMode.IDLE);
+            try
+            {
+                Assert.True(PluginHost.WaitFor(() => line.Visible && axisX.Maximum == 5000, 5000));
+
+                // The user presses on the line, moves the mouse to 3000 mm and lets go.
+                raise("OnMouseDown");
+                Cursor.Position = view.SensorWaveChart.PointToScreen(new Point((int)axisX.ValueToPixelPosition(3000), line.Top + 50));
+                raise("OnMouseMove");
+                raise("OnMouseUp");
+
+                Assert.InRange((double)host.Received["ModifySetValue1"], 3000 - 30, 3000 + 30);
+            }
+            finally
+            {
+                host.FromRibbon("EditMode", EditMode.EDIT);
                 PluginHost.DisconnectChartFromSensor();
             }
         }

@@ -54,6 +54,9 @@ namespace RadarSensor.Tests
 
         public ICommonInterface Chart => Handler(SystemControlsName.SENSOR_CHART_VIEW_CONTROL);
 
+        /// <summary>The last value of each key a plugin handed to the host.</summary>
+        public System.Collections.Concurrent.ConcurrentDictionary<string, object> Received { get; } = new System.Collections.Concurrent.ConcurrentDictionary<string, object>();
+
         /// <summary>Where SaveRecordDataMode writes the recordings, Recorder_0.CSV, Recorder_1.CSV…</summary>
         public string RecordFolder { get; }
 
@@ -102,7 +105,7 @@ namespace RadarSensor.Tests
         {
             userSteps.Add(form =>
             {
-                if (!(form is T dialog))
+                if (!(form is T dialog) || form == mainForm)
                 {
                     return false;
                 }
@@ -174,6 +177,7 @@ namespace RadarSensor.Tests
 
         private void CallBack(string source, object name, object value)
         {
+            Received[name.ToString()] = value;
             switch (name.ToString())
             {
                 case "SaveRecordDataMode":

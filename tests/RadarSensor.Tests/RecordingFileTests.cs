@@ -81,6 +81,28 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
+        public void SparseRecordingIsReadBackWithItsDecimalBaselines()
+        {
+            // The live view scales the sparse baselines from the wave bytes, so they carry decimals.
+            SensorEntity recording = Recording("1.3.0");
+            recording.SensorSettings.ActionSettings.PresetMode = PresetMode.Sparse;
+            double[] top = { 350.4, 351.7, 352.5, 353.2 };
+            foreach (double amplitude in top)
+            {
+                recording.BaseLineTopList.Add(new SensorPoint(0, amplitude));
+                recording.BaseLineTopHysList.Add(new SensorPoint(0, Math.Floor(amplitude) - 10));
+                recording.BaseLineBottomList.Add(new SensorPoint(0, amplitude - 100.5));
+                recording.BaseLineBottomHysList.Add(new SensorPoint(0, Math.Floor(amplitude) - 90));
+            }
+
+            SensorEntity read = new RadarSensorDataOperator().Read(Written(recording));
+
+            Assert.NotNull(read);
+            Assert.Equal(top, read.BaseLineTopList.ConvertAll(point => point.PointY));
+            Assert.Equal(249.9, read.BaseLineBottomList[0].PointY);
+        }
+
+        [Fact]
         public void FileWhoseTextNoLongerMatchesItsHashIsRefused()
         {
             string path = Written(Recording("1.3.0"));

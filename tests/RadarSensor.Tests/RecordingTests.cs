@@ -59,5 +59,37 @@ namespace RadarSensor.Tests
                 link.Sensor.TargetDistance = null;
             }
         }
+
+        [Fact]
+        public void CycleTimeOfOneSecond_RecordsARowASecond()
+        {
+            host.ConnectChartToSensor();
+            host.InitControlHandler(link.Read());
+            var chart = (TabSensorDataViewlHandler)host.Chart;
+            var monitor = (SensorDataMonitorControl)host.Monitor.GetControl();
+            try
+            {
+                Assert.True(PluginHost.WaitFor(() => chart.OriginalSensorEntity != null, 5000));
+                int written = Directory.GetFiles(host.RecordFolder).Length;
+                host.SelectTab(null);
+                monitor.CycleTimeComboBox.SelectedIndex = 1;
+
+                monitor.RecordButton.PerformClick();
+                PluginHost.WaitFor(() => false, 3500);
+                monitor.RecordButton.PerformClick();
+
+                Assert.True(PluginHost.WaitFor(() => Directory.GetFiles(host.RecordFolder).Length > written, 5000));
+                string path = Directory.GetFiles(host.RecordFolder).OrderBy(File.GetLastWriteTime).Last();
+                var times = new RadarSensorDataOperator().Read(path, true).RawDataChartYList
+                    .Select(row => DateTime.ParseExact(row[1], "yyyyMMddHHmmss.fff", System.Globalization.CultureInfo.InvariantCulture)).ToList();
+                Assert.InRange(times.Count, 2, 4);
+                Assert.All(times.Skip(1).Zip(times, (next, previous) => (next - previous).TotalSeconds), seconds => Assert.InRange(seconds, 0.6, 1.4));
+            }
+            finally
+            {
+                monitor.CycleTimeComboBox.SelectedIndex = 0;
+                PluginHost.DisconnectChartFromSensor();
+            }
+        }
     }
 }

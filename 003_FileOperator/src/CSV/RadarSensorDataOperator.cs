@@ -790,7 +790,7 @@ namespace FileOperator.CSV
 
         /// <summary>
         /// An empty section gives an empty list. Write leaves the section empty when the sensor is
-        /// not in sparse or object-detection mode. Values are parsed as integers.
+        /// not in sparse or object-detection mode. Values are parsed as decimals, as Write writes them.
         /// </summary>
         private List<double> ReadBaseTopDataset(StreamReader reader)
         {
@@ -813,7 +813,7 @@ namespace FileOperator.CSV
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        peakResult.Add(Convert.ToInt32(item));
+                        peakResult.Add(Convert.ToDouble(item));
                     }
                 }
             }
@@ -842,7 +842,7 @@ namespace FileOperator.CSV
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        peakResult.Add(Convert.ToInt32(item));
+                        peakResult.Add(Convert.ToDouble(item));
                     }
                 }
             }
@@ -871,7 +871,7 @@ namespace FileOperator.CSV
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        peakResult.Add(Convert.ToInt32(item));
+                        peakResult.Add(Convert.ToDouble(item));
                     }
                 }
             }
@@ -900,7 +900,7 @@ namespace FileOperator.CSV
                 {
                     if (!string.IsNullOrEmpty(item))
                     {
-                        peakResult.Add(Convert.ToInt32(item));
+                        peakResult.Add(Convert.ToDouble(item));
                     }
                 }
             }

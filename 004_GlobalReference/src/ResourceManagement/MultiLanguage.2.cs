@@ -7,8 +7,8 @@ namespace GlobalReference.ResourceManagement
     {
         /// <summary>
         /// Sets the control's text from the display-text part of its Tag, and the texts of the
-        /// items a ribbon bar, tool strip, ribbon (its tabs), dock bar (its windows) or context menu
-        /// bar holds from theirs. An empty Tag keeps the text.
+        /// items a ribbon bar, tool strip, ribbon (its tabs), dock bar (its windows), context menu
+        /// bar or explorer bar (its groups) holds from theirs. An empty Tag keeps the text.
         /// </summary>
         public void UpdateDevControlsText(Control ctrl)
         {
@@ -20,7 +20,7 @@ namespace GlobalReference.ResourceManagement
                 return;
             }
 
-            SubItemsCollection items = (ctrl as RibbonControl)?.Items ?? (ctrl as Bar)?.Items ?? (ctrl as ContextMenuBar)?.Items;
+            SubItemsCollection items = (ctrl as RibbonControl)?.Items ?? (ctrl as Bar)?.Items ?? (ctrl as ContextMenuBar)?.Items ?? (ctrl as ExplorerBar)?.Groups;
             if (items != null)
             {
                 foreach (BaseItem item in items)
