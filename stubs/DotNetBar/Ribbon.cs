@@ -38,6 +38,11 @@ namespace DevComponents.DotNetBar
         public string LicenseKey { get; set; }
         public eDotNetBarStyle Style { get; set; }
 
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return new Size(Width, itemsPanel.GetPreferredSize(Size.Empty).Height + title.Height);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             title.Text = Text;
@@ -189,6 +194,7 @@ namespace DevComponents.DotNetBar
                 if (tab.Panel != null) tab.Panel.Visible = tab == selected;
             }
             selected.Panel?.BringToFront();
+            FitHeight();
         }
 
         /// <summary>Makes the ribbon as high as the strip plus the tallest content of its panels.</summary>
@@ -200,8 +206,9 @@ namespace DevComponents.DotNetBar
 
         public override Size GetPreferredSize(Size proposedSize)
         {
-            int content = Controls.OfType<RibbonPanel>().SelectMany(p => p.Controls.Cast<Control>()).Select(c => c.Height).DefaultIfEmpty(0).Max();
-            return new Size(Width, StripHeight + Math.Max(content, 60) + 6);
+            // From what the bars need, not their docked height: AutoSize lays the ribbon out again and again.
+            int content = Controls.OfType<RibbonPanel>().SelectMany(p => p.Controls.Cast<Control>().Select(c => c.GetPreferredSize(Size.Empty).Height + p.Padding.Vertical)).DefaultIfEmpty(0).Max();
+            return new Size(Width, StripHeight + Math.Max(content, 60));
         }
     }
 }
