@@ -43,6 +43,14 @@ namespace DevComponents.DotNetBar
             return new Size(Width, itemsPanel.GetPreferredSize(Size.Empty).Height + title.Height);
         }
 
+        /// <summary>A bar docked in a row grows to the width its items need, as the ribbon lays it out.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            int needed = itemsPanel.GetPreferredSize(Size.Empty).Width;
+            if (Dock == DockStyle.Left && Width < needed) Width = needed;
+            base.OnLayout(levent);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             title.Text = Text;

@@ -101,9 +101,30 @@ namespace RadarSensor.Tests
 
                 host.FromRibbon("UNIT_TYPE", UnitTypeIndex.CM);
                 Assert.True(PluginHost.WaitFor(() => axisX.Minimum == 20 && axisX.Maximum == 500 && signal.Points[0].XValue == 20, 5000));
+
+                // A redraw interval of 1000 ms: the frames in between leave the chart as it is.
+                host.FromRibbon(HelperProfile.WAVE_INTERVAL, true);
+                host.FromRibbon(HelperProfile.WAVE_INTERVAL_VALUE, 1000.0);
+                int frames = 0, redraws = 0;
+                DataPoint drawn = null;
+                GlobalDelegate.DelegateNewSignalDataFromSensor draw = GlobalDelegate.Instance.NewSignalDataFromSensor;
+                GlobalDelegate.Instance.NewSignalDataFromSensor = entity =>
+                {
+                    draw(entity);
+                    frames++;
+                    if (signal.Points[0] != drawn)
+                    {
+                        drawn = signal.Points[0];
+                        redraws++;
+                    }
+                };
+                PluginHost.WaitFor(() => false, 3000);
+                Assert.InRange(redraws, 2, 4);
+                Assert.True(frames > 2 * redraws);
             }
             finally
             {
+                host.FromRibbon(HelperProfile.WAVE_INTERVAL, false);
                 host.FromRibbon("UNIT_TYPE", UnitTypeIndex.MM);
                 host.FromRibbon(HelperProfile.CHART_AXIS_X_INTERVAL, new NumericUpDown { Enabled = false });
                 host.FromRibbon(HelperProfile.CHART_AXIS_Y_MAX_AMPLITUDE, new NumericUpDown { Enabled = false });
