@@ -6,7 +6,10 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
+using FileOperator.CSV;
+using FilesOperatorPlugin;
 using GlobalReference;
 using GlobalReference.Enums;
 using GlobalReference.Interface;
@@ -21,6 +24,7 @@ using RadarSensorMain;
 using RadarSensorMain.Controls;
 using RadarSensorMain.Handler;
 using RadarSensorMain.WinForm;
+using SensorDataMonitor.Controls;
 using TabSensorDataView;
 using TabSensorSignalStrengthSettings.Controls;
 using Xunit;
@@ -30,8 +34,9 @@ namespace RadarSensor.Tests
     /// <summary>
     /// The main window's dialogs and background jobs through 001's handlers, on the program's
     /// thread, with the simulated sensor read as the splash reads it: sensor information and About,
-    /// the help PDFs, the language switch, security settings and auto-lock, the dock windows, a
-    /// user plugin, the reconnection after a lost link and the OUT1/OUT2 boxes of the live data.
+    /// the help PDFs, the language switch, security settings and auto-lock, the dock windows, the
+    /// log tree's import and batch analysis, a user plugin, the reconnection after a lost link and
+    /// the OUT1/OUT2 boxes of the live data.
     /// </summary>
     [Collection(SimulatedSensorLink.CollectionName)]
     public class DialogsAndBackgroundJobsTests : IClassFixture<SimulatedSensorLink>, IDisposable
@@ -73,15 +78,18 @@ namespace RadarSensor.Tests
                 {
                     handler.SetMainForm(new MainForm());
                 }
-                // The settings tabs MainForm_Load creates.
+                // The analysis view, settings tabs and monitor panel MainForm_Load creates.
                 if (!tabsCreated)
                 {
                     if (PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL) == null)
                     {
                         PluginInfo.Instance.LoadPlugins();
                         PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
+                        PluginInfo.Instance.CreatePluginInstance<FileOperatorPlugin>();
                     }
+                    handler.CreateChartAnalyzeView();
                     handler.CreateTabs();
+                    handler.CreateSensorDataMonitor();
                     tabsCreated = true;
                 }
                 // MainForm_Shown gives the pages the settings read from the sensor.
@@ -397,6 +405,93 @@ namespace RadarSensor.Tests
             }, form => Press(form, "OK"));
 
             Assert.Equal(new[] { new[] { false, true }, new[] { false, true }, new[] { false, false }, new[] { true, true } }, states);
+        }
+
+        /// <summary>A new folder of the log tree, listed as the start lists it (LoadTreeView), and selected.</summary>
+        private Node SelectLogFolder(string folder)
+        {
+            Directory.CreateDirectory(folder);
+            typeof(MainFormHandler).GetMethod("LoadTreeView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(handler, null);
+            return mainForm.CSVFileListTreeView.SelectedNode = mainForm.CSVFileListTreeView.Nodes[0].Nodes.Find(Path.GetFileName(folder), false).Single();
+        }
+
+        private static SensorDataMonitorControl Monitor => (SensorDataMonitorControl)PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_DATA_MONITOR_CONTROL).GetUserControlHandler().GetControl();
+
+        [Fact]
+        public void ImportFromTheMonitorPanel_CopiesTheRecordingIntoTheSelectedFolderAndItsNode()
+        {
+            string folder = Path.Combine(RecordSettings.RECORED_CSV_FOLDER_PATH, "Import" + Path.GetRandomFileName().Replace(".", ""));
+            string recording = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName().Replace(".", "") + ".CSV");
+            new RadarSensorDataOperator().Write(recording, RecordingFileTests.Recording("1.3.0"), null);
+            try
+            {
+                Node folderNode = Run(() =>
+                {
+                    Node node = SelectLogFolder(folder);
+                    Click(Monitor.ImportButton);
+                    return node;
+                }, dialog =>
+                {
+                    // The user types the recording's path into the file dialog and opens it.
+                    IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
+                    All(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = recording;
+                    All(dialog).OfType<Button>().First(button => button.Text == "Open").PerformClick();
+                });
+
+                string copy = Path.Combine(folder, Path.GetFileName(recording));
+                Assert.Equal(File.ReadAllBytes(recording), File.ReadAllBytes(copy));
+                Assert.Equal(new[] { copy }, folderNode.Nodes.Cast<Node>().Select(node => node.TagString));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                File.Delete(recording);
+            }
+        }
+
+        [Fact]
+        public void BatchAnalysis_OfTwoRecordingsChosenInTheLogTree_ReplaysTheirRecordsOneCycleApart()
+        {
+            string folder = Path.Combine(RecordSettings.RECORED_CSV_FOLDER_PATH, "Batch" + Path.GetRandomFileName().Replace(".", ""));
+            string selection = RecordSettings.RECORD_FILE_SELECTED_FILE_PATH;
+            var csv = new RadarSensorDataOperator();
+            try
+            {
+                // Two recordings of three records at 0, 10 and 20 s, every second; the dialog saves
+                // its choice where the splash names it (a session folder), here in the log folder.
+                Directory.CreateDirectory(folder);
+                csv.Write(Path.Combine(folder, "Recorder_0.CSV"), RecordingFileTests.Recording("1.3.0"), null);
+                csv.Write(Path.Combine(folder, "Recorder_1.CSV"), RecordingFileTests.Recording("1.3.0"), null);
+                RecordSettings.RECORD_FILE_SELECTED_FILE_PATH = Path.Combine(folder, "AnalyzsisFileList.xml");
+                Run(() =>
+                {
+                    SelectLogFolder(folder);
+                    Click(mainForm.MultiAnalysisButtonItem);
+                    return true;
+                }, form =>
+                {
+                    // The user ticks both files and analyses; the progress dialog closes itself.
+                    if (form is MultiCSVAnalysisForm dialog)
+                    {
+                        dialog.MultiCSVFileListDataGridView.Rows.Cast<DataGridViewRow>().ToList().ForEach(row => row.Cells[3].Value = true);
+                        dialog.OKButton.PerformClick();
+                    }
+                    else if (form.GetType().Name != "ProgressBarForm")
+                    {
+                        form.Close();
+                    }
+                });
+
+                // The merged file the analysis view opened, and the monitor panel's six records.
+                string merged = ((CommonInterface)PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL).GetUserControlHandler()).OpenedFilePath;
+                Assert.Equal(new[] { "0000000", "0000010", "0000020", "0000021", "0000022", "0000023" }, csv.Read(merged, true).RawDataChartYTimerList);
+                Assert.True(Run(async () => await Until(() => Monitor.RecordSlider.Maximum == 5, 10000)));
+            }
+            finally
+            {
+                RecordSettings.RECORD_FILE_SELECTED_FILE_PATH = selection;
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace RadarSensor.Tests
 
         // A recording as the live view builds it: an "index" x header plus depths, and rows of
         // record time, time stamp and one amplitude per depth, with the peaks of each row.
-        private static SensorEntity Recording(string csvVersion)
+        internal static SensorEntity Recording(string csvVersion)
         {
             SensorEntity recording = new SensorEntity { CSVVersion = csvVersion, StepLength = 0.5f, RecordCycleTime = RecordCycleTime.Record_1s };
             recording.RawDataChartXList = new List<string> { "index", "0.2", "0.7", "1.2", "1.7" };

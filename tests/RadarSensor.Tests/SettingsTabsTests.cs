@@ -7,6 +7,7 @@ using GlobalReference;
 using GlobalReference.Enums;
 using GlobalReference.Interface;
 using InterfaceImplement.Implement;
+using Plugin;
 using RadarSensorCommunication.Command;
 using RadarSensorEntity.Entities.Settings;
 using TabSensorDataEdit;
@@ -214,6 +215,32 @@ namespace RadarSensor.Tests
             modified.ServiceSettings.PeakSearchEnd = modified.ServiceSettings.PeakSearchStart - 10;
             Assert.False(IsValidData(preset));
             Assert.Equal(3, messageBoxes);
+        }
+
+        /// <summary>
+        /// The basic page (014) as MainForm_Load loads it from Plugins/: unlocking refreshes it and
+        /// sends EditMode IDLE (UnLockSensorSettingsTabControl), the auto-lock sends HIDDEN
+        /// (TmrAutoLock_Tick); the locked view then shows the set points read from the sensor.
+        /// </summary>
+        [Fact]
+        public void BasicPage_LockedAgainAfterUnlocking_ShowsTheSetPointsReadFromTheSensor()
+        {
+            if (PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL) == null)
+            {
+                PluginInfo.Instance.LoadPlugins();
+                PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
+            }
+            ICommonInterface basic = PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL).GetUserControlHandler();
+            basic.Initialize(original, modified);
+            basic.RefreshData(original);
+
+            basic.RefreshData(null);
+            basic.SetItemsValue("EditMode", EditMode.IDLE);
+            basic.SetItemsValue("EditMode", EditMode.HIDDEN);
+
+            Func<string, decimal> locked = name => ((NumericUpDown)basic.GetControl().GetType().GetProperty(name).GetValue(basic.GetControl())).Value;
+            Assert.Equal((decimal)original.OUT1Settings.SetPoint1, locked("OUT1SetPoint1LockNumericUpDown"));
+            Assert.Equal((decimal)original.OUT2Settings.SetPoint1, locked("OUT2SetPoint1LockNumericUpDown"));
         }
     }
 }

@@ -364,6 +364,8 @@ namespace TabSensorSettings.Handler
             }
             else if (originalSensorSettings.OUT1Settings.IsOutPut)
             {
+                tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
                 // THRESHOLD has a single setpoint, so only the first read-only panel is shown with
                 // the generic setpoint caption; WINDOW shows both. Other action modes and
                 // non-output pins show neither.
@@ -395,6 +397,8 @@ namespace TabSensorSettings.Handler
             // OUT2 follows the same rules as OUT1, independently of OUT1's state.
             if (originalSensorSettings.OUT2Settings.IsOutPut)
             {
+                tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT2Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
                 if (originalSensorSettings.OUT2Settings.ActionMode == ActionMode.THRESHOLD)
                 {
                     tabSensorBasicSettingsControl.OUT2SetPoint1LockLabel.Text = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
