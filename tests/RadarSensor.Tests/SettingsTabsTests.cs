@@ -231,6 +231,7 @@ namespace RadarSensor.Tests
                 PluginInfo.Instance.CreatePluginInstance<ControlPlugin>();
             }
             ICommonInterface basic = PluginInfo.Instance.GetControlPluginInstance(SystemControlsName.SENSOR_BASIC_SETTINGS_CONTROL).GetUserControlHandler();
+            basic.CallBack((name, value) => callBacks.Add(name.ToString()));
             basic.Initialize(original, modified);
             basic.RefreshData(original);
 
