@@ -28,6 +28,7 @@ using SensorDataMonitor.Controls;
 using TabSensorDataView;
 using TabSensorSignalStrengthSettings.Controls;
 using Xunit;
+using static RadarSensor.Tests.ProgramStartTests.ProgramThread;
 
 namespace RadarSensor.Tests
 {
@@ -150,39 +151,6 @@ namespace RadarSensor.Tests
                     timer.Dispose();
                 }
             });
-        }
-
-        /// <summary>Waits on the program's thread, its messages handled meanwhile, until the condition holds or the time is up.</summary>
-        private static async Task<bool> Until(Func<bool> condition, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                await Task.Delay(50);
-            }
-            return true;
-        }
-
-        /// <summary>A user's click on a ribbon item or a button (the main form itself is not shown here).</summary>
-        private static void Click(object target)
-        {
-            if (target is BaseItem item)
-            {
-                typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
-                return;
-            }
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>The item of that name on the ribbon bars of the panel.</summary>
-        private static BaseItem Item(Control panel, string name)
-        {
-            IEnumerable<BaseItem> All(IEnumerable<BaseItem> items) => items.SelectMany(item => new[] { item }.Concat(All(item.SubItems)));
-            return All(panel.Controls.OfType<RibbonBar>().SelectMany(bar => bar.Items)).First(item => item.Name == name);
         }
 
         private static void Press(Form form, string text)

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using GlobalReference;
 using GlobalReference.Enums;
@@ -13,6 +15,7 @@ using RadarSensorCommunication.Command;
 using RadarSensorEntity.Entities.Settings;
 using RadarSensorMain;
 using RadarSensorMain.Handler;
+using DevComponents.DotNetBar;
 using Xunit;
 
 namespace RadarSensor.Tests
@@ -76,6 +79,39 @@ namespace RadarSensor.Tests
                 thread.Start();
                 ready.Wait();
                 return control;
+            }
+
+            /// <summary>Waits on the program's thread, its messages handled meanwhile, until the condition holds or the time is up.</summary>
+            public static async Task<bool> Until(Func<bool> condition, int milliseconds)
+            {
+                DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+                while (!condition())
+                {
+                    if (DateTime.Now > end)
+                    {
+                        return false;
+                    }
+                    await Task.Delay(50);
+                }
+                return true;
+            }
+
+            /// <summary>A user's click on a ribbon item or a button (the main form itself is not shown here).</summary>
+            public static void Click(object target)
+            {
+                if (target is BaseItem item)
+                {
+                    typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
+                    return;
+                }
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { EventArgs.Empty });
+            }
+
+            /// <summary>The item of that name on the ribbon bars of the panel.</summary>
+            public static BaseItem Item(Control panel, string name)
+            {
+                IEnumerable<BaseItem> All(IEnumerable<BaseItem> items) => items.SelectMany(item => new[] { item }.Concat(All(item.SubItems)));
+                return All(panel.Controls.OfType<RibbonBar>().SelectMany(bar => bar.Items)).First(item => item.Name == name);
             }
 
             public static T Run<T>(Func<Task<T>> job)

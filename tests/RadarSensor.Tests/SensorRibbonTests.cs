@@ -24,6 +24,7 @@ using RadarSensorMain.WinForm;
 using TabSensorDataView;
 using TabSensorDetail;
 using Xunit;
+using static RadarSensor.Tests.ProgramStartTests.ProgramThread;
 
 namespace RadarSensor.Tests
 {
@@ -196,40 +197,6 @@ namespace RadarSensor.Tests
                 return teach != null && teach(form);
             }
             form.BeginInvoke(click);
-            return true;
-        }
-
-        /// <summary>A user's click on a ribbon item.</summary>
-        private static void Click(BaseItem item)
-        {
-            typeof(BaseItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, null);
-        }
-
-        /// <summary>A user's click on a button (the main form itself is not shown here).</summary>
-        private static void Click(Control button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>The item of that name on the ribbon bars of the panel.</summary>
-        private static BaseItem Item(Control panel, string name)
-        {
-            IEnumerable<BaseItem> Items(IEnumerable<BaseItem> items) => items.SelectMany(item => new[] { item }.Concat(Items(item.SubItems)));
-            return Items(panel.Controls.OfType<RibbonBar>().SelectMany(bar => bar.Items)).First(item => item.Name == name);
-        }
-
-        /// <summary>Waits on the program's thread, its messages handled meanwhile, until the condition holds or the time is up.</summary>
-        private static async Task<bool> Until(Func<bool> condition, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end)
-                {
-                    return false;
-                }
-                await Task.Delay(50);
-            }
             return true;
         }
 
