@@ -3,12 +3,14 @@
 // e.g. "C0FFEE000001;1A1M"); unset, no sensor is found. It advertises as company 3026 with "1A1M", pairs,
 // answers every command from its own registers (the layout BLECommandManager uses: AES-128-CBC over bytes 3..,
 // replies [0x02, error type, error code, name, payload]), and sends signal frames computed from its settings
-// and a simulated target while a client is subscribed.
+// and a simulated target while a client is subscribed. It reports the name it is given until another is written,
+// and after a committed firmware transfer the version that the received image names.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Windows.Devices.Bluetooth;
@@ -52,8 +54,9 @@ namespace RadarSensorSimulation
         private SimulatedSensor(ulong address, string name)
         {
             Address = address;
-            Name = name;
             ResetRegisters(true, true);
+            registers[NameRegister] = Encoding.UTF8.GetBytes(name);
+            Name = name;
             versions[1] = "01.14"; // HMI
             versions[2] = "01.05"; // PCR
             versions[3] = "01.00"; // BLE
@@ -352,6 +355,12 @@ namespace RadarSensorSimulation
                     if (firmwareTarget != 0x80)
                     {
                         activeBank = (byte)(3 - activeBank);
+                    }
+                    // The images of the shipped firmware file read "<ID> <major>.<minor> ..."; the sensor then reports that version.
+                    Match imageVersion = Regex.Match(Encoding.ASCII.GetString(firmwareImage.ToArray()), @"^\S+ (\d+)\.(\d+) ");
+                    if (imageVersion.Success)
+                    {
+                        versions[(byte)(firmwareTarget == 0x80 ? 1 : 2)] = $"{int.Parse(imageVersion.Groups[1].Value):d2}.{int.Parse(imageVersion.Groups[2].Value):d2}";
                     }
                     firmwareImage = null;
                     return Reply(name);

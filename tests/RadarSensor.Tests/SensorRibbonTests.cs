@@ -347,6 +347,8 @@ namespace RadarSensor.Tests
             Assert.True(Reconnected());
             BLECommandManager.Instance.GetSensorMode().Wait();
             Assert.False(BluetoothLECommunication.Instance.IsBootMode);
+            // The sensor runs the version of the file's images.
+            Assert.Equal("Ver.01.15", handler.OriginalSensorSettings.IOLinkSettings.FirmwareVersion);
         }
 
         [Fact]
