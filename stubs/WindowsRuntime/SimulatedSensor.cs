@@ -164,10 +164,8 @@ namespace RadarSensorSimulation
                 devices = Devices.Distinct().ToList();
             }
             Disconnect();
-            foreach (BluetoothLEDevice device in devices)
-            {
-                device.RaiseConnectionStatusChanged();
-            }
+            // As a radio stack does, the drop is reported after the link's supervision time-out, to the devices that held the link then.
+            Task.Delay(500).ContinueWith(t => devices.ForEach(device => device.RaiseConnectionStatusChanged()));
         }
         #endregion
 
