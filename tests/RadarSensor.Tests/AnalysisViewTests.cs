@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using FileOperator.CSV;
 using GlobalReference.Enums;
 using RadarSensorEntity;
@@ -122,6 +123,28 @@ namespace RadarSensor.Tests
 
             Assert.True(PluginHost.WaitFor(() => "2".Equals(Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]), 5000));
             Assert.Equal("2100.000", Basic.Rows[(int)BasicRowIndex.MaxAmplitude][3]);
+        }
+
+        [Fact]
+        public void DistanceBetweenPeaks_WithTheSignalStrengthFilter_DrawsTheFilteredDistances()
+        {
+            host.SelectTab(new AnalyzeParameters { MaxAmplitude = true });
+            host.OpenAnalysisFile(path);
+            var control = (TabSensorDataAnalyzeViewControl)host.AnalyzeView.GetControl();
+            Series signal = Descendants(control).OfType<Chart>().First().Series["Signal"];
+            Func<double[]> drawn = () => signal.Points.Select(point => point.YValues[0]).Distinct().ToArray();
+
+            // "Maximum distance between peaks": 1640 - 1240 mm; filtered, the distance of the highest signal.
+            control.ChartTypeComboBox.SelectedIndex = 10;
+            Assert.True(control.PointCheckBox.Enabled);
+            Assert.Equal(new[] { 400.0 }, drawn());
+            control.PointCheckBox.Checked = true;
+            Assert.Equal(new[] { 1240.0 }, drawn());
+            control.PointCheckBox.Checked = false;
+            Assert.Equal(new[] { 400.0 }, drawn());
+
+            control.ChartTypeComboBox.SelectedIndex = 1;
+            Assert.False(control.PointCheckBox.Enabled);
         }
 
         [Fact]
