@@ -20,12 +20,11 @@ namespace DevComponents.AdvTree
         public Color LineColor { get; set; }
     }
 
-    /// <summary>Cell of a node; the node's first cell holds its text, path tag and edit flag.</summary>
+    /// <summary>Cell of a node; the node's first cell holds its text and edit flag.</summary>
     public class Cell
     {
         internal Cell(Node parent) { Parent = parent; }
         public Node Parent { get; }
-        public string TagString { get => Parent.TagString; set => Parent.TagString = value; }
         public bool Editable { get => Parent.Editable; set => Parent.Editable = value; }
     }
 

@@ -26,12 +26,12 @@ namespace RadarSensorMain.Handler
             {
                 // TagString holds the full path of the edited item; the cell's own text is not
                 // used for the old name because BeforeCellEdit strips the extension from it.
-                string oldname = Path.GetFileName(e.Cell.TagString);
+                string oldname = Path.GetFileName(e.Cell.Parent.TagString);
 
                 if (e.NewText != oldname && !string.IsNullOrEmpty(e.NewText))
                 {
-                    string oldPath = e.Cell.TagString;
-                    string newPath = Path.GetDirectoryName(e.Cell.TagString) + Path.DirectorySeparatorChar + e.NewText;
+                    string oldPath = e.Cell.Parent.TagString;
+                    string newPath = Path.GetDirectoryName(e.Cell.Parent.TagString) + Path.DirectorySeparatorChar + e.NewText;
 
                     // Only a node whose parent sits at level 1 and whose path is an existing
                     // directory is renamed as a folder; every other case goes down the file
