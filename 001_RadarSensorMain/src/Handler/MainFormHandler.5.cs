@@ -632,6 +632,9 @@ namespace RadarSensorMain.Handler
 
                 Task.Run(() =>
                 {
+                    var isTerminated = false;
+                    try
+                    {
                     // Playback is stopped before the file is reloaded; the analyze view itself is
                     // excluded from the notice.
                     NotifyAllControlPlugin("STOP_PLAY_MODE", null, SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
@@ -647,6 +650,7 @@ namespace RadarSensorMain.Handler
                     progressBarForm.Next();
 
                     progressBarForm.Terminate();
+                    isTerminated = true;
 
                     // The INI values are saved and the other plugins notified only after the view
                     // has the reloaded data.
@@ -662,9 +666,18 @@ namespace RadarSensorMain.Handler
 
                     NotifyAllControlPlugin(changedObject, changedValue, SystemControlsName.SENSOR_CHART_ANALYZE_VIEW_CONTROL);
 
+                    }
+                    catch (Exception ex)
+                    {
+                        LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, LogType.EXCEPTION));
+                        if (!isTerminated)
+                        {
+                            progressBarForm.Terminate();
+                        }
+                    }
                 });
-                // Modal until the worker calls Terminate; if the worker throws first, Terminate is
-                // never reached.
+                // Modal until the worker calls Terminate, which it also does if it throws before
+                // reaching it.
                 progressBarForm.ShowDialog();
             }
             else
