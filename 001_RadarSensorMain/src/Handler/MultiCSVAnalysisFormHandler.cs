@@ -449,7 +449,7 @@ namespace RadarSensorMain.Handler
                     for (int i = 0; i < 10; i++)
                     {
                         lastTime = lastTime + 1;
-                        nextTime = Helper.GetNextTime(lastTime);
+                        nextTime = lastTime = Helper.GetNextTime(lastTime);
                     }
 
                     break;
@@ -457,7 +457,7 @@ namespace RadarSensorMain.Handler
                     for (int i = 0; i < 60; i++)
                     {
                         lastTime = lastTime + 1;
-                        nextTime = Helper.GetNextTime(lastTime);
+                        nextTime = lastTime = Helper.GetNextTime(lastTime);
                     }
 
                     break;
@@ -465,7 +465,7 @@ namespace RadarSensorMain.Handler
                     for (int i = 0; i < 600; i++)
                     {
                         lastTime = lastTime + 1;
-                        nextTime = Helper.GetNextTime(lastTime);
+                        nextTime = lastTime = Helper.GetNextTime(lastTime);
                     }
 
                     break;
@@ -473,7 +473,7 @@ namespace RadarSensorMain.Handler
                     for (int i = 0; i < 3600; i++)
                     {
                         lastTime = lastTime + 1;
-                        nextTime = Helper.GetNextTime(lastTime);
+                        nextTime = lastTime = Helper.GetNextTime(lastTime);
                     }
 
                     break;
