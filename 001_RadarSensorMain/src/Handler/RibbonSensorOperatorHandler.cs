@@ -26,6 +26,7 @@ namespace RadarSensorMain.Handler
 
         RibbonSensorOperator ribbonSensorOperator = new RibbonSensorOperator();
         private static RibbonSensorOperatorHandler ribbonSensorOperatorHandler;
+        private volatile bool firmwareTransferFailed;
         
         #endregion ====================
 
@@ -85,6 +86,7 @@ namespace RadarSensorMain.Handler
 
         private async void ResetSensorButtonItem_ClickAsync(object sender, EventArgs e)
         {
+            var reconnectionDisabled = false;
             try
             {
                 var bluetoothAddress = BluetoothLECommunication.Instance.ConnectedBluetoothAddress;
@@ -109,6 +111,7 @@ namespace RadarSensorMain.Handler
                         // connection; the address was captured above so the same device can be
                         // reconnected afterwards.
                         MainFormHandler.Instance.DisableReconnection();
+                        reconnectionDisabled = true;
 
                         // Writes the settings held in OriginalSensorSettings back to the sensor.
                         await BLECommandManager.Instance.ResetSensorSettings(MainFormHandler.Instance.OriginalSensorSettings);
@@ -133,10 +136,12 @@ namespace RadarSensorMain.Handler
                 // is only logged.
                 CommunicationErrorHandler.Instance.ShowCommunicationErrorDialog(ex.ErrorType, ex.ErrorCode, false, false);
                 LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, LogType.EXCEPTION));
+                if (reconnectionDisabled) MainFormHandler.Instance.EnableReconnection();
             }
             catch (Exception ex)
             {
                 LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, LogType.ERROR));
+                if (reconnectionDisabled) MainFormHandler.Instance.EnableReconnection();
             }
         }
 
@@ -162,6 +167,7 @@ namespace RadarSensorMain.Handler
                 if (!Directory.Exists(binPath)) Directory.CreateDirectory(binPath);
 
                 FirmUpdateFormHandler.Instance.InitFirmUpdateDialog(title, message, message2);
+                this.firmwareTransferFailed = false;
 
                 DelegateProgressExecute progressExecute = ProgressExecute;
                 DelegateProgressExecuteReset progressReset = ProgressReset;
@@ -407,7 +413,7 @@ namespace RadarSensorMain.Handler
                 FirmUpdateFormHandler.Instance.ShowFirmUpdateDialog();
                 // Read after the dialog closes, so it holds the worker's last result; true only
                 // when the restart command succeeded.
-                if (isSucceed)
+                if (isSucceed && !this.firmwareTransferFailed)
                 {
                     MainFormHandler.Instance.EnableReconnection();
                     MainFormHandler.Instance.ReconnectAsync(bluetoothAddress);
@@ -439,6 +445,7 @@ namespace RadarSensorMain.Handler
         private void ProgressExecute(bool hasError = false)
         {
 
+            if (hasError) this.firmwareTransferFailed = true;
             if (!hasError) FirmUpdateFormHandler.Instance.Next();
             else FirmUpdateFormHandler.Instance.Finished();
         }
