@@ -81,17 +81,17 @@ namespace RadarSensorMain.Handler
         /// </summary>
         private void InitGUISettings()
         {
-            // The language button shows the other language's name: in Japanese mode it offers
-            // English, and otherwise it offers Japanese. Any language other than Japanese is
+            // The language button shows the active language's name: in Japanese mode it shows
+            // Japanese, and otherwise it shows English. Any language other than Japanese is
             // treated and saved as English.
             if (MultiLanguage.Instance.Language == "Japanese")
             {
-                this.ribbonSensorOtherSettings.LanguageButtonItem.Text = this.ribbonSensorOtherSettings.EnglishLanguageButtonItem.Text;
+                this.ribbonSensorOtherSettings.LanguageButtonItem.Text = this.ribbonSensorOtherSettings.JapaneseLanguageButtonItem.Text;
                 MainFormHandler.Instance.UpdateLanguageSection("SYSTEM_LANGUAGE", "Japanese");
             }
             else
             {
-                this.ribbonSensorOtherSettings.LanguageButtonItem.Text = this.ribbonSensorOtherSettings.JapaneseLanguageButtonItem.Text;
+                this.ribbonSensorOtherSettings.LanguageButtonItem.Text = this.ribbonSensorOtherSettings.EnglishLanguageButtonItem.Text;
                 MainFormHandler.Instance.UpdateLanguageSection("SYSTEM_LANGUAGE", "English");
             }
         }
@@ -180,13 +180,15 @@ namespace RadarSensorMain.Handler
                         switchButtonItem.Value = true;
                     }
                 }
-                // If an exception is thrown above, this line is skipped and the handler stays
-                // detached until UpdateLocatorStatus reattaches it.
-                this.ribbonSensorOtherSettings.LocatorSwitchButtonItem.ValueChanged += LocatorSwitchButtonItem_ValueChanged;
             }
             catch (Exception ex)
             {
                 LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, GlobalReference.Enums.LogType.Error));
+            }
+            finally
+            {
+                // The handler is reattached whether or not an exception was thrown above.
+                this.ribbonSensorOtherSettings.LocatorSwitchButtonItem.ValueChanged += LocatorSwitchButtonItem_ValueChanged;
             }
         }
 
