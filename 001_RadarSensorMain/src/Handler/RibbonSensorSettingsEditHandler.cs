@@ -8,6 +8,7 @@ using RadarSensorMain.Controls.Ribbons;
 using RadarSensorEntity.Entities.Settings;
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using RadarSensorCommunication.Command;
 using RadarSensorCommunication.Exceptions;
@@ -230,14 +231,14 @@ namespace RadarSensorMain.Handler
 							GlobalDelegate.DelegateProgressExecute delegateProgressExecuteEvent = new GlobalDelegate.DelegateProgressExecute(this.ProgressExecute);
 
 							bool isCommited = false;
-							// The commit runs on a separate thread while ShowDialog below blocks
+							// The commit runs on a separate task while ShowDialog below blocks
 							// this handler; the dialog is advanced and closed only through
-							// ProgressExecute. isCommited is read after the dialog closes, so the
-							// result is taken as set by the time the progress form finishes.
-							Thread thread = new Thread((async()=> { isCommited = await BLECommandManager.Instance.CommitAllModified(MainFormHandler.Instance.OriginalSensorSettings, MainFormHandler.Instance.ModifiedSensorSettings, delegateProgressExecuteEvent); }));
-							thread.Start();
+							// ProgressExecute. isCommited is taken from the task after the dialog
+							// closes, waiting for the commit to complete.
+							Task<bool> commitTask = Task.Run(() => BLECommandManager.Instance.CommitAllModified(MainFormHandler.Instance.OriginalSensorSettings, MainFormHandler.Instance.ModifiedSensorSettings, delegateProgressExecuteEvent));
 
 							this.progressBarFormForUpdating.ShowDialog();
+							isCommited = commitTask.GetAwaiter().GetResult();
 
 							if (isCommited)
 							{
