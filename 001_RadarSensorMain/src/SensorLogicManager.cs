@@ -70,9 +70,9 @@ namespace RadarSensorMain
                     ret = false;
                 }
             }
-            // Polarity is applied to every outcome here, including the value carried over from
-            // lastResult.
-            if (signalStrengthSettings.Polarity == Polarity.ON)
+            // Polarity is applied to computed outcomes only. The value carried over from
+            // lastResult is already polarised.
+            if (detectedPeakInfoList != null && detectedPeakInfoList.Count() > 0 && signalStrengthSettings.Polarity == Polarity.ON)
             {
                 ret = !ret;
             }
@@ -93,17 +93,19 @@ namespace RadarSensorMain
             double lineValue = 0;
             double lineMinValue = signalStrengthSettings.Filter.Amplitude;
             double hysteresis = Helper.GetDisplayHysteresis(signalStrengthSettings.Max.Hysteresis);
+            bool isHysteresis = false;
             if (peakInfo.Amplitude < lineMinValue)
             {
                 ret = false;
             }
             else
             {
+                // With a null or empty list ret keeps lastResult, which is already polarised.
+                isHysteresis = detectedPeakInfoList == null || detectedPeakInfoList.Count() == 0;
                 // Zero hysteresis gives a plain threshold: at or above the matching point's
                 // amplitude is ON.
                 if (hysteresis == 0)
                 {
-                    // With a null or empty list, ret keeps lastResult.
                     if (detectedPeakInfoList != null && detectedPeakInfoList.Count() > 0)
                     {
                         hysteresisPeakInfo = GetHysteresisPoint(peakInfo, detectedPeakInfoList);
@@ -148,6 +150,7 @@ namespace RadarSensorMain
                                 else if (peakInfo.Amplitude < lineValue)
                                 {
                                     ret = lastResult;
+                                    isHysteresis = true;
                                 }
                                 else
                                 {
@@ -166,6 +169,7 @@ namespace RadarSensorMain
                                 else if (peakInfo.Amplitude < hValue)
                                 {
                                     ret = lastResult;
+                                    isHysteresis = true;
                                 }
                                 else
                                 {
@@ -180,7 +184,7 @@ namespace RadarSensorMain
                     }
                 }
             }
-            if (signalStrengthSettings.Polarity == Polarity.ON)
+            if (!isHysteresis && signalStrengthSettings.Polarity == Polarity.ON)
             {
                 ret = !ret;
             }
@@ -209,7 +213,7 @@ namespace RadarSensorMain
                 {
                     ret = false;
                 }
-                else if(detectedPeakInfoList.Count()>0)
+                else if(detectedPeakInfoList != null && detectedPeakInfoList.Count()>0)
                 {
                     hysteresisPeakInfo = GetHysteresisPoint(peakInfo, detectedPeakInfoList);
                     if (hysteresisPeakInfo != null)
@@ -245,7 +249,7 @@ namespace RadarSensorMain
                     minFilterMaxHysteresis = signalStrengthSettings.Filter.Amplitude;
                     minFilterMinHysteresis = Helper.CaculatePointHysteresis(signalStrengthSettings.Filter.Amplitude, minHysteresis);
                 }
-                if (detectedPeakInfoList.Count() > 0)
+                if (detectedPeakInfoList != null && detectedPeakInfoList.Count() > 0)
                 {
                     hysteresisPeakInfo = GetHysteresisPoint(peakInfo, detectedPeakInfoList);
                     if (hysteresisPeakInfo != null)
