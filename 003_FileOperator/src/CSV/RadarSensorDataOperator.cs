@@ -254,7 +254,7 @@ namespace FileOperator.CSV
                     {
                         PeakInfo peakInfo = new PeakInfo();
                         peakInfo.Distance = System.Convert.ToDouble(this.sensorEntity.RawDataChartXList[intIndex]);
-                        peakInfo.Amplitude = System.Convert.ToDouble(this.sensorEntity.RawDataChartYList[item.Key][intIndex]);
+                        peakInfo.Amplitude = System.Convert.ToDouble(recordData[item.Key][intIndex]);
                         realPeakInfos.Add(peakInfo);
                     }
 
