@@ -721,15 +721,16 @@ namespace GlobalReference
                 if (month == "60")
                 {
                     month = "00";
-                    year = (Convert.ToInt16(month) + 1).ToString("000");
+                    year = (Convert.ToInt16(year) + 1).ToString("000");
                 }
                 if (days == "60")
                 {
+                    days = "00";
                     month = (Convert.ToInt16(month) + 1).ToString("00");
                     if (month == "60")
                     {
                         month = "00";
-                        year = (Convert.ToInt16(month) + 1).ToString("00");
+                        year = (Convert.ToInt16(year) + 1).ToString("000");
                     }
                 }
                 resultTime = year + ":" + month + ":" + days;
@@ -740,6 +741,7 @@ namespace GlobalReference
                 string days = resultTime.Substring(resultTime.Length - 2, 2);
                 if (days == "60")
                 {
+                    days = "00";
                     month = (Convert.ToInt16(month) + 1).ToString("00");
                 }
                 resultTime = "000" + ":" + month + ":" + days;
@@ -1631,7 +1633,7 @@ namespace GlobalReference
             textBox.Text = strTest;
             // The caret moves left by the number of removed characters. This assumes they came
             // before the caret, as happens when typing or pasting at the caret.
-            textBox.Select(cursor - charLength, 0);
+            textBox.Select(Math.Max(0, cursor - charLength), 0);
             textBox.ScrollToCaret();
             textBox.TextChanged += textChanged;
         }

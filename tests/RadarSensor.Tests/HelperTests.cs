@@ -37,6 +37,14 @@ namespace RadarSensor.Tests
             Assert.Equal(expected, Helper.Round(value, unit), 9);
         }
 
+        [Theory]
+        [InlineData("0016000", "002:00:00")]
+        [InlineData("0005960", "001:00:00")]
+        public void TransTimeCarriesSixtySecondsAndSixtyMinutesIntoTheNextField(string time, string expected)
+        {
+            Assert.Equal(expected, Helper.TransTime(time));
+        }
+
         [Fact]
         public void HysteresisPercentIsStoredOffsetBy100AndRoundedAwayFromZero()
         {
