@@ -44,9 +44,9 @@ namespace GlobalReference.HelperClasses
             byteList.AddRange(Helper.ConvertStringToByteArray(str, fontIndex));
             this.Write(byteList.ToArray());
             this.Write((byte)'\0');
-            // Padding here uses the character count, not the encoded byte count, so it matches the
-            // reader only when each character encodes to one byte.
-            this.WritePaddedBytes(str.Length);
+            // Padding uses the encoded byte count, so it matches what the reader skips for the
+            // same bytes.
+            this.WritePaddedBytes(byteList.Count);
         }
 
         public virtual void WriteRawString(string str)
