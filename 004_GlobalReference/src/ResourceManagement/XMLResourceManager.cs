@@ -122,12 +122,16 @@ namespace GlobalReference.ResourceManagement
 
                     foreach (XmlNode node in xDoc.DocumentElement.ChildNodes)
                     {
+                        if (node.Attributes == null || node.Attributes["Key"] == null)
+                        {
+                            continue;
+                        }
                         try
                         {
                             // Hashtable.Add throws on a duplicate key; the catch reports it and
-                            // keeps the first value. A node without Key or Value attributes also
-                            // lands in the catch, and then the message line itself throws, ending
-                            // the whole load.
+                            // keeps the first value. A node without a Key attribute, such as a
+                            // comment, is skipped; one without a Value attribute also lands in
+                            // the catch.
                             htable.Add((node.Attributes["Key"].Value) + "English", node.Attributes["Value"].Value);
                         }
                         catch (Exception)
@@ -149,6 +153,10 @@ namespace GlobalReference.ResourceManagement
 
                     foreach (XmlNode node in xDoc.DocumentElement.ChildNodes)
                     {
+                        if (node.Attributes == null || node.Attributes["Key"] == null)
+                        {
+                            continue;
+                        }
                         try
                         {
                             htable.Add((node.Attributes["Key"].Value) + "Japanese", node.Attributes["Value"].Value);
