@@ -131,7 +131,7 @@ namespace InterfaceImplement.Handler
 
                 // The second button (Cancel) is the default, so pressing Enter does not start a
                 // download; any result other than OK counts as declining.
-                if (MessageBox.Show(firmUpdateForm, title, message, MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+                if (MessageBox.Show(firmUpdateForm, message, title, MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) != DialogResult.OK)
                 {
                     isDownload = false;
                 }
