@@ -40,6 +40,11 @@ namespace RadarSensorCommunication.Handler
 
         public void ShowCommunicationErrorDialog(byte errorType, byte errorCode, bool isCloseConnection = false, bool isPCRError = false)
         {
+            if (OwnerForm.InvokeRequired)
+            {
+                OwnerForm.Invoke(new Action(() => ShowCommunicationErrorDialog(errorType, errorCode, isCloseConnection, isPCRError)));
+                return;
+            }
             // Both bytes become two lowercase hex digits; for example, 10 becomes "0a" and 255
             // becomes "ff".
             string errorTypeString = Convert.ToString(errorType, 16).PadLeft(2, '0');
