@@ -101,9 +101,7 @@ namespace RadarSensorEntity
         private bool avgAmplitudeOfPeaks = true;
         private bool peakWidthOfMax = true;
         /// <summary>
-        /// Copies only the condition flag and the four numeric settings. Every boolean metric flag
-        /// on the copy goes back to its default (true or false), so any changes made to those flags
-        /// are lost in the clone.
+        /// Copies the condition flag, the four numeric settings and every boolean metric flag.
         /// </summary>
         public AnalyzeParameters Clone()
         {
@@ -113,7 +111,25 @@ namespace RadarSensorEntity
                 SegNum = SegNum,
                 AmplitudeFilter = AmplitudeFilter,
                 IntervalFilter = IntervalFilter,
-                TimeMovingAverage = TimeMovingAverage
+                TimeMovingAverage = TimeMovingAverage,
+                MaxAmplitude = MaxAmplitude,
+                DistanceOfMaxAmp = DistanceOfMaxAmp,
+                NumberOfPeaks = NumberOfPeaks,
+                MaxDistanceOfPeaks = MaxDistanceOfPeaks,
+                MinDistanceOfPeaks = MinDistanceOfPeaks,
+                AvgDistanceOfPeaks = AvgDistanceOfPeaks,
+                AvgDistanceBetweenPeaks = AvgDistanceBetweenPeaks,
+                MinAmplitudeOfPeaks = MinAmplitudeOfPeaks,
+                AvgAmplitudeOfPeaks = AvgAmplitudeOfPeaks,
+                PeakWidthOfMax = PeakWidthOfMax,
+                MinAmplitude = MinAmplitude,
+                DistanceOfMinAmp = DistanceOfMinAmp,
+                DiffBetweenMinMax = DiffBetweenMinMax,
+                AvgOfAmplitudeByDistance = AvgOfAmplitudeByDistance,
+                VarOfAmplitudeByDistance = VarOfAmplitudeByDistance,
+                MaxDistanceBetweenPeaks = MaxDistanceBetweenPeaks,
+                MinDistanceBetweenPeaks = MinDistanceBetweenPeaks,
+                AreaUnderTheCurve = AreaUnderTheCurve
             };
         }
     }
