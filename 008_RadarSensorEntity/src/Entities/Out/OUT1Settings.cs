@@ -169,7 +169,7 @@ namespace RadarSensorEntity.Entities.Out
                 SetPoint2 = this.SetPoint2,
                 SetPoint2Hysteresis = this.SetPoint2Hysteresis,
                 SignalOption = this.SignalOption,
-                Polarity = this.Polarity,
+                Polarity = base.Polarity,
                 DelayMode = this.DelayMode,
                 DelayTime = this.DelayTime,
                 ExternalInputActionMode = this.ExternalInputActionMode,
