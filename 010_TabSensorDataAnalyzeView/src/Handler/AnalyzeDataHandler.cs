@@ -61,6 +61,7 @@ namespace TabSensorDataAnalyzeView.Handler
             averageDistanceList = new List<SensorPoint>();
             varianceDistanceList = new List<SensorPoint>();
             dicPeakList = new Dictionary<int, List<int>>();
+            dicRealPeakList = new Dictionary<int, List<PeakInfo>>();
             dicAmplitudeList = new Dictionary<int, List<SensorPoint>>();
             peakCountList = new List<SensorPoint>();
             analyzedDataList = new AnalyzedDataList();
@@ -266,7 +267,7 @@ namespace TabSensorDataAnalyzeView.Handler
                             // unchanged.
                             listPeakColumnMaping.AddRange(entity.DicPeakList[i]);
                         }
-                        if (entity.DicPeakList != null && entity.DicPeakList.Count > 0)
+                        if (entity.DicRealPeakList != null && entity.DicRealPeakList.Count > 0)
                         {
                             listRealPeakPoints.AddRange(entity.DicRealPeakList[i]);
                         }
@@ -347,12 +348,12 @@ namespace TabSensorDataAnalyzeView.Handler
                         avgAmplitudeOfPeak = listPeaksAmplitude.Count() == 0 ? 0 : listPeaksAmplitude.Average();
                     }
 
-                    // Looks the maximum up again by its value. This returns a 1-based column
+                    // Looks the maximum up again by its value. This returns a zero-based column
                     // index, which matches the Start and End convention used by
                     // CalculateMaxIntervalAndArea.
                     int maxAmplitudeIndex = (from p in filteredSampleDataList
                                              where p.PointY == maxAmplitude.PointY
-                                             select p).First().CloumnIndexOfPointX;
+                                             select p).First().CloumnIndexOfPointX - 1;
 
                     IntervalInfo intervalInfo = this.CalculateMaxIntervalAndArea(rowSampleDataList, maxAmplitudeIndex, analysisRangeStart, analysisRrangeEnd);
 
@@ -542,7 +543,7 @@ namespace TabSensorDataAnalyzeView.Handler
 
         /// <summary>
         /// Adds every frame column by column into one shared row, then divides each column by
-        /// timeMovingAverage. Column 0 of each Y row is the sampling number, and X index 0 is
+        /// the number of frames. Column 0 of each Y row is the sampling number, and X index 0 is
         /// skipped to match.
         /// </summary>
         private List<List<SensorPoint>> CreateOverTimeMovingSensorPoints(int timeMovingAverage, SensorEntity entity)
@@ -575,8 +576,8 @@ namespace TabSensorDataAnalyzeView.Handler
 
             for (int i = 0; i < sensorPoints.Length; i++)
             {
-                // The divisor is timeMovingAverage, the window length requested.
-                sensorPoints[i].PointY /= timeMovingAverage;
+                // The divisor is the number of frames actually summed.
+                sensorPoints[i].PointY /= rawDataChartYList.Count;
             }
 
             List<SensorPoint> rowList = sensorPoints.ToList();
@@ -829,7 +830,7 @@ namespace TabSensorDataAnalyzeView.Handler
                 }
             }
 
-            // Start and End are zero-based while maxAmplitudeColumn is 1-based, so a match means
+            // Start, End and maxAmplitudeColumn are all zero-based, so a match means
             // Start <= column <= End on those numbers.
             intervalInfo = listIntervalInfo.Find(item => ((item.Start <= maxAmplitudeColumn) && !(item.End < maxAmplitudeColumn)));
             return intervalInfo == null ? new IntervalInfo() : intervalInfo;
