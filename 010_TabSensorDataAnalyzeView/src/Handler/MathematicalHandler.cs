@@ -67,6 +67,7 @@ namespace TabSensorDataAnalyzeView.Handler
                     // 2.25.
                     fStat = Math.Pow(std / stdByTimeList[stdByTimeList.Count - 1], 2);
                 }
+                averageList.Add(averageDistance);
                 stdByTimeList.Add(std);
                 statResult.T_Stat = tStat;
                 statResult.F_Stat = fStat;
