@@ -445,22 +445,21 @@ namespace TabSensorDataView.Handler
 
             if (originalSensorSettings.ActionSettings.IsSparseOrObjectDetectionMode())
             {
-                // The baseline is copied only once per record, on the first sample. If the list is
-                // null, AddRange throws a NullReferenceException, and that exception is logged by
-                // the caller.
-                if (recordSensorEntity.BaseLineTopList == null || recordSensorEntity.BaseLineTopList.Count == 0)
+                // The baseline is copied only once per record, on the first sample. A null record
+                // list or missing baseline data is skipped.
+                if (baseLineUpPointList != null && recordSensorEntity.BaseLineTopList != null && recordSensorEntity.BaseLineTopList.Count == 0)
                 {
                     recordSensorEntity.BaseLineTopList.AddRange(baseLineUpPointList);
                 }
-                if (recordSensorEntity.BaseLineBottomList == null || recordSensorEntity.BaseLineBottomList.Count == 0)
+                if (baseLineBottomPointList != null && recordSensorEntity.BaseLineBottomList != null && recordSensorEntity.BaseLineBottomList.Count == 0)
                 {
                     recordSensorEntity.BaseLineBottomList.AddRange(baseLineBottomPointList);
                 }
-                if (recordSensorEntity.BaseLineTopHysList == null || recordSensorEntity.BaseLineTopHysList.Count == 0)
+                if (baseLineUpHysPointList != null && recordSensorEntity.BaseLineTopHysList != null && recordSensorEntity.BaseLineTopHysList.Count == 0)
                 {
                     recordSensorEntity.BaseLineTopHysList.AddRange(baseLineUpHysPointList);
                 }
-                if (recordSensorEntity.BaseLineBottomHysList == null || recordSensorEntity.BaseLineBottomHysList.Count == 0)
+                if (baseLineBottomHysPointList != null && recordSensorEntity.BaseLineBottomHysList != null && recordSensorEntity.BaseLineBottomHysList.Count == 0)
                 {
                     recordSensorEntity.BaseLineBottomHysList.AddRange(baseLineBottomHysPointList);
                 }
