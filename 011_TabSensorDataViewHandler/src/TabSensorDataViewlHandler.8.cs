@@ -49,10 +49,10 @@ namespace TabSensorDataView.Handler
                 case ActionMode.Threshold:
                     out2HysteresisSetpoint1Label.Visible = modifiedSensorSettings.IsShowOUT2SetPoint;
                     tabSensorDataViewControl.SensorDataChartView.ModifyOUT2SetPoint1Label.Visible = modifiedSensorSettings.IsShowOUT2SetPoint;
-                    // A threshold has no second set point, so its value label stays hidden even
-                    // when the modify marker for set point 2 is shown.
+                    // A threshold has no second set point, so its value label and the modify
+                    // marker for set point 2 stay hidden.
                     out2HysteresisSetpoint2Label.Visible = false;
-                    tabSensorDataViewControl.SensorDataChartView.ModifyOUT2SetPoint2Label.Visible = modifiedSensorSettings.IsShowOUT2SetPoint;
+                    tabSensorDataViewControl.SensorDataChartView.ModifyOUT2SetPoint2Label.Visible = false;
 
                     ShowHideSensorData("SetValue2", modifiedSensorSettings.IsShowOUT2SetPoint);
                     var isModifyThreshold = Helper.IsShowHideModify(((OUTSettings) originalSensorSettings.OUT2Settings).SetPoint1,
