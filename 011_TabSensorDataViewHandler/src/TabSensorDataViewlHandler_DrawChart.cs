@@ -33,7 +33,7 @@ namespace TabSensorDataView.Handler
             CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPoint2ModifyList, "ModifySetValue1Down");
 
             CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeList, "SetValue1Range");
-            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeModifyList, "ModifySetValue1Range");
+            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeModifyList, "ModifySetValue1Range");
 
             CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1, 0, originalSensorSettings.DisplayUnitTypeIndex, out2SetPoint1List, "SetValue2");
             CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPoint1ModifyList, "ModifySetValue2");
@@ -41,7 +41,7 @@ namespace TabSensorDataView.Handler
             CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPoint2ModifyList, "ModifySetValue2Down");
 
             CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeList, "SetValue2Range");
-            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeModifyList, "ModifySetValue2Range");
+            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeModifyList, "ModifySetValue2Range");
 
             CreateSetPoints(originalSensorSettings.ServiceSettings.PeakSearchStart, 0, originalSensorSettings.DisplayUnitTypeIndex, peakSearchRangeStartList, "PeakSearchRangeStart");
             CreateSetPoints(modifiedSensorSettings.ServiceSettings.PeakSearchStart, 0, modifiedSensorSettings.DisplayUnitTypeIndex, peakSearchRangeStartModifyList, "ModifyPeakSearchRangeStart");
@@ -321,6 +321,10 @@ namespace TabSensorDataView.Handler
             // Zero-distance peaks and peaks below the filter amplitude are dropped before interval
             // handling and column matching.
             peakInfoList = peakInfoList.FindAll(item => item.Distance != 0 && item.Amplitude >= (double)originalSensorSettings.SignalStrengthSettings.Filter.Amplitude);
+            if (peakInfoList.Count > 0)
+            {
+                peakInfoListFirstAmplitude = peakInfoList[0].Amplitude;
+            }
 
             //选置参数如果是[回波/参考物的比值]
             if (peakInfoList.Count != 0)
