@@ -672,6 +672,7 @@ namespace TabSensorDataEdit.Handler
                     this.tabSensorDetailSettingsControl.MURControlPanel.Enabled = false;
                     // Force to set it to "Enable"  (1)
                     this.tabSensorDetailSettingsControl.MURControlPanel.ComboboxItems.SelectedIndex = 1;
+                    this.modifiedSensorSettings.ServiceSettings.MUR = 1;
                 }
                 else
                 {
@@ -872,7 +873,8 @@ namespace TabSensorDataEdit.Handler
                 {
                     this.tabSensorDetailSettingsControl.DownsamplingFactorComboBox.SelectedIndex = 0;
                 }
-                else if (downsamplingFactor == this.tabSensorDetailSettingsControl.DownsamplingFactorComboBox.Items[1].ToString())
+                else if (this.tabSensorDetailSettingsControl.DownsamplingFactorComboBox.Items.Count > 1 &&
+                    downsamplingFactor == this.tabSensorDetailSettingsControl.DownsamplingFactorComboBox.Items[1].ToString())
                 {
                     this.tabSensorDetailSettingsControl.DownsamplingFactorComboBox.SelectedIndex = 1;
                 }
