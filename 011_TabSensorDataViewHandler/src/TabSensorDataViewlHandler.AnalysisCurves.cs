@@ -472,9 +472,9 @@ namespace TabSensorDataView.Handler
             {
                 var pt1 = modifiedSeries.Points[1];
                 var pt2 = modifiedSeries.Points[0];
-                int y = (int)ca.AxisX.ValueToPixelPosition(pt1.XValue);
+                int x = (int)ca.AxisX.ValueToPixelPosition(pt1.XValue);
                 int axisYPosition = (int)ca.AxisY.ValueToPixelPosition(pt1.YValues[0]);
-                valueLabel.Location = new Point(y, axisYPosition);
+                valueLabel.Location = new Point(x, axisYPosition);
 
                 valueLabel.Size = new Size(2, (int)Math.Abs(GetAxisYMaxPosition() - GetAxisYMinPosition()));
             }
@@ -491,10 +491,10 @@ namespace TabSensorDataView.Handler
             {
                 var pt1 = modifiedSeries.Points[1];
                 var pt2 = modifiedSeries.Points[0];
-                int y = (int)ca.AxisX.ValueToPixelPosition(pt1.XValue);
+                int x = (int)ca.AxisX.ValueToPixelPosition(pt1.XValue);
                 int axisYPosition = (int)ca.AxisY.ValueToPixelPosition(pt1.YValues[0]);
                 int axisYPosition2 = (int)ca.AxisY.ValueToPixelPosition(pt2.YValues[0]);
-                valueLabel.Location = new Point(y, axisYPosition);
+                valueLabel.Location = new Point(x, axisYPosition);
 
                 valueLabel.Size = new Size(2, axisYPosition2 - axisYPosition);
             }
@@ -535,11 +535,11 @@ namespace TabSensorDataView.Handler
                     start = (int)GetAxisXMinOfChart();
                 }
                 int x = (int)ca.AxisX.ValueToPixelPosition(start);
-                int y = (int)ca.AxisX.ValueToPixelPosition(GetAxisXMaxOfChart());
+                int endX = (int)ca.AxisX.ValueToPixelPosition(GetAxisXMaxOfChart());
                 int axisYPosition = (int)ca.AxisY.ValueToPixelPosition(pt1.YValues[0]);
                 valueLabel.Location = new Point(x, axisYPosition);
 
-                valueLabel.Size = new Size(y - x, 2);
+                valueLabel.Size = new Size(endX - x, 2);
             }
             valueLabel.Visible = originalSeries.Enabled;
         }
@@ -662,18 +662,18 @@ namespace TabSensorDataView.Handler
             var pt1 = seriesUp.Points[1];
             var pt2 = seriesDown.Points[0];
 
-            int axisYPosition = (int)ca.AxisX.ValueToPixelPosition(pt1.XValue);
-            int axisYPosition2 = (int)ca.AxisY.ValueToPixelPosition(pt1.YValues[0]);
-            int axisYPosition_29 = (int)ca.AxisX.ValueToPixelPosition(pt2.XValue);
+            int upperPointX = (int)ca.AxisX.ValueToPixelPosition(pt1.XValue);
+            int upperPointY = (int)ca.AxisY.ValueToPixelPosition(pt1.YValues[0]);
+            int lowerPointX = (int)ca.AxisX.ValueToPixelPosition(pt2.XValue);
             if (!seriesDown.Enabled)
             {
-                axisYPosition_29 = axisYPosition;
+                lowerPointX = upperPointX;
             }
 
-            int position_x = axisYPosition;
-            if (axisYPosition > axisYPosition_29)
+            int position_x = upperPointX;
+            if (upperPointX > lowerPointX)
             {
-                position_x = axisYPosition_29;
+                position_x = lowerPointX;
             }
 
             // Text that would run past the right edge of the plot is flipped to the left side of
@@ -684,7 +684,7 @@ namespace TabSensorDataView.Handler
             }
 
             valueLabel.Visible = seriesUp.Enabled;
-            valueLabel.Location = new Point(position_x, axisYPosition2 + 1);
+            valueLabel.Location = new Point(position_x, upperPointY + 1);
             valueLabel.ForeColor = seriesUp.Color;
         }
         /// <summary>

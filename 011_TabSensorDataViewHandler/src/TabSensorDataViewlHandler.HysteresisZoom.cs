@@ -397,16 +397,16 @@ namespace TabSensorDataView.Handler
 
                 // The range is widened so the shield amplitude baselines stay visible even when
                 // the signal does not reach them.
-                double minSheildAmp = baseLineTopList.Max(item => item.PointY);
-                if (maxHeight < minSheildAmp)
+                double shieldTopMax = baseLineTopList.Max(item => item.PointY);
+                if (maxHeight < shieldTopMax)
                 {
-                    maxHeight = minSheildAmp;
+                    maxHeight = shieldTopMax;
                 }
 
-                double maxSheildAmp = baseLineBottomList.Min(item => item.PointY);
-                if (minHeight > maxSheildAmp)
+                double shieldBottomMin = baseLineBottomList.Min(item => item.PointY);
+                if (minHeight > shieldBottomMin)
                 {
-                    minHeight = maxSheildAmp;
+                    minHeight = shieldBottomMin;
                 }
                 bool isReCalculated = false;
                 if (!isAutoAdjust)

@@ -370,7 +370,7 @@ namespace TabSensorDataView.Handler
             sensorEntity.RawDataChartYTimerList.Add(DateTime.Now.ToString("g"));
 
             //用以找出「回波」資料位置
-            int maxAmpIndex = -1;
+            int maxRawAmplitude = -1;
 
             if (peakInfoList.Count > 0)
             {
@@ -396,7 +396,7 @@ namespace TabSensorDataView.Handler
                                 // Only the first kept peak sets the scaling reference. Whenever a
                                 // column gets closer to its distance, the raw byte at that column
                                 // replaces the previous value.
-                                maxAmpIndex = signalData[j + timestampLen];
+                                maxRawAmplitude = signalData[j + timestampLen];
                             }
                         }
                     }
@@ -407,15 +407,15 @@ namespace TabSensorDataView.Handler
                 //「回波」对应訊號字串中最大值
                 for (int j = 0; j < (signalData.Length - timestampLen); j++)
                 {
-                    if (signalData[j + timestampLen] > maxAmpIndex)
+                    if (signalData[j + timestampLen] > maxRawAmplitude)
                     {
-                        maxAmpIndex = signalData[j + timestampLen];
+                        maxRawAmplitude = signalData[j + timestampLen];
                     }
                 }
             }
 
             //最佳化座標位置顯示
-            double showRateByDisplay = peakInfoListFirstAmplitude / maxAmpIndex;
+            double showRateByDisplay = peakInfoListFirstAmplitude / maxRawAmplitude;
             List<int> peakRealIndexList = new List<int>();
             signalSensorPointList = new List<SensorPoint>();
 
@@ -545,19 +545,19 @@ namespace TabSensorDataView.Handler
             if (!originalSensorSettings.ActionSettings.IsSparseOrObjectDetectionMode()) //非 sparse or object detection mode 下
             {
                 //用以找出「回波」資料最大值
-                byte maxAmpIndex = signalStrengthEntity.WaveData[0];
+                byte maxRawAmplitude = signalStrengthEntity.WaveData[0];
 
                 for (int i = 1; i < signalStrengthEntity.WaveData.Length; i++)
                 {
                     //找出「回波」对应訊號字串中最大值
-                    if (signalStrengthEntity.WaveData[i] > maxAmpIndex)
+                    if (signalStrengthEntity.WaveData[i] > maxRawAmplitude)
                     {
-                        maxAmpIndex = signalStrengthEntity.WaveData[i];
+                        maxRawAmplitude = signalStrengthEntity.WaveData[i];
                     }
                 }
 
                 //最佳化座標位置顯示
-                double showRateByDisplay = signalStrengthEntity.PeakInfo0.Amplitude / maxAmpIndex;
+                double showRateByDisplay = signalStrengthEntity.PeakInfo0.Amplitude / maxRawAmplitude;
                 signalSensorPointList = new List<SensorPoint>();
 
                 for (int i = 0; i < signalStrengthEntity.WaveData.Length; i++)

@@ -190,7 +190,7 @@ namespace RadarSensorMain.Handler
 					return;
 				}
 
-				bool flag = true;
+				bool shouldLoad = true;
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Filter = CommonSettings.SETTINGS_FILE_TYPE;
 				openFileDialog.RestoreDirectory = true;
@@ -209,10 +209,10 @@ namespace RadarSensorMain.Handler
 							MessageBoxDefaultButton.Button2);
 						if (dialogResult != DialogResult.OK)
 						{
-							flag = false;
+							shouldLoad = false;
 						}
 					}
-					if (flag && MainFormHandler.Instance.OpenSensorSettings(openFileDialog.FileName, false))
+					if (shouldLoad && MainFormHandler.Instance.OpenSensorSettings(openFileDialog.FileName, false))
 					{
 						// IsInitialized stays false for the whole load-and-commit sequence; the
 						// finally block always sets it back to true, including on cancel,

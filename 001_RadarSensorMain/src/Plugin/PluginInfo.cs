@@ -112,13 +112,13 @@ namespace Plugin
                         if (type.IsClass && type.IsPublic && !type.IsAbstract)
                         {
                             
-                            FieldInfo classMd5 = type.GetField("RadarSensorPlugIn", BindingFlags.Instance | BindingFlags.Public);
-                            if (classMd5 != null)
+                            FieldInfo pluginMarkerField = type.GetField("RadarSensorPlugIn", BindingFlags.Instance | BindingFlags.Public);
+                            if (pluginMarkerField != null)
                             {
                                 // The recorded plugin name is the class that declares the public
                                 // instance field RadarSensorPlugIn, so a derived type inheriting
                                 // that field is filed under its base class name.
-                                SetPluginList(type, classMd5.DeclaringType.Name, file);
+                                SetPluginList(type, pluginMarkerField.DeclaringType.Name, file);
                             }
                         }
                     }
@@ -143,10 +143,10 @@ namespace Plugin
                 {
                     if (type.IsClass && type.IsPublic && !type.IsAbstract)
                     {
-                        FieldInfo classMd5 = type.GetField("RadarSensorPlugIn", BindingFlags.Instance | BindingFlags.Public);
-                        if (classMd5 != null)
+                        FieldInfo pluginMarkerField = type.GetField("RadarSensorPlugIn", BindingFlags.Instance | BindingFlags.Public);
+                        if (pluginMarkerField != null)
                         {
-                            PluginInfo p = new PluginInfo(pluginPath, type.FullName, classMd5.DeclaringType.Name);
+                            PluginInfo p = new PluginInfo(pluginPath, type.FullName, pluginMarkerField.DeclaringType.Name);
                             // Every marked public class in the chosen file is created as a
                             // ControlPlugin, with no check of the declaring class name; a type
                             // that is not one throws, is logged, and stops the scan of that file.

@@ -778,12 +778,12 @@ namespace TabSensorDataAnalyzeView.Handler
                             intervalInfo.Start = (intervalTempLeft - 1) == -1 ? 0 : intervalTempLeft - 1;
                             intervalInfo.End = (intervalTempRight - 1) == -1 ? 0 : intervalTempRight - 1;
 
-                            double tmpR = rowSampleDataList[intervalInfo.Start].PointX;
-                            tmpR = tmpR < analysisRangeStart ? analysisRangeStart : tmpR;
+                            double intervalStartX = rowSampleDataList[intervalInfo.Start].PointX;
+                            intervalStartX = intervalStartX < analysisRangeStart ? analysisRangeStart : intervalStartX;
 
-                            double tmpL = rowSampleDataList[intervalInfo.End].PointX;
-                            tmpL = tmpL > analysisRrangeEnd ? analysisRrangeEnd : tmpL;
-                            intervalInfo.IntervalWidth = tmpL - tmpR;
+                            double intervalEndX = rowSampleDataList[intervalInfo.End].PointX;
+                            intervalEndX = intervalEndX > analysisRrangeEnd ? analysisRrangeEnd : intervalEndX;
+                            intervalInfo.IntervalWidth = intervalEndX - intervalStartX;
 
                             intervalInfo.AreaUnderTheCurve = areaUnderTheCurve;
                             listIntervalInfo.Add(intervalInfo);
@@ -818,12 +818,12 @@ namespace TabSensorDataAnalyzeView.Handler
                     intervalInfo.Start = (intervalTempLeft - 1) == -1 ? 0 : intervalTempLeft - 1;
                     intervalInfo.End = (intervalTempRight - 1) == -1 ? 0 : intervalTempRight - 1;
 
-                    double tmpR = rowSampleDataList[intervalInfo.Start].PointX;
-                    tmpR = tmpR < analysisRangeStart ? analysisRangeStart : tmpR;
+                    double intervalStartX = rowSampleDataList[intervalInfo.Start].PointX;
+                    intervalStartX = intervalStartX < analysisRangeStart ? analysisRangeStart : intervalStartX;
 
-                    double tmpL = rowSampleDataList[intervalInfo.End].PointX;
-                    tmpL = tmpL > analysisRrangeEnd ? analysisRrangeEnd : tmpL;
-                    intervalInfo.IntervalWidth = tmpL - tmpR;
+                    double intervalEndX = rowSampleDataList[intervalInfo.End].PointX;
+                    intervalEndX = intervalEndX > analysisRrangeEnd ? analysisRrangeEnd : intervalEndX;
+                    intervalInfo.IntervalWidth = intervalEndX - intervalStartX;
 
                     intervalInfo.AreaUnderTheCurve = areaUnderTheCurve;
                     listIntervalInfo.Add(intervalInfo);

@@ -83,17 +83,17 @@ namespace TabSensorDataAnalyzeView.Handler
             StatResults statResult = new StatResults();
             double xAverage = trendAnalyzeDataList.Sum(item => item.PointY) / trendAnalyzeDataList.Count;
             double tAverage = trendAnalyzeDataList.Sum(item => item.SamplingNo) / trendAnalyzeDataList.Count;
-            double roueSquareX = trendAnalyzeDataList.GetRange(0, trendAnalyzeDataList.Count).Sum(x => Math.Pow(x.PointY - xAverage, 2));
-            double roueSquareT = trendAnalyzeDataList.GetRange(0, trendAnalyzeDataList.Count).Sum(x => Math.Pow(x.SamplingNo - tAverage, 2));
-            double roueCommon = 0;
+            double sumSquaresX = trendAnalyzeDataList.GetRange(0, trendAnalyzeDataList.Count).Sum(x => Math.Pow(x.PointY - xAverage, 2));
+            double sumSquaresT = trendAnalyzeDataList.GetRange(0, trendAnalyzeDataList.Count).Sum(x => Math.Pow(x.SamplingNo - tAverage, 2));
+            double sumCrossProducts = 0;
             foreach (var item in trendAnalyzeDataList)
             {
-                roueCommon += (item.SamplingNo - tAverage) * (item.PointY - xAverage);
+                sumCrossProducts += (item.SamplingNo - tAverage) * (item.PointY - xAverage);
             }
-            if (roueCommon != 0)
+            if (sumCrossProducts != 0)
             {
                 // Least-squares slope Sxy / Stt.
-                double result = roueCommon / roueSquareT;
+                double result = sumCrossProducts / sumSquaresT;
                 double dfDiff = trendAnalyzeDataList.Count - 2;
                 double s = 0;
                 double tValue = 0;
@@ -101,8 +101,8 @@ namespace TabSensorDataAnalyzeView.Handler
                 // variance and a t value.
                 if (dfDiff > 0)
                 {
-                    s = (roueSquareX - roueCommon * roueCommon / roueSquareT) / dfDiff;
-                    tValue = result / Math.Sqrt(s / roueSquareT);
+                    s = (sumSquaresX - sumCrossProducts * sumCrossProducts / sumSquaresT) / dfDiff;
+                    tValue = result / Math.Sqrt(s / sumSquaresT);
                 }
                 statResult.T_Tr = tValue;
             }

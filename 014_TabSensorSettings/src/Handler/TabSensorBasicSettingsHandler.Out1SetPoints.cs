@@ -218,18 +218,18 @@ namespace TabSensorSettings.Handler
             // All bounds are converted to the display unit and rounded there, because the
             // control's value is in the display unit. This also makes the limits match the rounded
             // range labels.
-            double sermceSettingsPeakStart = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.ServiceSettings.PeakSearchStart), modifiedSensorSettings.DisplayUnitTypeIndex);
-            double sermceSettingsPeakEnd = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.ServiceSettings.PeakSearchEnd), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double servicePeakSearchStart = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.ServiceSettings.PeakSearchStart), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double servicePeakSearchEnd = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.ServiceSettings.PeakSearchEnd), modifiedSensorSettings.DisplayUnitTypeIndex);
             double out1SetPoint1 = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
             double out1SetPoint2 = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
             // The lower limit comes from set point 1 and the search start. The upper limit comes
             // from set point 1 and set point 2 in window mode, or from the search end otherwise.
-            double enableHysteresis = Helper.GetEnableHysteresis(out1SetPoint1, sermceSettingsPeakStart);
+            double enableHysteresis = Helper.GetEnableHysteresis(out1SetPoint1, servicePeakSearchStart);
             double enableHysteresis1 = Helper.GetEnableHysteresis(out1SetPoint1, out1SetPoint2);
             string errorItem = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT1_HYSTERESIS"));
             if (modifiedSensorSettings.OUT1Settings.ActionMode != ActionMode.FO_WINDOW)
             {
-                enableHysteresis1 = Helper.GetEnableHysteresis(out1SetPoint1, sermceSettingsPeakEnd);
+                enableHysteresis1 = Helper.GetEnableHysteresis(out1SetPoint1, servicePeakSearchEnd);
                 errorItem = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_HYSTERESIS"));
             }
 
@@ -502,11 +502,11 @@ namespace TabSensorSettings.Handler
                     double outSetPoint1Start = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.SI_METER, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.ServiceSettings.PeakSearchStart), modifiedSensorSettings.DisplayUnitTypeIndex);
                     // The upper limit for OUT2 set point 1 is OUT2 set point 2, formatted in the
                     // display unit.
-                    string out1SetPoint1Range = string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_DISTANCE_RANGE")),
+                    string out2SetPoint1Range = string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_DISTANCE_RANGE")),
                         outSetPoint1Start, outSetPoint2, Helper.GetUnitString(modifiedSensorSettings.DisplayUnitTypeIndex));
                     if (modifiedSensorSettings.OUT2Settings.ActionMode != ActionMode.NO_WINDOW)
                     {
-                        this.tabSensorBasicSettingsControl.OUT2SetPoint1RangeLabel.Text = out1SetPoint1Range;
+                        this.tabSensorBasicSettingsControl.OUT2SetPoint1RangeLabel.Text = out2SetPoint1Range;
                     }
                     else
                     {
@@ -520,9 +520,9 @@ namespace TabSensorSettings.Handler
                 // The OUT2 set point 2 range starts at OUT2 set point 1, and only in window mode.
                 if (IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT2Settings.SetPoint2) && modifiedSensorSettings.OUT2Settings.ActionMode == ActionMode.FO_WINDOW)
                 {
-                    string out1SetPoint2Range = string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_DISTANCE_RANGE")),
+                    string out2SetPoint2Range = string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_DISTANCE_RANGE")),
                         outSetPoint1, servicePeakSearchEnd, Helper.GetUnitString(modifiedSensorSettings.DisplayUnitTypeIndex));
-                    this.tabSensorBasicSettingsControl.OUT2SetPoint2RangeLabel.Text = out1SetPoint2Range;
+                    this.tabSensorBasicSettingsControl.OUT2SetPoint2RangeLabel.Text = out2SetPoint2Range;
                 }
                 else
                 {
