@@ -619,7 +619,7 @@ namespace GlobalReference
         /// </summary>
         /// <param name="rssiStrength">The RSSI strength.</param>
         /// <returns>The connection state image.</returns>
-        public static Image GetStubTestSensorStateImage(RSSIStrength rssiStrength)
+        public static Image GetSignalStrengthImage(RSSIStrength rssiStrength)
         {
             Image image = Resources.BLELow;
             switch (rssiStrength)

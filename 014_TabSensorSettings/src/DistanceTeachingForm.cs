@@ -42,7 +42,7 @@ namespace TabSensorSettings
         /// </summary>
         public Timer DotsTimer
         {
-            get { return tmTestFake; }
+            get { return tmDots; }
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace TabSensorSettings
             this.rbForward = new System.Windows.Forms.RadioButton();
             this.rbTwoTuning = new System.Windows.Forms.RadioButton();
             this.rbOneTuning = new System.Windows.Forms.RadioButton();
-            this.tmTestFake = new System.Windows.Forms.Timer(this.components);
+            this.tmDots = new System.Windows.Forms.Timer(this.components);
             this.pnlMain.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -919,7 +919,7 @@ namespace TabSensorSettings
         private System.Windows.Forms.Panel pnlSettingsType;
         private System.Windows.Forms.Label lblSetPoint1;
         private UserControls.Controls.ZALVAVIANumericUpDown nudSetPoint1;
-        private System.Windows.Forms.Timer tmTestFake;
+        private System.Windows.Forms.Timer tmDots;
         private System.Windows.Forms.Label lblDots;
         private System.Windows.Forms.Label lblSetPoint2Unit;
         private System.Windows.Forms.Label lblCurrentValueUnit;

@@ -687,7 +687,7 @@ namespace RadarSensorMain.Handler
                         }
 
                         e.Graphics.DrawString(value, this.drawFont, brush, e.CellBounds.X + widthadjust, e.CellBounds.Y + 10, StringFormat.GenericDefault);
-                        e.Graphics.DrawImage(Helper.GetStubTestSensorStateImage(stateRssi), e.CellBounds.X + widthadjust + imageAction, e.CellBounds.Y);
+                        e.Graphics.DrawImage(Helper.GetSignalStrengthImage(stateRssi), e.CellBounds.X + widthadjust + imageAction, e.CellBounds.Y);
                         e.Graphics.DrawString(deviceInfo.RawSignalStrengthInDBm.ToString(), this.drawFont, brush, e.CellBounds.X + widthadjust + imageAction, e.CellBounds.Y + 20, StringFormat.GenericDefault);
                         // The right and bottom grid lines are redrawn by hand because e.Handled
                         // suppresses the default painting of this cell.
