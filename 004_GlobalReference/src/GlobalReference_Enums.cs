@@ -266,7 +266,7 @@ namespace GlobalReference.Enums
         IO_Link,
         DetectionSection2, ObjectDetectionAlarm,
         Q2_CHANNEL = NPN,
-        COUNTER_OUTPUT = IO_Link, OiLINK = IO_Link, LOGIC_STATE = IO_Link, Normally = IO_Link,
+        COUNTER_OUTPUT = IO_Link, LOGIC_STATE = IO_Link, Normally = IO_Link,
         HYSTERESIS = (int)SignalStrengthOutMode.HYSTERESIS
     }
     public enum DIOOutputMode

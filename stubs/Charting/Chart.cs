@@ -23,13 +23,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint |
                      ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             BackColor = Color.White;
-            ChartAreas = new ChartItemCollection<ChartArea>(this, "ChartArea");
-            Series = new ChartItemCollection<Series>(this, "Series");
+            ChartAreas = new ChartNamedElementCollection<ChartArea>(this, "ChartArea");
+            Series = new ChartNamedElementCollection<Series>(this, "Series");
         }
 
-        public ChartItemCollection<ChartArea> ChartAreas { get; }
+        public ChartNamedElementCollection<ChartArea> ChartAreas { get; }
 
-        public ChartItemCollection<Series> Series { get; }
+        public ChartNamedElementCollection<Series> Series { get; }
 
         /// <summary>Raised once after every paint, with the graphics the chart was painted on.</summary>
         public event EventHandler<ChartPaintEventArgs> PostPaint;
@@ -159,7 +159,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     }
 
     /// <summary>What chart areas and series share: a name to be found by, and the chart they belong to.</summary>
-    public abstract class ChartNamedItem
+    public abstract class ChartNamedElement
     {
         public string Name { get; set; }
 
@@ -167,12 +167,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
     }
 
     /// <summary>The chart areas or the series of a chart, found by index or by name.</summary>
-    public class ChartItemCollection<T> : Collection<T> where T : ChartNamedItem
+    public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
     {
         private readonly Chart chart;
         private readonly string namePrefix;
 
-        internal ChartItemCollection(Chart chart, string namePrefix)
+        internal ChartNamedElementCollection(Chart chart, string namePrefix)
         {
             this.chart = chart;
             this.namePrefix = namePrefix;

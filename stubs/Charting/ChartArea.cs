@@ -7,7 +7,7 @@ using System.Drawing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class ChartArea : ChartNamedItem
+    public class ChartArea : ChartNamedElement
     {
         public ChartArea()
         {

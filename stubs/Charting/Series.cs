@@ -21,7 +21,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         Range
     }
 
-    public class Series : ChartNamedItem
+    public class Series : ChartNamedElement
     {
         private bool enabled = true;
         private Color color = Color.Empty;

@@ -436,8 +436,8 @@ namespace RadarSensorMain.Handler
         }
 
         /// <summary>
-        /// Same rules as OUT1, except the non-NPN/PNP mode shows the OiLINK text and the status box
-        /// is hidden only in OiLINK.
+        /// Same rules as OUT1, except the non-NPN/PNP mode shows the IO-Link text and the status box
+        /// is hidden only in IO-Link.
         /// </summary>
         private void UpdateOUT2OutputStatus(PeakInfo peakInfo)
         {
@@ -471,7 +471,7 @@ namespace RadarSensorMain.Handler
             {
                 // Disabled output clears the latch so re-enabling starts from off.
                 out2LastResult = false;
-                if (originalSensorSettings.OUT2Settings.OutputMode != CQOutputMode.OiLINK)
+                if (originalSensorSettings.OUT2Settings.OutputMode != CQOutputMode.IO_Link)
                     mainForm.OUT2StatusTextBox.Visible = true;
                 else
                     mainForm.OUT2StatusTextBox.Visible = false;
