@@ -1,4 +1,4 @@
-// UserControls: the project's own control library, missing from the first commit and written
+// UserControls: the project's own control library, written
 // from its callers. One settings row: a name label, a value control, its unit label and (for
 // the up-down rows) a range label. The name and unit labels carry the language tags that the
 // screen's language update translates.

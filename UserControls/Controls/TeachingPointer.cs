@@ -1,4 +1,4 @@
-// UserControls: the project's own control library, missing from the first commit and written
+// UserControls: the project's own control library, written
 // from its callers. The pointer beside a teach button.
 using System.Drawing;
 using System.Windows.Forms;

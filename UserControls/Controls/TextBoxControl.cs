@@ -1,4 +1,4 @@
-// UserControls: the project's own control library, missing from the first commit and written
+// UserControls: the project's own control library, written
 // from its callers. A text box whose text never takes more than MaxByteLength bytes.
 using System;
 using System.Text;

@@ -1,4 +1,4 @@
-// UserControls: the project's own control library, missing from the first commit and written
+// UserControls: the project's own control library, written
 // from its callers. The view that the waveform chart is docked in, with the labels that the
 // chart handler (011) moves onto the chart.
 using System.Drawing;
