@@ -534,14 +534,14 @@ namespace TabSensorDataView.Handler
                 {
                     axisYMax = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.meter,
                                       modifiedSensorSettings.DisplayUnitTypeIndex, axisYMax),
-                                       (UnitTypeIndex)modifiedSensorSettings.DisplayUnitTypeIndex);
+                                       modifiedSensorSettings.DisplayUnitTypeIndex);
                     // The distance view adds 50% headroom without GetMaximum rounding. It is
                     // rounded only to the unit's precision.
                     maxPointDistance = maxPointDistance + maxPointDistance * 0.5;
                     calculatePointDistance = maxPointDistance > axisYMax ? maxPointDistance : axisYMax;
                     chartArea.AxisY.Maximum = Math.Round(calculatePointDistance, 2);
                     chartArea.AxisY.Interval = Helper.Round(chartArea.AxisY.Maximum / 10,
-                                                 (UnitTypeIndex)modifiedSensorSettings.DisplayUnitTypeIndex);
+                                                 modifiedSensorSettings.DisplayUnitTypeIndex);
                 }
                 else
                 {
@@ -600,12 +600,12 @@ namespace TabSensorDataView.Handler
                 {
                     axisYMax = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.meter,
                                       modifiedSensorSettings.DisplayUnitTypeIndex, axisYMax),
-                                       (UnitTypeIndex)modifiedSensorSettings.DisplayUnitTypeIndex);
+                                       modifiedSensorSettings.DisplayUnitTypeIndex);
                     maxPointDistance = maxPointDistance + maxPointDistance * 0.5;
                     calculatePointDistance = maxPointDistance > axisYMax ? maxPointDistance : axisYMax;
                     chartArea.AxisY.Maximum = Math.Round(calculatePointDistance, 2);
                     chartArea.AxisY.Interval = Helper.Round(chartArea.AxisY.Maximum / 10,
-                                                 (UnitTypeIndex)modifiedSensorSettings.DisplayUnitTypeIndex);
+                                                 modifiedSensorSettings.DisplayUnitTypeIndex);
                 }
                 else
                 {
@@ -726,7 +726,7 @@ namespace TabSensorDataView.Handler
             if (isShow && modifiedSensorSettings.OUT1Settings.IsOutPut)
             {
                 tabSensorDataViewControl.SensorDataChartView.NotifySetValue1Label.Visible = modifiedSensorSettings.IsShowOUT1SetPoint;
-                var outputMode = ((OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode;
+                var outputMode = modifiedSensorSettings.OUT1Settings.ActionMode;
                 switch (outputMode)
                 {
                     // MODE_A uses a single setpoint, so the second setpoint's labels and lines are
@@ -741,8 +741,8 @@ namespace TabSensorDataView.Handler
                         // The modified setpoint line is shown only as decided by
                         // Helper.IsShowHideModify from the original value, the modified value and
                         // the show flag.
-                        bool showHideSetPoint1 = Helper.IsShowHideModify(((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1
-                                                                       , ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1, modifiedSensorSettings.IsShowOUT1SetPoint);
+                        bool showHideSetPoint1 = Helper.IsShowHideModify(originalSensorSettings.OUT1Settings.SetPoint1
+                                                                       , modifiedSensorSettings.OUT1Settings.SetPoint1, modifiedSensorSettings.IsShowOUT1SetPoint);
                         ShowHideSensorData("ModifySetValue1", showHideSetPoint1);
                         ShowHideSensorData("SetValue1Down", false);
                         ShowHideSensorData("ModifySetValue1Down", false);
@@ -757,10 +757,10 @@ namespace TabSensorDataView.Handler
 
                         ShowHideSensorData("SetValue1", modifiedSensorSettings.IsShowOUT1SetPoint);
                         ShowHideSensorData("SetValue1Down", modifiedSensorSettings.IsShowOUT1SetPoint);
-                        bool showHideSetPoint1Up = Helper.IsShowHideModify(((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1
-                                                                       , ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1, modifiedSensorSettings.IsShowOUT1SetPoint);
-                        bool showHideSetPoint1Down = Helper.IsShowHideModify(((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2
-                                                                       , ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2, modifiedSensorSettings.IsShowOUT1SetPoint);
+                        bool showHideSetPoint1Up = Helper.IsShowHideModify(originalSensorSettings.OUT1Settings.SetPoint1
+                                                                       , modifiedSensorSettings.OUT1Settings.SetPoint1, modifiedSensorSettings.IsShowOUT1SetPoint);
+                        bool showHideSetPoint1Down = Helper.IsShowHideModify(originalSensorSettings.OUT1Settings.SetPoint2
+                                                                       , modifiedSensorSettings.OUT1Settings.SetPoint2, modifiedSensorSettings.IsShowOUT1SetPoint);
                         ShowHideSensorData("ModifySetValue1", showHideSetPoint1Up | showHideSetPoint1Down);
                         ShowHideSensorData("ModifySetValue1Down", showHideSetPoint1Up | showHideSetPoint1Down);
                         break;

@@ -44,7 +44,7 @@ namespace TabSensorDataView.Handler
             tabSensorDataViewControl.SensorDataChartView.NotifySetValue2Label.Visible = modifiedSensorSettings.IsShowOUT2SetPoint;
             // Threshold draws one set point line, Hysteresis draws an upper and a lower line; any
             // other mode hides everything, the same as when OUT2 is off.
-            switch (((OUTSettings) modifiedSensorSettings.OUT2Settings).ActionMode)
+            switch (modifiedSensorSettings.OUT2Settings.ActionMode)
             {
                 case ActionMode.Threshold:
                     out2HysteresisSetpoint1Label.Visible = modifiedSensorSettings.IsShowOUT2SetPoint;
@@ -55,8 +55,8 @@ namespace TabSensorDataView.Handler
                     tabSensorDataViewControl.SensorDataChartView.ModifyOUT2SetPoint2Label.Visible = false;
 
                     ShowHideSensorData("SetValue2", modifiedSensorSettings.IsShowOUT2SetPoint);
-                    var isModifyThreshold = Helper.IsShowHideModify(((OUTSettings) originalSensorSettings.OUT2Settings).SetPoint1,
-                        ((OUTSettings) modifiedSensorSettings.OUT2Settings).SetPoint1, modifiedSensorSettings.IsShowOUT2SetPoint);
+                    var isModifyThreshold = Helper.IsShowHideModify(originalSensorSettings.OUT2Settings.SetPoint1,
+                        modifiedSensorSettings.OUT2Settings.SetPoint1, modifiedSensorSettings.IsShowOUT2SetPoint);
                     // The modify line appears only when set point 1 differs from the value read
                     // from the sensor and set points are being shown.
                     ShowHideSensorData("ModifySetValue2", isModifyThreshold);
@@ -71,10 +71,10 @@ namespace TabSensorDataView.Handler
 
                     ShowHideSensorData("SetValue2", modifiedSensorSettings.IsShowOUT2SetPoint);
                     ShowHideSensorData("SetValue2Down", modifiedSensorSettings.IsShowOUT2SetPoint);
-                    var isModifyHysteresis1 = Helper.IsShowHideModify(((OUTSettings) originalSensorSettings.OUT2Settings).SetPoint1,
-                        ((OUTSettings) modifiedSensorSettings.OUT2Settings).SetPoint1, modifiedSensorSettings.IsShowOUT2SetPoint);
-                    var isModifyHysteresis2 = Helper.IsShowHideModify(((OUTSettings) originalSensorSettings.OUT2Settings).SetPoint2,
-                        ((OUTSettings) modifiedSensorSettings.OUT2Settings).SetPoint2, modifiedSensorSettings.IsShowOUT2SetPoint);
+                    var isModifyHysteresis1 = Helper.IsShowHideModify(originalSensorSettings.OUT2Settings.SetPoint1,
+                        modifiedSensorSettings.OUT2Settings.SetPoint1, modifiedSensorSettings.IsShowOUT2SetPoint);
+                    var isModifyHysteresis2 = Helper.IsShowHideModify(originalSensorSettings.OUT2Settings.SetPoint2,
+                        modifiedSensorSettings.OUT2Settings.SetPoint2, modifiedSensorSettings.IsShowOUT2SetPoint);
                     // A change to either hysteresis set point marks both lines as modified, so the
                     // pair is always flagged together.
                     ShowHideSensorData("ModifySetValue2", isModifyHysteresis1 | isModifyHysteresis2);

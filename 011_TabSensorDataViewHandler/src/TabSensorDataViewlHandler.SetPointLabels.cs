@@ -291,7 +291,7 @@ namespace TabSensorDataView.Handler
 
                     // The second set point marker is shown only when OUT1 works in window mode.
                     SensorWaveChart.Series["ModifySetValue1Down"].Enabled =
-                        ((OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode == ActionMode.Window;
+                        modifiedSensorSettings.OUT1Settings.ActionMode == ActionMode.Window;
                 }
             }
             catch (Exception ex)
@@ -308,7 +308,7 @@ namespace TabSensorDataView.Handler
                 var axisXMin = GetAxisXMinOfChart();
                 var axisXMax = GetAxisXMaxOfChart();
 
-                if (((OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode == ActionMode.Window)
+                if (modifiedSensorSettings.OUT1Settings.ActionMode == ActionMode.Window)
                 {
                     // In window mode set point 1 may not be dragged past set point 2. SetPoint2 is
                     // stored in millimetres, so it is converted to the display unit and rounded to
@@ -317,7 +317,7 @@ namespace TabSensorDataView.Handler
                         Helper.Round(
                             Helper.GetValueByUnitType(UnitTypeIndex.Millimeter,
                                 modifiedSensorSettings.DisplayUnitTypeIndex,
-                                ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2),
+                                modifiedSensorSettings.OUT1Settings.SetPoint2),
                             modifiedSensorSettings.DisplayUnitTypeIndex);
                 }
 
@@ -383,7 +383,7 @@ namespace TabSensorDataView.Handler
 
                     // The series stays hidden if the action mode is no longer window.
                     SensorWaveChart.Series["ModifySetValue1Down"].Enabled =
-                        ((OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode == ActionMode.Window;
+                        modifiedSensorSettings.OUT1Settings.ActionMode == ActionMode.Window;
                 }
             }
             catch (Exception ex)
@@ -401,7 +401,7 @@ namespace TabSensorDataView.Handler
                 var axisXMin =
                     Helper.Round(
                         Helper.GetValueByUnitType(UnitTypeIndex.Millimeter, modifiedSensorSettings.DisplayUnitTypeIndex,
-                            ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1),
+                            modifiedSensorSettings.OUT1Settings.SetPoint1),
                         modifiedSensorSettings.DisplayUnitTypeIndex);
                 var axisXMax = GetAxisXMaxOfChart();
 
@@ -465,7 +465,7 @@ namespace TabSensorDataView.Handler
 
                     // The OUT2 second marker is visible only in window mode.
                     SensorWaveChart.Series["ModifySetValue2Down"].Enabled =
-                        ((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode == ActionMode.Window;
+                        modifiedSensorSettings.OUT2Settings.ActionMode == ActionMode.Window;
                 }
             }
             catch (Exception ex)
@@ -480,7 +480,7 @@ namespace TabSensorDataView.Handler
             {
                 var axisXMin = GetAxisXMinOfChart();
                 var axisXMax = GetAxisXMaxOfChart();
-                if (((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode == ActionMode.Window)
+                if (modifiedSensorSettings.OUT2Settings.ActionMode == ActionMode.Window)
                 {
                     // In window mode the OUT2 set point 1 is capped at OUT2 set point 2, in
                     // display units.
@@ -488,7 +488,7 @@ namespace TabSensorDataView.Handler
                         Helper.Round(
                             Helper.GetValueByUnitType(UnitTypeIndex.Millimeter,
                                 modifiedSensorSettings.DisplayUnitTypeIndex,
-                                ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2),
+                                modifiedSensorSettings.OUT2Settings.SetPoint2),
                             modifiedSensorSettings.DisplayUnitTypeIndex);
                 }
                 MoveAxisXOfModifyLabel(isOUT2SetPoint1MouseDown, tabSensorDataViewControl.SensorDataChartView.ModifyOUT2SetPoint1Label, axisXMin, axisXMax);
@@ -547,7 +547,7 @@ namespace TabSensorDataView.Handler
 
                     // The OUT2 second marker is enabled only in window mode.
                     SensorWaveChart.Series["ModifySetValue2Down"].Enabled =
-                        ((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode == ActionMode.Window;
+                        modifiedSensorSettings.OUT2Settings.ActionMode == ActionMode.Window;
                 }
             }
             catch (Exception ex)
@@ -566,7 +566,7 @@ namespace TabSensorDataView.Handler
                     Helper.Round(
                         Helper.GetValueByUnitType(UnitTypeIndex.Millimeter,
                             modifiedSensorSettings.DisplayUnitTypeIndex,
-                            ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1),
+                            modifiedSensorSettings.OUT2Settings.SetPoint1),
                         modifiedSensorSettings.DisplayUnitTypeIndex);
                 var axisXMax = GetAxisXMaxOfChart();
                 MoveAxisXOfModifyLabel(isOUT2SetPoint2MouseDown, tabSensorDataViewControl.SensorDataChartView.ModifyOUT2SetPoint2Label,

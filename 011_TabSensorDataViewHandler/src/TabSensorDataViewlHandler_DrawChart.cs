@@ -27,21 +27,21 @@ namespace TabSensorDataView.Handler
         {
             // 繪製SetPoint1以及SetPoint2點位
             // 一條sensor data傳進來，需要六條線，采用「Original vs Modify」("原設定" vs "變更後") 兩種顯示方式，所以是六條線，再這之中有兩輛方式，一種是SetPoint1 & SeetPoint2，一種是range。在之中又分兩種，一種是RebootMode，AutoTeachMode and ReTeach一種是OthersMode
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1, 0, originalSensorSettings.DisplayUnitTypeIndex, out1SetPoint1List, "SetValue1");
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPoint1ModifyList, "ModifySetValue1");
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2, 0, originalSensorSettings.DisplayUnitTypeIndex, out1SetPoint2List, "SetValue1Down");
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPoint2ModifyList, "ModifySetValue1Down");
+            CreateSetPoints(originalSensorSettings.OUT1Settings.SetPoint1, 0, originalSensorSettings.DisplayUnitTypeIndex, out1SetPoint1List, "SetValue1");
+            CreateSetPoints(modifiedSensorSettings.OUT1Settings.SetPoint1, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPoint1ModifyList, "ModifySetValue1");
+            CreateSetPoints(originalSensorSettings.OUT1Settings.SetPoint2, 0, originalSensorSettings.DisplayUnitTypeIndex, out1SetPoint2List, "SetValue1Down");
+            CreateSetPoints(modifiedSensorSettings.OUT1Settings.SetPoint2, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPoint2ModifyList, "ModifySetValue1Down");
 
-            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeList, "SetValue1Range");
-            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeModifyList, "ModifySetValue1Range");
+            CreateRangePoints(originalSensorSettings.OUT1Settings.SetPoint1, originalSensorSettings.OUT1Settings.SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeList, "SetValue1Range");
+            CreateRangePoints(modifiedSensorSettings.OUT1Settings.SetPoint1, modifiedSensorSettings.OUT1Settings.SetPoint2, modifiedSensorSettings.DisplayUnitTypeIndex, out1SetPointRangeModifyList, "ModifySetValue1Range");
 
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1, 0, originalSensorSettings.DisplayUnitTypeIndex, out2SetPoint1List, "SetValue2");
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPoint1ModifyList, "ModifySetValue2");
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint2, 0, originalSensorSettings.DisplayUnitTypeIndex, out2SetPoint2List, "SetValue2Down");
-            CreateSetPoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPoint2ModifyList, "ModifySetValue2Down");
+            CreateSetPoints(originalSensorSettings.OUT2Settings.SetPoint1, 0, originalSensorSettings.DisplayUnitTypeIndex, out2SetPoint1List, "SetValue2");
+            CreateSetPoints(modifiedSensorSettings.OUT2Settings.SetPoint1, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPoint1ModifyList, "ModifySetValue2");
+            CreateSetPoints(originalSensorSettings.OUT2Settings.SetPoint2, 0, originalSensorSettings.DisplayUnitTypeIndex, out2SetPoint2List, "SetValue2Down");
+            CreateSetPoints(modifiedSensorSettings.OUT2Settings.SetPoint2, 0, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPoint2ModifyList, "ModifySetValue2Down");
 
-            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)originalSensorSettings.OUT2Settings).SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeList, "SetValue2Range");
-            CreateRangePoints(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeModifyList, "ModifySetValue2Range");
+            CreateRangePoints(originalSensorSettings.OUT2Settings.SetPoint1, originalSensorSettings.OUT2Settings.SetPoint2, originalSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeList, "SetValue2Range");
+            CreateRangePoints(modifiedSensorSettings.OUT2Settings.SetPoint1, modifiedSensorSettings.OUT2Settings.SetPoint2, modifiedSensorSettings.DisplayUnitTypeIndex, out2SetPointRangeModifyList, "ModifySetValue2Range");
 
             CreateSetPoints(originalSensorSettings.ServiceSettings.PeakSearchStart, 0, originalSensorSettings.DisplayUnitTypeIndex, peakSearchRangeStartList, "PeakSearchRangeStart");
             CreateSetPoints(modifiedSensorSettings.ServiceSettings.PeakSearchStart, 0, modifiedSensorSettings.DisplayUnitTypeIndex, peakSearchRangeStartModifyList, "ModifyPeakSearchRangeStart");

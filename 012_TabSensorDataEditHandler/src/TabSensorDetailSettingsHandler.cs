@@ -901,7 +901,7 @@ namespace TabSensorDataEdit.Handler
             if ((this.modifiedSensorSettings.SignalStrengthSettings.OutputMode == Enums.SignalStrengthOutMode.DistanceAndMifre) 
                 && (this.modifiedSensorSettings.ServiceSettings.TargetMode != Enums.TargetMode.Strongest) )
             {
-                ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 2;
+                CommonInterface.TabControl.SelectedTabIndex = 2;
 
                 string message = string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_MIFRE_TARGET_MODE")));
                 MessageBox.Show(message, SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -916,7 +916,7 @@ namespace TabSensorDataEdit.Handler
                 // Normal.
                 if (this.modifiedSensorSettings.EnvelopeSettings.DownsamplingFactor != Enums.DownsamplingFactor.Normal)
                 {
-                    ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 2;
+                    CommonInterface.TabControl.SelectedTabIndex = 2;
                     this.tabSensorDetailSettingsControl.DownsamplingFactorComboBox.Focus();
                     string message = string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_PRESET_MODE_DOWNSAMPING_FACTOR")));
                     MessageBox.Show(message, SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error);

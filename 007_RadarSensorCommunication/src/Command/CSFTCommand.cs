@@ -44,10 +44,10 @@ namespace RadarSensorCommunication.Command
 
 			// The CRC bytes go in reverse index order, Hash[3] first. Crc32Lsb must already hold a
 			// computed hash when this runs.
-			command[15] = ((HashAlgorithm)BLECommandManager.Instance.Crc32Lsb).Hash[3];
-			command[16] = ((HashAlgorithm)BLECommandManager.Instance.Crc32Lsb).Hash[2];
-			command[17] = ((HashAlgorithm)BLECommandManager.Instance.Crc32Lsb).Hash[1];
-			command[18] = ((HashAlgorithm)BLECommandManager.Instance.Crc32Lsb).Hash[0];
+			command[15] = BLECommandManager.Instance.Crc32Lsb.Hash[3];
+			command[16] = BLECommandManager.Instance.Crc32Lsb.Hash[2];
+			command[17] = BLECommandManager.Instance.Crc32Lsb.Hash[1];
+			command[18] = BLECommandManager.Instance.Crc32Lsb.Hash[0];
 
 			// Payload starts at byte 19, right after the CRC, and fills the array exactly.
 			Array.Copy(aPartOfFirmware, 0, command, 19, anSizeOfPartOfFirmware);

@@ -1522,7 +1522,7 @@ namespace TabSensorPresetSettings.Handler
             // focus the offending control.
             if (!IsInDistanceRange(intervalMinValue))
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 var errorItemOutOfRange = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_INTERVAL_MIN"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_VALUE_IS_OUT_OF_RANG")), errorItemOutOfRange), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Focus();
@@ -1531,7 +1531,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if (!IsInDistanceRange(intervalMaxValue))
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 var errorItemOutOfRange = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_INTERVAL_MAX"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_VALUE_IS_OUT_OF_RANG")), errorItemOutOfRange), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.IntervalMaxNumericUpDown.Focus();
@@ -1540,7 +1540,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if (modifiedSensorSettings.ServiceSettings.IntervalMax < modifiedSensorSettings.ServiceSettings.IntervalMin)
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 string item1 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_INTERVAL_MIN"));
                 string item2 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_INTERVAL_MAX"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT1_IS_BIGGER_SET_POINT2")), item1, item2), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -1550,7 +1550,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if ((modifiedSensorSettings.ServiceSettings.IntervalMax - modifiedSensorSettings.ServiceSettings.IntervalMin) > modifiedSensorSettings.ServiceSettings.InstantRange)
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_INTERVAL_MIN_MAX_IS_OUT_OF_RANGE"))), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Focus();
                 tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Select(0, tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Text.Length);
@@ -1558,7 +1558,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if (modifiedSensorSettings.ServiceSettings.PeakSearchStart > modifiedSensorSettings.ServiceSettings.PeakSearchEnd)
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 string item1 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_END"));
                 string item2 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_START"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT2_IS_SMALLER_SET_POINT1")), item1, item2), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -1568,7 +1568,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if (modifiedSensorSettings.ServiceSettings.PeakSearchStart == modifiedSensorSettings.ServiceSettings.PeakSearchEnd)
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 string item1 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_START"));
                 string item2 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_END"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT1_IS_SAME_AS_POINT2")), item1, item2), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -1578,7 +1578,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if (!IsInIntervalDistanceRange(modifiedSensorSettings.ServiceSettings.PeakSearchStart))
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 var errorItemOutOfRange = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_START"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_VALUE_IS_OUT_OF_RANG")), errorItemOutOfRange), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Select(0, tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Text.Length);
@@ -1587,7 +1587,7 @@ namespace TabSensorPresetSettings.Handler
             }
             else if (!IsInIntervalDistanceRange(modifiedSensorSettings.ServiceSettings.PeakSearchEnd))
             {
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 var errorItemOutOfRange = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_PEAK_SEARCH_END"));
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_VALUE_IS_OUT_OF_RANG")), errorItemOutOfRange), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.PeakSearchEndNumericUpDown.Select(0, tabSensorPresetSettingsHandlerControl.PeakSearchEndNumericUpDown.Text.Length);
@@ -1598,7 +1598,7 @@ namespace TabSensorPresetSettings.Handler
             else if (Math.Abs(intervalMaxValue - intervalMinValue) < intervalMinSetPointMinLimit)
             {
                 var unitString = Helper.GetUnitString(modifiedSensorSettings.DisplayUnitTypeIndex);
-                ((TabControl)CommonInterface.TabControl).SelectedTabIndex = 0;
+                CommonInterface.TabControl.SelectedTabIndex = 0;
                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("MINIMUM_INTERVAL_ERROR_MSG")), (intervalMinSetPointMinLimitDisplay.ToString() + unitString)), CommonInterface.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Select(0, tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Text.Length);
                 tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Focus();

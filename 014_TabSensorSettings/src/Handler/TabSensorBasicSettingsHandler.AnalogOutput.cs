@@ -109,7 +109,7 @@ namespace TabSensorSettings.Handler
             {
                 // Polarity swaps which output label and error name belong to each set point, so
                 // the texts are rebuilt.
-                modifiedSensorSettings.AnalogSettings.Polarity = (AnalogPolarity)((ComboBoxEx)tabSensorBasicSettingsControl.AnalogPolarityComboBox).SelectedIndex;
+                modifiedSensorSettings.AnalogSettings.Polarity = (AnalogPolarity)tabSensorBasicSettingsControl.AnalogPolarityComboBox.SelectedIndex;
                 SetDisplayTextOfOutputDistance(modifiedSensorSettings.AnalogSettings.OutputType);
                 UpdateModifiedControlsColor();
             }
@@ -127,7 +127,7 @@ namespace TabSensorSettings.Handler
         {
             try
             {
-                modifiedSensorSettings.AnalogSettings.LossSignalOutputMode = Helper.SelectedIndexnToAnalogActionMode(((ComboBoxEx)tabSensorBasicSettingsControl.AnalogLostSignalComboBox).SelectedIndex);
+                modifiedSensorSettings.AnalogSettings.LossSignalOutputMode = Helper.SelectedIndexnToAnalogActionMode(tabSensorBasicSettingsControl.AnalogLostSignalComboBox.SelectedIndex);
                 UpdateDistanceRange();
                 UpdateModifiedControlsColor();
             }

@@ -95,13 +95,13 @@ namespace TabSensorSettings.Handler
                 switch (comboBox.SelectedValue as string)
                 {
                     case "0":
-                        DetectionSensitivity_HIGH(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+                        DetectionSensitivity_HIGH(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
                         break;
                     case "1":
-                        DetectionSensitivity_STANDARD(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+                        DetectionSensitivity_STANDARD(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
                         break;
                     case "2":
-                        DetectionSensitivity_LOW(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+                        DetectionSensitivity_LOW(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
                         break;
                 }
 
@@ -113,7 +113,7 @@ namespace TabSensorSettings.Handler
                 // the GUI is refilled, so the resize further down measures the final layout.
                 CollapseExpandDetectionSensitivity(tabSensorBasicSettingsControl.OUT2StationaryObjectsPanel, seleted);
                 CollapseExpandDetectionSensitivity(tabSensorBasicSettingsControl.OUT2MovingObjectsPanel, seleted);
-                ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.DetectionSensitivity = seleted;
+                modifiedSensorSettings.OUT2Settings.ObjectDetection.DetectionSensitivity = seleted;
                 // Rebuilds the OUT2 object-detection controls from modifiedSensorSettings. This
                 // must come after the level and object values are stored there.
                 InitOUT2ObjectDetectionGUI(modifiedSensorSettings);
@@ -149,13 +149,13 @@ namespace TabSensorSettings.Handler
                 switch (comboBox.SelectedValue as string)
                 {
                     case "0":
-                        DetectionAccuracy_HIGH(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+                        DetectionAccuracy_HIGH(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
                         break;
                     case "1":
-                        DetectionAccuracy_STANDARD(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+                        DetectionAccuracy_STANDARD(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
                         break;
                     case "2":
-                        DetectionAccuracy_ACCURACY(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+                        DetectionAccuracy_ACCURACY(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
                         break;
                 }
 
@@ -165,7 +165,7 @@ namespace TabSensorSettings.Handler
                 // the object panels.
                 CollapseExpandDetectionAccuracy(tabSensorBasicSettingsControl.OUT2NumberOfStationaryObjectsPanel, seleted);
                 CollapseExpandDetectionAccuracy(tabSensorBasicSettingsControl.OUT2NumberOfMovingObjectsPanel, seleted);
-                ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.DetectionAccuracy = seleted;
+                modifiedSensorSettings.OUT2Settings.ObjectDetection.DetectionAccuracy = seleted;
                 InitOUT2ObjectDetectionGUI(modifiedSensorSettings);
                 UpdateModifiedControlsColor();
                 Helper.UpdateTheSizeOfPanel(tabSensorBasicSettingsControl.OUT2Panel, out2Controls);
@@ -189,13 +189,13 @@ namespace TabSensorSettings.Handler
                 switch (comboBox.SelectedValue as string)
                 {
                     case "0":
-                        DetectionSensitivity_HIGH(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection);
+                        DetectionSensitivity_HIGH(modifiedSensorSettings.OUT1Settings.ActionMode, modifiedSensorSettings.OUT1Settings.ObjectDetection);
                         break;
                     case "1":
-                        DetectionSensitivity_STANDARD(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection);
+                        DetectionSensitivity_STANDARD(modifiedSensorSettings.OUT1Settings.ActionMode, modifiedSensorSettings.OUT1Settings.ObjectDetection);
                         break;
                     case "2":
-                        DetectionSensitivity_LOW(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection);
+                        DetectionSensitivity_LOW(modifiedSensorSettings.OUT1Settings.ActionMode, modifiedSensorSettings.OUT1Settings.ObjectDetection);
                         break;
                 }
 
@@ -203,7 +203,7 @@ namespace TabSensorSettings.Handler
 
                 CollapseExpandDetectionSensitivity(tabSensorBasicSettingsControl.OUT1StationaryObjectsPanel, seleted);
                 CollapseExpandDetectionSensitivity(tabSensorBasicSettingsControl.OUT1MovingObjectsPanel, seleted);
-                ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection.DetectionSensitivity = seleted;
+                modifiedSensorSettings.OUT1Settings.ObjectDetection.DetectionSensitivity = seleted;
                 InitOUT1ObjectDetectionGUI(modifiedSensorSettings);
                 UpdateModifiedControlsColor();
                 Helper.UpdateTheSizeOfPanel(tabSensorBasicSettingsControl.OUT1Panel, out1Controls);
@@ -227,13 +227,13 @@ namespace TabSensorSettings.Handler
                 switch (comboBox.SelectedValue as string)
                 {
                     case "0":
-                        DetectionAccuracy_HIGH(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection);
+                        DetectionAccuracy_HIGH(modifiedSensorSettings.OUT1Settings.ActionMode, modifiedSensorSettings.OUT1Settings.ObjectDetection);
                         break;
                     case "1":
-                        DetectionAccuracy_STANDARD(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection);
+                        DetectionAccuracy_STANDARD(modifiedSensorSettings.OUT1Settings.ActionMode, modifiedSensorSettings.OUT1Settings.ObjectDetection);
                         break;
                     case "2":
-                        DetectionAccuracy_ACCURACY(((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode, ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection);
+                        DetectionAccuracy_ACCURACY(modifiedSensorSettings.OUT1Settings.ActionMode, modifiedSensorSettings.OUT1Settings.ObjectDetection);
                         break;
                 }
 
@@ -241,7 +241,7 @@ namespace TabSensorSettings.Handler
 
                 CollapseExpandDetectionAccuracy(tabSensorBasicSettingsControl.OUT1NumberOfStationaryObjectsPanel, seleted);
                 CollapseExpandDetectionAccuracy(tabSensorBasicSettingsControl.OUT1NumberOfMovingObjectsPanel, seleted);
-                ((RadarSensorEntity.Entities.Out.OUTSettings)modifiedSensorSettings.OUT1Settings).ObjectDetection.DetectionAccuracy = seleted;
+                modifiedSensorSettings.OUT1Settings.ObjectDetection.DetectionAccuracy = seleted;
                 InitOUT1ObjectDetectionGUI(modifiedSensorSettings);
                 UpdateModifiedControlsColor();
                 Helper.UpdateTheSizeOfPanel(tabSensorBasicSettingsControl.OUT1Panel, out1Controls);

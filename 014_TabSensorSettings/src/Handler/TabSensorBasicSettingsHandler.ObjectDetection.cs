@@ -25,19 +25,19 @@ namespace TabSensorSettings.Handler
         {
             // Both levels are read from the modified settings, so the original copy takes whatever
             // the working copy implies rather than its own stored values.
-            var detectionSensitivityValue = GetDetectionSensitivityLevel(((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
-            var detectionAccuracyValue = GetDetectionAccuracyLevel(((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode, ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection);
+            var detectionSensitivityValue = GetDetectionSensitivityLevel(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
+            var detectionAccuracyValue = GetDetectionAccuracyLevel(modifiedSensorSettings.OUT2Settings.ActionMode, modifiedSensorSettings.OUT2Settings.ObjectDetection);
 
             // This must happen before the modified copy is written. The comparison that colours
             // changed controls needs both copies to agree on these derived fields.
             if (isUpdateOriginal)
             {
-                ((OUTSettings)originalSensorSettings.OUT2Settings).ObjectDetection.DetectionSensitivity = detectionSensitivityValue;
-                ((OUTSettings)originalSensorSettings.OUT2Settings).ObjectDetection.DetectionAccuracy = detectionAccuracyValue;
+                originalSensorSettings.OUT2Settings.ObjectDetection.DetectionSensitivity = detectionSensitivityValue;
+                originalSensorSettings.OUT2Settings.ObjectDetection.DetectionAccuracy = detectionAccuracyValue;
             }
 
-            ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.DetectionSensitivity = detectionSensitivityValue;
-            ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.DetectionAccuracy = detectionAccuracyValue;
+            modifiedSensorSettings.OUT2Settings.ObjectDetection.DetectionSensitivity = detectionSensitivityValue;
+            modifiedSensorSettings.OUT2Settings.ObjectDetection.DetectionAccuracy = detectionAccuracyValue;
             // Only the object-detection modes (see IsObjectDetectionItem) use these panels. Every
             // other mode collapses them and leaves the rest of the layout alone.
             if (isObjectDetectionItem)
@@ -125,7 +125,7 @@ namespace TabSensorSettings.Handler
                 // not an IATNumericUpDown gives a null control. Both end up in the catch, where
                 // they are logged and the stored value is left unchanged.
                 UserControls.Controls.IATNumericUpDown control = sender as UserControls.Controls.IATNumericUpDown;
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.NumberOfMovingObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
+                modifiedSensorSettings.OUT2Settings.ObjectDetection.NumberOfMovingObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
                 // Controls are recoloured after each edit so they show which values now differ
                 // from the original settings.
                 UpdateModifiedControlsColor();
@@ -150,7 +150,7 @@ namespace TabSensorSettings.Handler
                 // Same rounding and failure handling as the number-of-moving-objects handler,
                 // stored in MovingObjects.
                 UserControls.Controls.IATNumericUpDown control = sender as UserControls.Controls.IATNumericUpDown;
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.MovingObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
+                modifiedSensorSettings.OUT2Settings.ObjectDetection.MovingObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
                 UpdateModifiedControlsColor();
             }
             catch (Exception ex)
@@ -170,7 +170,7 @@ namespace TabSensorSettings.Handler
             {
                 // Same rounding and failure handling, stored in NumberOfStationaryObjects.
                 UserControls.Controls.IATNumericUpDown control = sender as UserControls.Controls.IATNumericUpDown;
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.NumberOfStationaryObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
+                modifiedSensorSettings.OUT2Settings.ObjectDetection.NumberOfStationaryObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
                 UpdateModifiedControlsColor();
             }
             catch (Exception ex)
@@ -190,7 +190,7 @@ namespace TabSensorSettings.Handler
             {
                 // Same rounding and failure handling, stored in StationaryObjects.
                 UserControls.Controls.IATNumericUpDown control = sender as UserControls.Controls.IATNumericUpDown;
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).ObjectDetection.StationaryObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
+                modifiedSensorSettings.OUT2Settings.ObjectDetection.StationaryObjects = Convert.ToInt16(Math.Round(((NumericUpDown)control).Value, 0, MidpointRounding.AwayFromZero));
                 UpdateModifiedControlsColor();
             }
             catch (Exception ex)

@@ -53,7 +53,7 @@ namespace TabSensorSettings.Handler
         /// <param name="numericUpDown"></param>
         public void OUT1TeachOffsetValueChanged(NumericUpDown numericUpDown)
         {
-            ((OUTSettings)modifiedSensorSettings.OUT1Settings).TeachOffset = Helper.GetOriginalHysteresis((double)numericUpDown.Value);
+            modifiedSensorSettings.OUT1Settings.TeachOffset = Helper.GetOriginalHysteresis((double)numericUpDown.Value);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace TabSensorSettings.Handler
 
             try
             {
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).SignalOption = (SignalOption)comboBoxEx.SelectedIndex;
+                modifiedSensorSettings.OUT2Settings.SignalOption = (SignalOption)comboBoxEx.SelectedIndex;
 
                 UpdateModifiedControlsColor();
             }
@@ -126,7 +126,7 @@ namespace TabSensorSettings.Handler
 
             try
             {
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).LossSignal = (LossSignal)comboBoxEx.SelectedIndex;
+                modifiedSensorSettings.OUT2Settings.LossSignal = (LossSignal)comboBoxEx.SelectedIndex;
 
                 UpdateModifiedControlsColor();
             }
@@ -147,12 +147,12 @@ namespace TabSensorSettings.Handler
 
             try
             {
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).TeachingMode = (TeachingMode)comboBoxEx.SelectedIndex;
+                modifiedSensorSettings.OUT2Settings.TeachingMode = (TeachingMode)comboBoxEx.SelectedIndex;
 
                 // TeachingMode is stored before this call, so the OUT2 controls are re-initialised
                 // from a model that already holds the new mode; the action mode passed in is the
                 // current one, not a new value.
-                InitOUT2ByActionMode(((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode);
+                InitOUT2ByActionMode(modifiedSensorSettings.OUT2Settings.ActionMode);
 
                 UpdateModifiedControlsColor();
             }
@@ -192,7 +192,7 @@ namespace TabSensorSettings.Handler
         /// <param name="numericUpDown"></param>
         public void OUT2TeachOffsetValueChanged(NumericUpDown numericUpDown)
         {
-            ((OUTSettings)modifiedSensorSettings.OUT2Settings).TeachOffset = Helper.GetOriginalHysteresis((double)numericUpDown.Value);
+            modifiedSensorSettings.OUT2Settings.TeachOffset = Helper.GetOriginalHysteresis((double)numericUpDown.Value);
         }
 
         /// <summary>

@@ -120,9 +120,9 @@ namespace TabSensorSettings.Handler
                         // Decimal places are set before Value. This way the converted value is
                         // shown with the precision that fits the new unit.
                         Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                        tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                        tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
                         Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-                        tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                        tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
                         Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
 
@@ -192,19 +192,19 @@ namespace TabSensorSettings.Handler
 
         private void AdjustOUT1ToTheCorrectRange()
         {
-            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
-            if (!IsInPeakSearchDistanceRange(((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1))
-                ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1 = modifiedSensorSettings.ServiceSettings.PeakSearchStart;
-            if (!IsInPeakSearchDistanceRange(((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2))
-                ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2 = modifiedSensorSettings.ServiceSettings.PeakSearchEnd;
+            if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT1Settings.SetPoint1))
+                modifiedSensorSettings.OUT1Settings.SetPoint1 = modifiedSensorSettings.ServiceSettings.PeakSearchStart;
+            if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT1Settings.SetPoint2))
+                modifiedSensorSettings.OUT1Settings.SetPoint2 = modifiedSensorSettings.ServiceSettings.PeakSearchEnd;
 
             // Converted again from the stored set points, because the two checks above may have
             // replaced them with PeakSearchStart or PeakSearchEnd. The hysteresis limits below
             // must be based on the values after that clamping.
-            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // The limits come from the gaps around each set point. The lower limit of point 1 uses
             // its gap to PeakSearchStart, and its upper limit uses its gap to point 2. Point 2 is
@@ -213,7 +213,7 @@ namespace TabSensorSettings.Handler
             double point1HysteresisUpperValue = Helper.GetEnableHysteresis(SetPoint1InCm, SetPoint2InCm);
             // Outside WINDOW mode, point 2 does not bound point 1 from above. The upper limit of
             // point 1 then reaches up to PeakSearchEnd instead.
-            if (((OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode != ActionMode.WINDOW)
+            if (modifiedSensorSettings.OUT1Settings.ActionMode != ActionMode.WINDOW)
                 point1HysteresisUpperValue = Helper.GetEnableHysteresis(SetPoint1InCm, PeakSearchEnd);
 
             double point2HysteresisLowerValue = Helper.GetEnableHysteresis(SetPoint2InCm, SetPoint1InCm);
@@ -222,32 +222,32 @@ namespace TabSensorSettings.Handler
             // A hysteresis outside the allowed span from -lower to +upper falls back to 100. The
             // display value is what gets checked, but the raw SetPoint1Hysteresis is what gets
             // written.
-            if (!(((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis >= -point1HysteresisLowerValue && ((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis <= point1HysteresisUpperValue))
-                ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1Hysteresis = 100;
-            if (!(((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint2Hysteresis >= -point2HysteresisLowerValue && ((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint2Hysteresis <= point2HysteresisUpperValue))
-                ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2Hysteresis = 100;
+            if (!(modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis >= -point1HysteresisLowerValue && modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis <= point1HysteresisUpperValue))
+                modifiedSensorSettings.OUT1Settings.SetPoint1Hysteresis = 100;
+            if (!(modifiedSensorSettings.OUT1Settings.DisplayPoint2Hysteresis >= -point2HysteresisLowerValue && modifiedSensorSettings.OUT1Settings.DisplayPoint2Hysteresis <= point2HysteresisUpperValue))
+                modifiedSensorSettings.OUT1Settings.SetPoint2Hysteresis = 100;
         }
 
         private void AdjustOUT2ToTheCorrectRange()
         {
-            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            double SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
-            if (!IsInPeakSearchDistanceRange(((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1))
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1 = modifiedSensorSettings.ServiceSettings.PeakSearchStart;
-            if (!IsInPeakSearchDistanceRange(((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2))
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2 = modifiedSensorSettings.ServiceSettings.PeakSearchEnd;
+            if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT2Settings.SetPoint1))
+                modifiedSensorSettings.OUT2Settings.SetPoint1 = modifiedSensorSettings.ServiceSettings.PeakSearchStart;
+            if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT2Settings.SetPoint2))
+                modifiedSensorSettings.OUT2Settings.SetPoint2 = modifiedSensorSettings.ServiceSettings.PeakSearchEnd;
 
             // Converted again after clamping, so the hysteresis limits are based on the corrected
             // set points.
-            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint1InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            SetPoint2InCm = Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // Same limits as for OUT1. Point 1 is bounded by PeakSearchStart and by point 2, or by
             // PeakSearchEnd when the mode is not WINDOW.
             double point1HysteresisLowerValue = Helper.GetEnableHysteresis(SetPoint1InCm, PeakSearchStart);
             double point1HysteresisUpperValue = Helper.GetEnableHysteresis(SetPoint1InCm, SetPoint2InCm);
-            if (((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode != ActionMode.WINDOW)
+            if (modifiedSensorSettings.OUT2Settings.ActionMode != ActionMode.WINDOW)
                 point1HysteresisUpperValue = Helper.GetEnableHysteresis(SetPoint1InCm, PeakSearchEnd);
 
             double point2HysteresisLowerValue = Helper.GetEnableHysteresis(SetPoint2InCm, SetPoint1InCm);
@@ -255,10 +255,10 @@ namespace TabSensorSettings.Handler
 
             // Hysteresis outside the span from -lower to +upper falls back to 100, in the same way
             // as for OUT1.
-            if (!(((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis >= -point1HysteresisLowerValue && ((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis <= point1HysteresisUpperValue))
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1Hysteresis = 100;
-            if (!(((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint2Hysteresis >= -point2HysteresisLowerValue && ((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint2Hysteresis <= point2HysteresisUpperValue))
-                ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2Hysteresis = 100;
+            if (!(modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis >= -point1HysteresisLowerValue && modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis <= point1HysteresisUpperValue))
+                modifiedSensorSettings.OUT2Settings.SetPoint1Hysteresis = 100;
+            if (!(modifiedSensorSettings.OUT2Settings.DisplayPoint2Hysteresis >= -point2HysteresisLowerValue && modifiedSensorSettings.OUT2Settings.DisplayPoint2Hysteresis <= point2HysteresisUpperValue))
+                modifiedSensorSettings.OUT2Settings.SetPoint2Hysteresis = 100;
         }
 
         /// <summary>
@@ -285,8 +285,8 @@ namespace TabSensorSettings.Handler
         {
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // The upper bound is 12700 cm converted to the display unit and rounded. It is set
             // before Value, so the assignments further down do not exceed a maximum that is still
@@ -299,15 +299,15 @@ namespace TabSensorSettings.Handler
 
             // In WINDOW mode, point 1 and point 2 each show their own value and hysteresis under
             // separate labels.
-            if (((OUTSettings)modifiedSensorSettings.OUT1Settings).ActionMode == ActionMode.WINDOW)
+            if (modifiedSensorSettings.OUT1Settings.ActionMode == ActionMode.WINDOW)
             {
                 tabSensorBasicSettingsControl.OUT1SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT1_SET_POINT1"));
                 tabSensorBasicSettingsControl.OUT1SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT1_SET_POINT2"));
-                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
-                tabSensorBasicSettingsControl.OUT1SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis;
-                tabSensorBasicSettingsControl.OUT1SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint2Hysteresis;
+                tabSensorBasicSettingsControl.OUT1SetPoint1HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis;
+                tabSensorBasicSettingsControl.OUT1SetPoint2HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT1Settings.DisplayPoint2Hysteresis;
             }
             else
             {
@@ -315,11 +315,11 @@ namespace TabSensorSettings.Handler
                 // label, both show SetPoint1, and both show the point 1 hysteresis.
                 tabSensorBasicSettingsControl.OUT1SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
                 tabSensorBasicSettingsControl.OUT1SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
-                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT1Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT1Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
 
-                tabSensorBasicSettingsControl.OUT1SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis;
-                tabSensorBasicSettingsControl.OUT1SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT1Settings).DisplayPoint1Hysteresis;
+                tabSensorBasicSettingsControl.OUT1SetPoint1HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis;
+                tabSensorBasicSettingsControl.OUT1SetPoint2HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis;
             }
         }
 
@@ -331,8 +331,8 @@ namespace TabSensorSettings.Handler
         {
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)originalSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint1LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint2LockNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, originalSensorSettings.OUT2Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // The same 12700 cm ceiling as OUT1, converted to the display unit before any Value is
             // assigned.
@@ -342,15 +342,15 @@ namespace TabSensorSettings.Handler
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
 
-            if (((OUTSettings)modifiedSensorSettings.OUT2Settings).ActionMode == ActionMode.WINDOW)
+            if (modifiedSensorSettings.OUT2Settings.ActionMode == ActionMode.WINDOW)
             {
                 tabSensorBasicSettingsControl.OUT2SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT2_SET_POINT1"));
                 tabSensorBasicSettingsControl.OUT2SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT2_SET_POINT2"));
-                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint2), modifiedSensorSettings.DisplayUnitTypeIndex);
 
-                tabSensorBasicSettingsControl.OUT2SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis;
-                tabSensorBasicSettingsControl.OUT2SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint2Hysteresis;
+                tabSensorBasicSettingsControl.OUT2SetPoint1HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis;
+                tabSensorBasicSettingsControl.OUT2SetPoint2HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT2Settings.DisplayPoint2Hysteresis;
             }
             else
             {
@@ -358,11 +358,11 @@ namespace TabSensorSettings.Handler
                 // and its hysteresis under the shared label.
                 tabSensorBasicSettingsControl.OUT2SetPoint1Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
                 tabSensorBasicSettingsControl.OUT2SetPoint2Label.Text = xmlResourceManager.GetMLString(GlobalReference.Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_BASIC_OUT_SET_POINT"));
-                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
-                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, ((OUTSettings)modifiedSensorSettings.OUT2Settings).SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
+                tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, modifiedSensorSettings.OUT2Settings.SetPoint1), modifiedSensorSettings.DisplayUnitTypeIndex);
 
-                tabSensorBasicSettingsControl.OUT2SetPoint1HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis;
-                tabSensorBasicSettingsControl.OUT2SetPoint2HysteresisNumericUpDown.Value = (decimal)((OUTSettings)modifiedSensorSettings.OUT2Settings).DisplayPoint1Hysteresis;
+                tabSensorBasicSettingsControl.OUT2SetPoint1HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis;
+                tabSensorBasicSettingsControl.OUT2SetPoint2HysteresisNumericUpDown.Value = (decimal)modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis;
             }
         }
 

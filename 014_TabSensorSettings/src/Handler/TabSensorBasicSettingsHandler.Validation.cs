@@ -176,7 +176,7 @@ namespace TabSensorSettings.Handler
                     // below uses converted display values.
                     if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT1Settings.SetPoint1))
                     {
-                        ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                        CommonInterface.TabControl.SelectedTabIndex = 1;
 
                         string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT_SET_POINT"));
 
@@ -200,7 +200,7 @@ namespace TabSensorSettings.Handler
                         // range. The bounds are inclusive at both ends.
                         if (!(modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis >= -startPoint && modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis <= endPoint))
                         {
-                            ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                            CommonInterface.TabControl.SelectedTabIndex = 1;
 
                             string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT1_HYSTERESIS"));
 
@@ -224,7 +224,7 @@ namespace TabSensorSettings.Handler
                     // the first failure is reported.
                     if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT1Settings.SetPoint1))
                     {
-                        ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                        CommonInterface.TabControl.SelectedTabIndex = 1;
 
                         string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT1"));
 
@@ -240,7 +240,7 @@ namespace TabSensorSettings.Handler
                     }
                     else if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT1Settings.SetPoint2))
                     {
-                        ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                        CommonInterface.TabControl.SelectedTabIndex = 1;
 
                         string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT2"));
 
@@ -258,7 +258,7 @@ namespace TabSensorSettings.Handler
                     {
                         if (!(modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis >= -startPoint && modifiedSensorSettings.OUT1Settings.DisplayPoint1Hysteresis <= endPoint))
                         {
-                            ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                            CommonInterface.TabControl.SelectedTabIndex = 1;
 
                             string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT1_HYSTERESIS"));
 
@@ -276,7 +276,7 @@ namespace TabSensorSettings.Handler
                         {
                             if (!(modifiedSensorSettings.OUT1Settings.DisplayPoint2Hysteresis >= -startPoint2 && modifiedSensorSettings.OUT1Settings.DisplayPoint2Hysteresis <= endPoint2))
                             {
-                                ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                                CommonInterface.TabControl.SelectedTabIndex = 1;
 
                                 string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT2_HYSTERESIS"));
 
@@ -296,7 +296,7 @@ namespace TabSensorSettings.Handler
                                 // 1 and set point 2, in that order.
                                 string settinsName1 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT1"));
                                 string settinsName2 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT1_SET_POINT2"));
-                                ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                                CommonInterface.TabControl.SelectedTabIndex = 1;
 
                                 MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT1_IS_BIGGER_SET_POINT2")), settinsName1, settinsName2),
                                             CommonInterface.SoftName,
@@ -349,7 +349,7 @@ namespace TabSensorSettings.Handler
             {
                 if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT2Settings.SetPoint1))
                 {
-                    ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                    CommonInterface.TabControl.SelectedTabIndex = 1;
                     // Single-point mode reuses the generic set point name in its message, while
                     // window mode names set point 1 or set point 2 specifically.
                     string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT_SET_POINT"));
@@ -370,7 +370,7 @@ namespace TabSensorSettings.Handler
                     // accepted.
                     if (!(modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis >= -startPoint && modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis <= endPoint))
                     {
-                        ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                        CommonInterface.TabControl.SelectedTabIndex = 1;
 
                         string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT1_HYSTERESIS"));
 
@@ -390,7 +390,7 @@ namespace TabSensorSettings.Handler
             {
                 if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT2Settings.SetPoint1))
                 {
-                    ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                    CommonInterface.TabControl.SelectedTabIndex = 1;
 
                     string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT1"));
                     MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_VALUE_IS_OUT_OF_RANG")), settinsName),
@@ -405,7 +405,7 @@ namespace TabSensorSettings.Handler
                 }
                 else if (!IsInPeakSearchDistanceRange(modifiedSensorSettings.OUT2Settings.SetPoint2))
                 {
-                    ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                    CommonInterface.TabControl.SelectedTabIndex = 1;
 
                     string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT2"));
                     MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_VALUE_IS_OUT_OF_RANG")), settinsName),
@@ -422,7 +422,7 @@ namespace TabSensorSettings.Handler
                 {
                     if (!(modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis >= -startPoint && modifiedSensorSettings.OUT2Settings.DisplayPoint1Hysteresis <= endPoint))
                     {
-                        ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                        CommonInterface.TabControl.SelectedTabIndex = 1;
 
                         string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT1_HYSTERESIS"));
 
@@ -442,7 +442,7 @@ namespace TabSensorSettings.Handler
                         // passes.
                         if (!(modifiedSensorSettings.OUT2Settings.DisplayPoint2Hysteresis >= -startPoint2 && modifiedSensorSettings.OUT2Settings.DisplayPoint2Hysteresis <= endPoint2))
                         {
-                            ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                            CommonInterface.TabControl.SelectedTabIndex = 1;
 
                             string settinsName = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT2_HYSTERESIS"));
 
@@ -460,7 +460,7 @@ namespace TabSensorSettings.Handler
                         {
                             string settinsName1 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT1"));
                             string settinsName2 = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_ITEM_OUT2_SET_POINT2"));
-                            ((DevComponents.DotNetBar.TabControl)CommonInterface.TabControl).SelectedTabIndex = 1;
+                            CommonInterface.TabControl.SelectedTabIndex = 1;
 
                             MessageBox.Show(string.Format(xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_SET_POINT1_IS_BIGGER_SET_POINT2")), settinsName1, settinsName2),
                                         CommonInterface.SoftName,
