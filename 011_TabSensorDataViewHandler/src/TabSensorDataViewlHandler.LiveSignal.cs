@@ -181,7 +181,7 @@ namespace TabSensorDataView.Handler
                         CreateRecordSensorEntity(rowIndex, amplitudeList, baseLineUpPointList, baseLineBottomPointList, baseLineUpHysPointList, baseLineBottomHysPointList);
                         // 3000 rows is the cap per record. Reaching it saves the data, and
                         // SaveRecordData then asks the callback to start a new record.
-                        if (recordSensorEntity.RawDataChartYList.Count >= 3000 || isSaveRecordToCSV)
+                        if (recordSensorEntity.RawDataChartYList.Count >= CommonSettings.MAXIMUM_NUMBER_OF_LINES || isSaveRecordToCSV)
                         {
                             SaveRecordData();
                         }
@@ -408,7 +408,7 @@ namespace TabSensorDataView.Handler
             currentRecordTime = -1;
             // recordSensorEntity is dereferenced here even though the check above allows it to be
             // null.
-            if (recordSensorEntity.RawDataChartYList.Count >= 3000)
+            if (recordSensorEntity.RawDataChartYList.Count >= CommonSettings.MAXIMUM_NUMBER_OF_LINES)
             {
                 ChangedCallBack.Invoke("CreateRecordMode", null);
             }

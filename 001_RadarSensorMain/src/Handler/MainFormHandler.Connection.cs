@@ -727,7 +727,7 @@ namespace RadarSensorMain.Handler
                     if (isChangeSucceed)
                     {
                         BluetoothLECommunication.Instance.IsConnected = false;
-                        isChangeSucceed = await BLECommandManager.Instance.SendCSMCommand(0, 0, false);
+                        isChangeSucceed = await BLECommandManager.Instance.SendCSMCommand(ChangeOperationMode.SENSOR_NORMALLY, 0, false);
                     }
                 }
                 

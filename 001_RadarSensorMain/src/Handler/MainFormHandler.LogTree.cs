@@ -211,7 +211,7 @@ namespace RadarSensorMain.Handler
             {
                 // The record folder holds at most 9999 subfolders; at that limit no folder is
                 // created and the user sees an error.
-                if (Directory.GetDirectories(RecordSettings.RECORED_CSV_FOLDER_PATH).Count() >= 9999)
+                if (Directory.GetDirectories(RecordSettings.RECORED_CSV_FOLDER_PATH).Count() >= RecordSettings.MAX_RECORD_FOLDER)
                 {
                     string message = xmlResourceManager.GetMLString(
                         Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_MAXIMUM_NUMBER_OF_FOLDERS"));
@@ -589,7 +589,7 @@ namespace RadarSensorMain.Handler
         /// </summary>
         private void ImportCSVFolderWithJudgeValid()
         {
-            if (Directory.GetDirectories(RecordSettings.RECORED_CSV_FOLDER_PATH).Count() >= 9999)
+            if (Directory.GetDirectories(RecordSettings.RECORED_CSV_FOLDER_PATH).Count() >= RecordSettings.MAX_RECORD_FOLDER)
             {
                 string message = xmlResourceManager.GetMLString(
                     Helper.GetKeyForLanguage("SENSOR_ERROR_MESSAGE_MAXIMUM_NUMBER_OF_FOLDERS"));

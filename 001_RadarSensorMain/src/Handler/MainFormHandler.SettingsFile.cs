@@ -268,8 +268,8 @@ namespace RadarSensorMain.Handler
             using (var br = new BinaryReaderEx(fs))
             {
                 //Hash code is 32bytes
-                bt = br.ReadBytes((int)fs.Length - 32);
-                fileHashCode = br.ReadBytes(32);
+                bt = br.ReadBytes((int)fs.Length - CommonSettings.HASH_CODE_LENGTH);
+                fileHashCode = br.ReadBytes(CommonSettings.HASH_CODE_LENGTH);
             }
 
             byte[] calculatedHashCode = Helper.GetHashCode(bt);
@@ -387,8 +387,8 @@ namespace RadarSensorMain.Handler
                         if(modifiedSensorSettings.OUT1Settings.TeachOffset == 0 || modifiedSensorSettings.OUT2Settings.TeachOffset == 0  || 
                            !supportedProperties.IsSupportLossSignal() || (!string.IsNullOrEmpty(firmwareVersion) && firmwareVersion.CompareTo("Ver.01.05") == 0))
                         {
-                            modifiedSensorSettings.OUT1Settings.TeachOffset = 110d;
-                            modifiedSensorSettings.OUT2Settings.TeachOffset = 110d;
+                            modifiedSensorSettings.OUT1Settings.TeachOffset = RadarSensorEntity.Entities.Out.OUTSettings.DEFAULT_TEACH_OFFSET;
+                            modifiedSensorSettings.OUT2Settings.TeachOffset = RadarSensorEntity.Entities.Out.OUTSettings.DEFAULT_TEACH_OFFSET;
                             supportedProperties = new DefaultFirmwareSupportedProperties();
                         }
                         if (BluetoothLECommunication.Instance.IsConnected)

@@ -266,7 +266,7 @@ namespace RadarSensorMain.Handler
                         // Reconnection is switched off first so the deliberate disconnect caused
                         // by the mode switch is not treated as a lost link.
                         MainFormHandler.Instance.DisableReconnection();
-                        isSucceed = await BLECommandManager.Instance.SendCSMCommand(0x81, 0x00, true);
+                        isSucceed = await BLECommandManager.Instance.SendCSMCommand(ChangeOperationMode.SENSOR_FIRMWARE_UPDATE, 0x00, true);
                         if (!isSucceed)
                         {
                             FirmUpdateFormHandler.Instance.UpdateFirmUpdateStep(isSucceed);
@@ -386,7 +386,7 @@ namespace RadarSensorMain.Handler
                         /* Disconnect the device and restart machine */
                         BluetoothLECommunication.Instance.IsConnected = false;
                         // Send restart command
-                        isSucceed = await BLECommandManager.Instance.SendCSMCommand(0x00, 0x00, true);
+                        isSucceed = await BLECommandManager.Instance.SendCSMCommand(ChangeOperationMode.SENSOR_NORMALLY, 0x00, true);
                         if (!isSucceed)
                         {
                             FirmUpdateFormHandler.Instance.UpdateFirmUpdateStep(isSucceed);
