@@ -590,8 +590,8 @@ namespace TabSensorPresetSettings.Handler
             this.tabSensorPresetSettingsHandlerControl.PeakSearchEndNumericUpDown.Minimum = 0;
 
             // The control range is 0 to 12700 cm, converted and rounded to the display unit.
-            this.tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
-            this.tabSensorPresetSettingsHandlerControl.PeakSearchEndNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            this.tabSensorPresetSettingsHandlerControl.PeakSearchStartNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, modifiedSensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), modifiedSensorSettings.DisplayUnitTypeIndex);
+            this.tabSensorPresetSettingsHandlerControl.PeakSearchEndNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, modifiedSensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             // Value is assigned after Maximum. Otherwise the control could reject a value above
             // the old limit.
@@ -609,8 +609,8 @@ namespace TabSensorPresetSettings.Handler
             UpdateMinDistanceByProFile();
 
             // Maximum is set before Value for the same reason as in the peak search controls.
-            this.tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, sensorSettings.DisplayUnitTypeIndex, 12700), sensorSettings.DisplayUnitTypeIndex);
-            this.tabSensorPresetSettingsHandlerControl.IntervalMaxNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, sensorSettings.DisplayUnitTypeIndex, 12700), sensorSettings.DisplayUnitTypeIndex);
+            this.tabSensorPresetSettingsHandlerControl.IntervalMinNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, sensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), sensorSettings.DisplayUnitTypeIndex);
+            this.tabSensorPresetSettingsHandlerControl.IntervalMaxNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, sensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), sensorSettings.DisplayUnitTypeIndex);
 
             double intervalMin = Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, sensorSettings.DisplayUnitTypeIndex, sensorSettings.ServiceSettings.IntervalMin);
             double intervalMax = Helper.GetValueByUnitType(Enums.UnitTypeIndex.CENTIMETER_UNIT_INDEX, sensorSettings.DisplayUnitTypeIndex, sensorSettings.ServiceSettings.IntervalMax);

@@ -291,8 +291,8 @@ namespace TabSensorSettings.Handler
             // The upper bound is 12700 cm converted to the display unit and rounded. It is set
             // before Value, so the assignments further down do not exceed a maximum that is still
             // in the old unit.
-            tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT1SetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
@@ -336,8 +336,8 @@ namespace TabSensorSettings.Handler
 
             // The same 12700 cm ceiling as OUT1, converted to the display unit before any Value is
             // assigned.
-            tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
-            tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, 12700), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), modifiedSensorSettings.DisplayUnitTypeIndex);
+            tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.Metric, modifiedSensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), modifiedSensorSettings.DisplayUnitTypeIndex);
 
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint1NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorBasicSettingsControl.OUT2SetPoint2NumericUpDown, modifiedSensorSettings.DisplayUnitTypeIndex);

@@ -1107,7 +1107,7 @@ namespace TabSensorDataEdit.Handler
         {
             tabSensorSignalStrengthSettingsControl.ReflectorDistanceUnitTypeLabel.Text = Helper.GetUnitString(sensorSettings.DisplayUnitTypeIndex);
             // 12700 cm is the distance maximum, converted to the display unit and rounded for it.
-            tabSensorSignalStrengthSettingsControl.ReflectorDistanceNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CENTIMETER, sensorSettings.DisplayUnitTypeIndex, 12700.00), sensorSettings.DisplayUnitTypeIndex);
+            tabSensorSignalStrengthSettingsControl.ReflectorDistanceNumericUpDown.Maximum = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CENTIMETER, sensorSettings.DisplayUnitTypeIndex, CommonSettings.INTERVAL_MAX), sensorSettings.DisplayUnitTypeIndex);
             tabSensorSignalStrengthSettingsControl.ReflectorDistanceNumericUpDown.Value = (decimal)Helper.Round(Helper.GetValueByUnitType(UnitTypeIndex.CENTIMETER, sensorSettings.DisplayUnitTypeIndex, sensorSettings.SignalStrengthSettings.ReferenceSettings.ReflectorDistance), sensorSettings.DisplayUnitTypeIndex);
             Helper.SetDecimalPlacesForNumericUpDown(tabSensorSignalStrengthSettingsControl.ReflectorDistanceNumericUpDown, sensorSettings.DisplayUnitTypeIndex);
         }
