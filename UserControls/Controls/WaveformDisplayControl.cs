@@ -1,6 +1,6 @@
 // UserControls: the project's own control library, written
 // from its callers. The view that the waveform chart is docked in, with the labels that the
-// chart handler (011) moves onto the chart.
+// chart handler (TabSensorDataView) moves onto the chart.
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Stand-in for the outside obfuscation library that ObfuscatorLib (004) calls for the .mrsf
+// Stand-in for the outside obfuscation library that ObfuscatorLib (GlobalReference) calls for the .mrsf
 // settings file. The library itself is not available; this is a plain keyed transform of the
 // same length: each byte is XORed with a key stream from a fixed seed, so decrypt undoes encrypt.
 // Files written by other builds of the program cannot be read with it.

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RadarSensor.Tests
 {
-    /// <summary>The analysis view (010) and the monitor panel's replay (009) on a recording read by the CSV plugin.</summary>
+    /// <summary>The analysis view (TabSensorDataAnalyzeView) and the monitor panel's replay (SensorDataMonitor) on a recording read by the CSV plugin.</summary>
     [Collection(SimulatedSensorLink.CollectionName)]
     public class AnalysisViewTests : IDisposable
     {

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace RadarSensor.Tests
 {
-    /// <summary>The live chart (011), fed by the simulated sensor's notifications as the host joins it.</summary>
+    /// <summary>The live chart (TabSensorDataView), fed by the simulated sensor's notifications as the host joins it.</summary>
     [Collection(SimulatedSensorLink.CollectionName)]
     public class LiveChartTests : IClassFixture<SimulatedSensorLink>
     {

@@ -20,8 +20,8 @@ using TabSensorDetail;
 namespace RadarSensor.Tests
 {
     /// <summary>
-    /// The joins MainFormHandler makes between the monitor panel (009), the analysis view (010)
-    /// and the live chart (011): created in MainForm_Load's order, each callback handled as
+    /// The joins MainFormHandler makes between the monitor panel (SensorDataMonitor), the analysis view (TabSensorDataAnalyzeView)
+    /// and the live chart (TabSensorDataView): created in MainForm_Load's order, each callback handled as
     /// ChartViewCallBack, SensorDataMonitorCallBack and ChartAnalyzeViewCallBack do, the other
     /// keys passed on on the UI thread as NotifyAllControlPlugin does. The handlers are the
     /// plugins' shared ones; their UI thread is the tests' thread, whose message loop runs while

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RadarSensor.Tests
 {
-    /// <summary>Recording the simulated sensor's live signal from the monitor panel (009) through the live chart (011).</summary>
+    /// <summary>Recording the simulated sensor's live signal from the monitor panel (SensorDataMonitor) through the live chart (TabSensorDataView).</summary>
     [Collection(SimulatedSensorLink.CollectionName)]
     public class RecordingTests : IClassFixture<SimulatedSensorLink>
     {

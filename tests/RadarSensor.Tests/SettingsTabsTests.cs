@@ -19,7 +19,7 @@ using Xunit;
 namespace RadarSensor.Tests
 {
     /// <summary>
-    /// The preset (013), detail (012) and signal strength (015) pages as MainFormHandler joins them:
+    /// The preset (TabSensorPresetSettings), detail (TabSensorDataEditHandler) and signal strength (TabSensorDataEdit) pages as MainFormHandler joins them:
     /// all share one original and one modified SensorSettings with the defaults of RADARSENSOR.INI,
     /// Read is ReadAllSensorSettings + RefreshData on each page, Write is IsModified, IsValidData
     /// and CommitAllModified of GetCommitSensorSettings, against the simulated sensor.
@@ -46,7 +46,7 @@ namespace RadarSensor.Tests
             preset = new TabSensorPresetSettingsPlugin().GetUserControlHandler();
             detail = new TabSensorDetailSettingsPlugin().GetUserControlHandler();
             signalStrength = new TabSensorSignalStrengthSettingsPlugin().GetUserControlHandler();
-            var defaults = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "001_RadarSensorMain", "ConfigurationData", "RADARSENSOR.INI"));
+            var defaults = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "RadarSensorMain", "ConfigurationData", "RADARSENSOR.INI"));
             defaults.Read();
             original.SensorDefaultSettings = defaults;
             modified.Clone(original);
@@ -218,7 +218,7 @@ namespace RadarSensor.Tests
         }
 
         /// <summary>
-        /// The basic page (014) as MainForm_Load loads it from Plugins/: unlocking refreshes it and
+        /// The basic page (TabSensorSettings) as MainForm_Load loads it from Plugins/: unlocking refreshes it and
         /// sends EditMode IDLE (UnLockSensorSettingsTabControl), the auto-lock sends HIDDEN
         /// (TmrAutoLock_Tick); the locked view then shows the set points read from the sensor.
         /// </summary>

@@ -9,7 +9,7 @@ namespace RadarSensor.Tests
     /// <summary>The rules of the UserControls library that the settings screens rest on.</summary>
     public class UserControlsTests
     {
-        /// <summary>The sensor name box as the basic settings designer (014) sets it up.</summary>
+        /// <summary>The sensor name box as the basic settings designer (TabSensorSettings) sets it up.</summary>
         private static TextBoxControl NewSensorNameBox()
         {
             return new TextBoxControl
