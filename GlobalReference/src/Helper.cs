@@ -1791,8 +1791,7 @@ namespace GlobalReference
             // A hidden panel keeps its height.
             if (controlPanel.Visible)
             {
-                int totalSize = GetTheSizeOfPanelLayout(controls);
-                controlPanel.Height = totalSize;
+                controlPanel.Height = GetTheSizeOfPanelLayout(controls);
             }
         }
         /// <summary>

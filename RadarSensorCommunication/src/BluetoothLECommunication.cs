@@ -558,8 +558,7 @@ namespace RadarSensorCommunication
         /// </summary>
         private Enums.ErrorState GetErrorState(byte[] waveData, int index)
         {
-            object errorState = Enum.ToObject(typeof(Enums.ErrorState), waveData[index]);
-            return (Enums.ErrorState)errorState;
+            return (Enums.ErrorState)Enum.ToObject(typeof(Enums.ErrorState), waveData[index]);
         }
 
         /// <summary>
@@ -568,8 +567,7 @@ namespace RadarSensorCommunication
         /// </summary>
         private Enums.ErrorType GetErrorType(byte[] waveData, int index)
         {
-            object errorType = Enum.ToObject(typeof(Enums.ErrorType), waveData[index]);
-            return (Enums.ErrorType)errorType;
+            return (Enums.ErrorType)Enum.ToObject(typeof(Enums.ErrorType), waveData[index]);
         }
         #endregion
     }

@@ -65,8 +65,7 @@ namespace RadarSensorMain.Handler
                                     // Child paths are rewritten by plain text replacement of the
                                     // old folder path, so each child keeps its file name under the
                                     // new folder.
-                                    string childtagString = childNode.TagString.Replace(oldPath, newPath);
-                                    childNode.TagString = childtagString;
+                                    childNode.TagString = childNode.TagString.Replace(oldPath, newPath);
                                 }
                             }
                             catch (Exception ex)

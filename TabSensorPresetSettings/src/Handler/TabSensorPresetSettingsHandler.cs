@@ -85,8 +85,7 @@ namespace TabSensorPresetSettings.Handler
 
         public override string GetName()
         {
-            string item = xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_PRESET_SETTINGS"));
-            return item;
+            return xmlResourceManager.GetMLString(Helper.GetKeyForLanguage("SETTINGS_INFO_DOCITEM_TAB_PRESET_SETTINGS"));
         }
 
         /// <summary>
