@@ -256,12 +256,12 @@ namespace RadarSensorMain
                     {
                         double maxWindowMaxHysteresis = hysteresisPeakInfo.Amplitude;
                         double maxWindowMinHysteresis = hysteresisPeakInfo.Amplitude;
-                        // For negative Max hysteresis both upper bounds take the computed value.
-                        // The ON ceiling moves and no upper hold band remains.
+                        // For negative Max hysteresis the ON ceiling moves down to the computed
+                        // value and the hold band runs from there up to the point's amplitude.
                         if (maxHysteresis < 0)
                         {
                             maxWindowMaxHysteresis = Helper.CaculatePointHysteresis(maxWindowMaxHysteresis, maxHysteresis);
-                            maxWindowMinHysteresis = maxWindowMaxHysteresis;
+                            maxWindowMinHysteresis = hysteresisPeakInfo.Amplitude;
                         }
                         else
                         {

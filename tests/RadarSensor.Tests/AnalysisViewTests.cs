@@ -11,6 +11,8 @@ using RadarSensorEntity;
 using RadarSensorEntity.Entities.Signal;
 using SensorDataMonitor.Controls;
 using TabSensorDataAnalyzeView.Controls;
+using TabSensorDataAnalyzeView.Data;
+using TabSensorDataAnalyzeView.Handler;
 using TabSensorDataAnalyzeView.WinForm;
 using Xunit;
 
@@ -98,6 +100,18 @@ namespace RadarSensor.Tests
             Assert.Equal("1240.000", Basic.Rows[(int)BasicRowIndex.DistanceOf1][3]);
             Assert.Equal("2", Basic.Rows[(int)BasicRowIndex.NumberOfPeaks][3]);
             Assert.Equal("50.000", Advance.Rows[(int)AdvanceRowIndex.MinAmplitude][3]);
+        }
+
+        [Fact]
+        public void BatchComparison_ScalesThePreviousSpreadByTheBatchSize()
+        {
+            var statistics = new MathematicalHandler();
+            Func<double[], StatResults> batch = values => statistics.StatisticalProcess(0, values.Select(value => new SensorPoint(0, value)).ToList());
+            batch(new double[] { 1, 2, 3 });
+            batch(new double[] { 0, 2, 4, 6 });
+
+            // The previous batch: mean 3, variance 6.67; this batch of four has mean 4.
+            Assert.Equal(1 / (Math.Sqrt(6.67) / 2), batch(new double[] { 4, 4, 4, 4 }).T_Stat, 9);
         }
 
         [Fact]

@@ -418,6 +418,36 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
+        public void RecordingSavedAfterAnEarlierFileOfItsFolderWasDeleted_TakesAFreeName()
+        {
+            // The live chart saves each full record (SaveRecordDataMode) into the folder of the running recording.
+            MethodInfo chartViewCallBack = typeof(MainFormHandler).GetMethod("ChartViewCallBack", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo recordFolderPath = typeof(CommonInterface).GetField("recordFolderPath", BindingFlags.Static | BindingFlags.NonPublic);
+            string folder = Path.Combine(RecordSettings.RECORED_CSV_FOLDER_PATH, "Record" + Path.GetRandomFileName().Replace(".", ""));
+            string name = Path.GetFileName(folder);
+            try
+            {
+                Run(() =>
+                {
+                    SelectLogFolder(folder);
+                    recordFolderPath.SetValue(null, folder);
+                    chartViewCallBack.Invoke(handler, new object[] { "SaveRecordDataMode", RecordingFileTests.Recording("1.3.0") });
+                    chartViewCallBack.Invoke(handler, new object[] { "SaveRecordDataMode", RecordingFileTests.Recording("1.3.0") });
+                    File.Delete(Path.Combine(folder, name + "_0.CSV"));
+                    chartViewCallBack.Invoke(handler, new object[] { "SaveRecordDataMode", RecordingFileTests.Recording("1.3.0") });
+                    return true;
+                });
+
+                Assert.Equal(new[] { name + "_1.CSV", name + "_2.CSV" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(file => file));
+            }
+            finally
+            {
+                recordFolderPath.SetValue(null, string.Empty);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void BatchAnalysis_OfTwoRecordingsChosenInTheLogTree_ReplaysTheirRecordsOneCycleApart()
         {
             string folder = Path.Combine(RecordSettings.RECORED_CSV_FOLDER_PATH, "Batch" + Path.GetRandomFileName().Replace(".", ""));

@@ -112,6 +112,14 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
+        public void WriteThatCannotCreateTheFile_Throws()
+        {
+            string file = Written(Recording("1.3.0"));
+
+            Assert.ThrowsAny<IOException>(() => new RadarSensorDataOperator().Write(Path.Combine(file, "Recorder_1.CSV"), Recording("1.3.0"), null));
+        }
+
+        [Fact]
         public void ImportRefusesAFileOfANewerVersionThanTheProgram()
         {
             // The program's CSV_VERSION (RADARSENSOR.INI) is 1.3.0; import compares it with the

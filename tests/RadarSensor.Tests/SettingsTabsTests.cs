@@ -166,6 +166,19 @@ namespace RadarSensor.Tests
         }
 
         [Fact]
+        public void CommitCopy_KeepsTheServiceSettingsNoPageEdits()
+        {
+            original.ServiceSettings.ReceiverGain = 0.5;
+            original.ServiceSettings.HWAAS = 16;
+            original.ServiceSettings.DetectionResolution = DetectResolution.Detecion3;
+            original.ServiceSettings.PeakCount = 3;
+
+            var commit = original.GetCommitSensorSettings(modified).ServiceSettings;
+
+            Assert.Equal(new object[] { 0.5, 16d, DetectResolution.Detecion3, (short)3 }, new object[] { commit.ReceiverGain, commit.HWAAS, commit.DetectionResolution, commit.PeakCount });
+        }
+
+        [Fact]
         public void DetailPage_RefusesMifreWithoutTheStrongestTarget_AndAFineFactorInTheFastPresets()
         {
             modified.SignalStrengthSettings.OutputMode = SignalStrengthOutMode.DistanceAndMifre;

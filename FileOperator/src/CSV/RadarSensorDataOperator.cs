@@ -961,6 +961,7 @@ namespace FileOperator.CSV
             catch (Exception ex)
             {
                 LogInfoHandler.Instance.AddLogInfo(new LogInfo(ex.Message, ex.StackTrace, LogType.Error));
+                throw;
             }
         }
 

@@ -96,10 +96,13 @@ namespace RadarSensorMain.Handler
                             s => s.ToUpperInvariant().EndsWith(".CSV")).ToList();
                         var recordFileName = Path.GetFileName(recordFolderPath);
                         // The new file's index is the number of CSV files already in the folder,
-                        // so the first recording gets suffix _0. If a file is deleted from the
-                        // middle, a later index can collide with an existing name and the copy
-                        // below throws.
-                        var fileCount = fileList.Count().ToString();
+                        // so the first recording gets suffix _0. If a file was deleted from the
+                        // middle, that name can still be taken, so the index moves on to a free one.
+                        var fileCount = fileList.Count();
+                        while (File.Exists(recordFolderPath + Path.DirectorySeparatorChar + recordFileName + "_" + fileCount + ".CSV"))
+                        {
+                            fileCount++;
+                        }
                         var fileName = recordFileName + "_" + fileCount + ".CSV";
                         var recordFileTempPath = RecordSettings.RECORD_FILE_TEMP_FOLD_PATH + Path.DirectorySeparatorChar +
                                                  fileName;
@@ -109,9 +112,8 @@ namespace RadarSensorMain.Handler
                         ((SensorEntity)changedValue).CSVVersion = CSV_VersionNo;
                         ((SensorEntity)changedValue).RecordCycleTime = (RecordCycleTime)Convert.ToInt16((preferenceFile.Sections["RECORD"].KeyValueItem["CYCLE_TIME_VALUE"]));
                         // The file is written into the temporary folder first, then copied into
-                        // the record folder and the temporary copy removed. File.Copy throws if
-                        // the target name already exists; that exception is caught and logged by
-                        // the outer handler.
+                        // the record folder and the temporary copy removed. A failed write or copy
+                        // throws; that exception is caught and logged by the outer handler.
                         fileOperatorPlugin.Write(recordFileTempPath, (SensorEntity)changedValue, null);
                         var recordFilePath2 = recordFolderPath + Path.DirectorySeparatorChar + fileName;
                         File.Copy(recordFileTempPath, recordFilePath2);

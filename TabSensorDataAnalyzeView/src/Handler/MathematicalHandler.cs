@@ -55,10 +55,9 @@ namespace TabSensorDataAnalyzeView.Handler
                 double tStat = 0;
                 if (averageDistance - averageList[averageList.Count - 1] != 0 && stdByTimeList[stdByTimeList.Count - 1] != 0)
                 {
-                    // The previous spread is scaled by the square root of the number of stored
-                    // spreads, not by the batch size. For example, a previous std of 2 with 4
-                    // stored entries gives a denominator of 1.
-                    tStat = (averageDistance - averageList[averageList.Count - 1]) / (stdByTimeList[stdByTimeList.Count - 1] / Math.Sqrt(stdByTimeList.Count));
+                    // The previous spread is scaled by the square root of the batch size. For
+                    // example, a previous std of 2 with a batch of 4 points gives a denominator of 1.
+                    tStat = (averageDistance - averageList[averageList.Count - 1]) / (stdByTimeList[stdByTimeList.Count - 1] / Math.Sqrt(analyzeDataList.Count));
                 }
                 double fStat = 0;
                 if (stdByTimeList[stdByTimeList.Count - 1] != 0)

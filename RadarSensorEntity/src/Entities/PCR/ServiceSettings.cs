@@ -216,9 +216,7 @@ namespace RadarSensorEntity.Entities.PCR
             set { this.minDistance = value; }
         }
         /// <summary>
-        /// Copies only Prefile, the interval pair, TargetMode, RepetitionRate, the distance fields,
-        /// the peak search window, TemperatureControl and MUR. Every other field starts at its
-        /// default in the copy, so a new field must be added here if it should survive a copy.
+        /// Copies every field, so a new field must be added here if it should survive a copy.
         /// </summary>
         public ServiceSettings Clone()
         {
@@ -236,6 +234,21 @@ namespace RadarSensorEntity.Entities.PCR
                 PeakSearchEnd = this.peakSearchEnd,
                 TemperatureControl = this.temperatureControl,
                 MUR = this.MUR,
+                RepetitionMode = this.repetitionMode,
+                PowerSavingMode = this.powerSavingMode,
+                ReceiverGain = this.receiverGain,
+                RadioTransmitter = this.radioTransmitter,
+                HWAAS = this.hWAAS,
+                MaximizeSignalAttenuation = this.maximizeSignalAttenuation,
+                AsynchronousMeasurement = this.asynchronousMeasurement,
+                Offset = this.offset,
+                RowDataSplit = this.rowDataSplit,
+                WarningLogBufferSize = this.warningLogBufferSize,
+                DiscardCount = this.discardCount,
+                PeakCount = this.peakCount,
+                PeakInterval = this.peakInterval,
+                PeakSegment = this.peakSegment,
+                DetectionResolution = this.detectionResolution,
             };
         }
     }
